@@ -1,0 +1,6 @@
+    /// <summary>
+    /// Empty placeholder class; it declares no members.
+    /// </summary>
+    class resBitMap
+    {
+    }
