@@ -1,8 +1,5 @@
 using System;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Interfaces;
-using DRAVEVIO.DTM500.Helper.AppItem;
-using DRAVEVIO.DTM500.Debugger;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -438,7 +435,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception ex)
             {
-                BELLAVANDebuggerHelper.GetInstance.BELLAVANTraceMessage("clsCM", Severity.ERR, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage("clsCM", Severity.ERR, ex.Message);
             }
 
         }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using DTGInterfaces;
-using DTGDlG;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using DRAVEVIO.DTM500.Library;
 using System.Text.RegularExpressions;
-using DTG.MessageDispatcher.CommonTables;
 
 namespace DRAVEVIO.DTM500.Library
 {

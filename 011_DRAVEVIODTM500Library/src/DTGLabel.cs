@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using DTGInterfaces;
-using DRAVEVIO.DTM500.Library.Debugger;
-using DRAVEVIO.DTM500.Library.Helper;
 using System.Collections.Generic;
 using System.Globalization;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DRAVEVIO.DTM500.InterFaces;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -26,6 +26,11 @@ namespace DRAVEVIO.DTM500.Library
         /// Menu is Checked
         /// </summary>
         Checked = 7,
+
+        /// <summary>
+        /// Menu is hidden and not registered yet
+        /// </summary>
+        HiddenUnregistered = 16,
     }
 
     /// <summary>

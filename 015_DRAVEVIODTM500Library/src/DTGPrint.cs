@@ -9,8 +9,6 @@ namespace DRAVEVIO.DTM500.Library
     using System.Diagnostics;
     using System.Globalization;
     using System.Xml.XPath;
-    using DTGInterfaces;
-    using DTGDlg;
     [System.Runtime.InteropServices.ComVisibleAttribute(true)]
     public sealed class DTGPrint : IView, IRegUnregister, IDisposable
     {

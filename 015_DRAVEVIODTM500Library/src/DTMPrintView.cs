@@ -5,8 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
-using DRAVEVIO.DTM500.Library.AppletItemResolver;
-using DRAVEVIO.DTM500.Library.ContainerGlue.COM;
 
 using System.Xml;
 using System.Xml.Schema;

@@ -1,6 +1,5 @@
 namespace DRAVEVIO.DTM500.Library
 {
-    using DRAVEVIO.DTM500.Library.Interface;
     using System;
     using System.Collections;
     using System.Collections.Generic;

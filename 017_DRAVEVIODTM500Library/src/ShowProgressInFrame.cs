@@ -1,6 +1,4 @@
 using System;
-using DRAVEVIO.DTM500.Items;
-using DRAVEVIO.DTGHelper;
 namespace DRAVEVIO.DTM500.Library
 {
 	/// <summary>
@@ -146,7 +144,7 @@ namespace DRAVEVIO.DTM500.Library
 			_sequenceIdentifier = sequenceIdentifier;
 			if(_getFrameDialogsEnabledDelegate.Invoke() == ViewResult.OK)
 			{
-				ViewResult intErrorCode = _appletItemManager.fncRegisterViewAtAppletItem(ShowProgressInFrame.SequenceProgressPrefix + sequenceIdentifier, false, intViewHdl, ref intSequenceProgressHdl, ShowProgressInFrame.USR_SEQ_PROGRESS, 0);
+				ViewResult intErrorCode = (ViewResult)_appletItemManager.fncRegisterViewAtAppletItem(ShowProgressInFrame.SequenceProgressPrefix + sequenceIdentifier, false, intViewHdl, ref intSequenceProgressHdl, ShowProgressInFrame.USR_SEQ_PROGRESS, 0);
 				objDebugger.DTGTraceMessage(strComponenetName, Severity.Note, "Robin Registered " + ShowProgressInFrame.SequenceProgressPrefix + sequenceIdentifier + " " + intErrorCode.ToString());
 				return intErrorCode;
 			}

@@ -1,0 +1,73 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// Message boxes and error messages of the screens.
+    /// </summary>
+    public interface IDlg
+    {
+        IAppletItemManager AppletItemMngRef { get; set; }
+        string GetInstallationRoot { get; }
+        void DTGErrorMsg(string source, SeverityLevel severity, string message);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId);
+        void CleanUp();
+    }
+
+    /// <summary>
+    /// The one IDlg of the process: shows message boxes and writes error messages to the log.
+    /// </summary>
+    public sealed class Dlg : IDlg
+    {
+        private static readonly Dlg instance = new Dlg();
+
+        private Dlg()
+        {
+        }
+
+        public static IDlg GetInstance
+        {
+            get { return instance; }
+        }
+
+        public IAppletItemManager AppletItemMngRef { get; set; }
+
+        /// <summary>
+        /// The folder the library is installed in.
+        /// </summary>
+        public string GetInstallationRoot
+        {
+            get { return Path.GetDirectoryName(typeof(Dlg).Assembly.Location); }
+        }
+
+        public void DTGErrorMsg(string source, SeverityLevel severity, string message)
+        {
+            Trace.WriteLine(source + " [" + severity + "] " + message, "DTGErrorMsg");
+        }
+
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
+        {
+            Trace.WriteLine(caption + ": " + text, "DTGMessageBox");
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        public void CleanUp()
+        {
+            this.AppletItemMngRef = null;
+        }
+    }
+
+    /// <summary>
+    /// Paths of the DTM500 configuration.
+    /// </summary>
+    public static class DTM500Config
+    {
+        /// <summary>
+        /// The configuration file beside the library.
+        /// </summary>
+        public static readonly string CONFIG_FILE_PATH = Path.Combine(Path.GetDirectoryName(typeof(DTM500Config).Assembly.Location), "DTM500Config.xml");
+    }
+}
