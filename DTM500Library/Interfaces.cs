@@ -46,7 +46,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// The item server: views register at it, read and write items, and are notified of every change.
     /// </summary>
-    public interface IAppletItemManager
+    public partial interface IAppletItemManager
     {
         IDDManager DDManagInst { get; }
         IApplet prpApplet { get; }
@@ -112,7 +112,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// The device description: objects, enumerations, records, sequences, menus and general strings.
     /// </summary>
-    public interface IDDManager
+    public partial interface IDDManager
     {
         GeneralCodes NumberOfEntries(string category, out int count);
         GeneralCodes GetFirstEntryHandle(string category, out int handle);
@@ -138,7 +138,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// The applet: starts device transfers and keeps the dataset.
     /// </summary>
-    public interface IApplet
+    public partial interface IApplet
     {
         GeneralCodes StartSequence(string sequenceName);
         GeneralCodes ForceSequence(string sequenceName);

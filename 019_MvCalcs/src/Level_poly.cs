@@ -242,7 +242,7 @@ namespace MvCalcs
 		}
 	}
 
-	public class MvCalcsClass : IDisposable
+	public partial class MvCalcsClass : IDisposable
 	{
 		/// <summary>
 		/// These values are static, so every instance and thread shares them. Each getter returns
