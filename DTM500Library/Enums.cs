@@ -49,15 +49,17 @@ namespace DRAVEVIO.DTM500.Library
         a_E_INT16 = 2, a_E_INT32 = 2, a_E_INT64 = 2, DATATYPEID_INTEGER = 2,
         FLOAT = 3, Float = 3, DFloat = 3, REAL = 3, single = 3, DTV_FLOAT = 3, DScreenFormatFloat = 3, DATATYPEID_FLOAT = 3,
         DOUBLE = 4, UnitDouble = 4,
-        STRING = 5, String = 5, CHARACTER = 5, CHAR = 5, DAscii = 5, AsciiString = 5, ASCII_STRING = 5, eASCII = 5, PascalString = 5,
+        STRING = 5, String = 5, CHARACTER = 5, CHAR = 5, DAscii = 5, ASCII_STRING = 5, eASCII = 5,
         WIDESTRING = 5, ExpandedAscii = 5, DATATYPE_STRING = 5, DATATYPEID_ASCII = 5, DATATYPEID_GENERAL_STRING = 5,
         PCA = 6, PACKED_ASCII = 6,
         BOOLEAN = 7, Boolean = 7, Bool = 7, DT_BOOL = 7, VT_BOOL = 7,
         OCTETS = 8, BYTE_ARRAY = 8, DATATYPE_OCTETSTRING = 8, DATATYPEID_OCTETSTRING = 8, a_E_BA8 = 8,
         HART_DATE = 9, HartDate = 9, DATATYPEID_HARTDATE = 9, time_value = 9,
         BCD = 10,
-        ENUMERATED = 11, Enumerated = 11, Enum = 11, DT_ENUM = 11, a_E_ENUM = 11, ENUM8 = 11,
+        ENUMERATED = 1, Enumerated = 1, Enum = 1, DT_ENUM = 1, a_E_ENUM = 1, ENUM8 = 1,
         OBJECT = 12,
+        PascalString = 13,
+        AsciiString = 14,
     }
 
     /// <summary>
@@ -154,7 +156,7 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public enum Sequence
     {
-        Idle = 0, SEQ_IDLE = 0, T_Sequence_Ready = 0,
+        Idle = 0, SEQ_IDLE = 0, T_Sequence_Ready = 0, STATE_EXIT = 0,
         T_Sequence_Read_Request = 1, SEQ_READ_MODE = 1,
         T_Sequence_Write_Request = 2,
         T_Sequence_Dynamic_Request = 3,
@@ -167,9 +169,9 @@ namespace DRAVEVIO.DTM500.Library
         T_Cyclic_Stop_4Dynamic = 10,
         T_Cyclic_Stop_4Adjust = 11,
         Validating = 12,
-        OnProcessedCompleted = 13, SEQ_SEQUENCE_COMPLETED = 13, STATE_WRITE_OK = 13, ACTION_OK = 13, SEQ_CONTINUE = 13,
+        OnProcessedCompleted = 13, SEQ_SEQUENCE_COMPLETED = 13, ACTION_OK = 13, SEQ_CONTINUE = 13,
         Abort = 14, UserAborted = 14, SEQ_ABORT_SEQUENCE = 14, HALTED = 14,
-        STATE_EXIT = 15,
+        STATE_WRITE_OK = 16,
     }
 
     /// <summary>
@@ -178,17 +180,21 @@ namespace DRAVEVIO.DTM500.Library
     public enum RecordState
     {
         None = 0,
-        DTM_RECORD_START = 1,
-        DTM_RECORD_PARAMETERISED = 2,
-        DTM_RESPONSE_RECEIVED_COMMUNICATION_SUCCESS = 3,
-        DTM_RESPONSE_RECEIVED_COMMUNICATION_FAILED = 4, CommunicationError = 4, CommunicationMismatch = 4,
-        ResponseCodeInspectionCompleted = 5,
-        ResponseCodeError = 6, ResponseCodeMismatch = 6,
-        RetryTriggered = 7,
-        ErrorProcessingCompleted = 8,
-        DTM_RECORD_COMPLETED = 9,
-        DTM_RECORD_FAILED = 10,
-        DTM_STOP = 11,
+        RetryTriggered = 1,
+        ResponseCodeInspectionCompleted = 2,
+        ErrorProcessingCompleted = 4,
+        DTM_RECORD_START = 8,
+        DTM_RECORD_PARAMETERISED = 9,
+        DTM_RESPONSE_RECEIVED_COMMUNICATION_SUCCESS = 10,
+        DTM_RECORD_COMPLETED = 11,
+        DTM_RECORD_FAILED = 12,
+        DTM_STOP = 13,
+        ResponseCodeError = 0x10,
+        DTM_RESPONSE_RECEIVED_COMMUNICATION_FAILED = 0x11, CommunicationError = 0x11,
+        ReadDecodingError = 0x12,
+        ResponseCodeMismatch = 0x20,
+        CommunicationMismatch = 0x21,
+        WriteDecodingError = 0x22,
     }
 
     /// <summary>
@@ -263,10 +269,13 @@ namespace DRAVEVIO.DTM500.Library
     [Flags]
     public enum AppletItemState
     {
-        State_IsGettable = 1,
-        State_IsShadow = 2,
-        State_IsModified = 4,
-        State_IsInvalid = 8,
+        State_IsDirty = 1,
+        State_IsGettable = 2,
+        State_IsModified = 4, State_ValueChanged = 4,
+        State_ChangeSource = 8,
+        State_FirstNotify = 16,
+        State_IsShadow = 32,
+        State_IsInvalid = 64,
     }
 
     /// <summary>

@@ -28,6 +28,7 @@ namespace DRAVEVIO.DTM500.Library
         void PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError);
         void IsLaunchedFromEasySetUp();
+        bool IsLaunchedfromMDI { set; }
     }
 
     /// <summary>

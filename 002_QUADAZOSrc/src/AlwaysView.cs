@@ -360,13 +360,11 @@ namespace QUADAZO.Src
         {
             add
             {
-                // The interface event does not store the caller's handler. It attaches
-                // CultureChanged to the class event instead.
-                OnCultureChanged += CultureChanged;
+                OnCultureChanged += value;
             }
             remove
             {
-                OnCultureChanged -= CultureChanged;
+                OnCultureChanged -= value;
             }
         }
 
@@ -1869,7 +1867,7 @@ namespace QUADAZO.Src
 
                 if (OnCultureChanged != null)
                 {
-                    OnCultureChanged += CultureChanged;
+                    OnCultureChanged(this, new CultureArgsEventArgs(_intCountrycode));
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using DRAVEVIO.DTM500.Library;
 using System.Windows.Forms;
-using ABBVT5_Calc;
 
 namespace QUADAZO.Src
 {

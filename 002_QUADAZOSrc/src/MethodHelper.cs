@@ -595,6 +595,9 @@ namespace QUADAZO.Src
                 bvalue = false;
             }
 
+            if (dtgItems.Register(DataTypeId.UInt, "&&private_Fdt&&Locked", false, DTGSVItemType.SERVERITEM) == null)
+                _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Info, "Failed to Register private applet item FDT lock");
+
             // The frame-side tag item that UpdateSVDTag and UpdateAppletItemTagName copy to and
             // from. It must be registered before those calls.
             if (dtgItems.Register(DataTypeId.String, "&&private_PM&&TagName", false,

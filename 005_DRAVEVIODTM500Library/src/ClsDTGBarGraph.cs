@@ -2,9 +2,6 @@ namespace DRAVEVIO.DTM500.Library
 {
 	using System;
 	using System.Globalization;
-	using DTGInterfaces;
-	using DTGDlg;
-	using DTGDebugger;
 	
 	/// <summary>
 	/// Bridges one bar-graph control to applet items: the measured value, unit, min/max range and

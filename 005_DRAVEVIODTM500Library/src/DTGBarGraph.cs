@@ -1,4 +1,3 @@
-using DRAVEVIO.DTM500.Helper;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -898,7 +897,7 @@ namespace DRAVEVIO.DTM500.Library
                         // The unit text is treated as a resource ID and replaced by its localized
                         // text.
                         strUnit = objParent.GetTextFromResource(strUnit);
-                        ((DTGIntermediateTextBox)dtgLTUcycleValue).CaptionUnit = strUnit;
+                        ((DTGIntermediateTextBox.DTGIntermediateTextBox)dtgLTUcycleValue).CaptionUnit = strUnit;
                     }
                     Invalidate();
                 }

@@ -112,7 +112,7 @@ namespace DRAVEVIO.DTM500.Library
 
             // CutString takes the string by value, so strTempName is unchanged by the call. It
             // returns true only when more blanks than upperBound are counted.
-            if (!CutString(strTempName, upperBound))
+            if (CutString(strTempName, upperBound))
             {
                 // end of method
                 return retValue;
@@ -130,26 +130,25 @@ namespace DRAVEVIO.DTM500.Library
                 strTempName = strTempName.ToLower(CultureInfo.CurrentCulture);
 
                 intCounter = 0;
-                // Scanning starts at index 1, so the first character is never taken as a blank
-                // position.
-                intFirstValue = 1;
+                // Start of the current token.
+                intFirstValue = 0;
 
                 intReturnValue = upperBound;
 
                 // The non-short-circuit & evaluates both sides. The loop also stops once the slot
                 // index passes upperBound.
-                while ((intReturnValue != 0) & (intCounter <= upperBound))
+                while ((intReturnValue != -1) & (intCounter <= upperBound))
                 {
                     intReturnValue = strTempName.IndexOf(" ", intFirstValue);
 
-                    if (intReturnValue != 0)
+                    if (intReturnValue != -1)
                     {
                         strSingleChar = "";
                         strSingleChar = strTempName.Substring(intFirstValue, intReturnValue - intFirstValue);
                         intFirstValue = intReturnValue + 1;
-                        // A token with "*" at index 1 is a repeat entry. The text after the first
-                        // character must begin with a digit, or the whole conversion fails.
-                        if (strSingleChar.IndexOf("*", 1) == 1 && strSingleChar.Length > 1)
+                        // A token such as "*3" is a repeat entry. The text after the "*" must
+                        // begin with a digit, or the whole conversion fails.
+                        if (strSingleChar.IndexOf("*") == 0 && strSingleChar.Length > 1)
                         {
                             if (Regex.IsMatch(strSingleChar.Substring(1), "^[0-9]"))
                             {
@@ -183,7 +182,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
                     else
                     {
-                        strSingleChar = strTempName.Substring(intFirstValue - 1);
+                        strSingleChar = strTempName.Substring(intFirstValue);
                         // A trailing "*" fills all remaining slots with the wildcard.
                         if (strSingleChar == "*")
                         {
@@ -256,9 +255,8 @@ namespace DRAVEVIO.DTM500.Library
                 return retValue;
             }
 
-            // The loop stops at the first mismatch. It runs only while the index is below the last
-            // index, so the last entry is not tested inside the loop.
-            for (intCounter = inFilterAr.GetLowerBound(0); (intCounter < intFilterLastIndex) && blnMatch == true; intCounter++)
+            // The loop stops at the first mismatch.
+            for (intCounter = inFilterAr.GetLowerBound(0); (intCounter <= intFilterLastIndex) && blnMatch == true; intCounter++)
             {
 
                 // "*" accepts any value at this position.
@@ -275,12 +273,12 @@ namespace DRAVEVIO.DTM500.Library
                     }
                     else
                     {
-                        intIndex = inFilterAr[intCounter].IndexOf("?", 1);
-                        if (intIndex != 0)
+                        intIndex = inFilterAr[intCounter].IndexOf("?");
+                        if (intIndex != -1)
                         {
-                            // The entry is compared character by character against this binary
-                            // string over 8 positions. A "?" position accepts either character.
-                            strTempAr = DTGHelper.FncLongToBinString(intCounter);
+                            // The entry is compared character by character against the code's
+                            // 8-digit binary string. A "?" position accepts either character.
+                            strTempAr = DTGHelper.FncLongToBinString(inErrorAr[intCounter]).PadLeft(8, '0');
 
                             for (intIndex = 1; intIndex <= 8; intIndex++)
                             {
@@ -349,10 +347,10 @@ namespace DRAVEVIO.DTM500.Library
             intReturnValue = count;
 
             // Blanks are counted from left to right until more than count have been found.
-            while ((intReturnValue != 0) && (intBlank <= count))
+            while ((intReturnValue != -1) && (intBlank <= count))
             {
                 intReturnValue = strTempName.IndexOf(" ", intNewBlankPos);
-                if (intReturnValue != 0)
+                if (intReturnValue != -1)
                 {
                     intNewBlankPos = intReturnValue + 1;
                     intBlank++;
@@ -415,18 +413,18 @@ namespace DRAVEVIO.DTM500.Library
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(inChar))
+                        if (string.IsNullOrEmpty(inChar))
                         {
                             retValue = false;
                         }
                         else
                         {
-                            // After the "0b" test, exactly 8 characters must remain past the first
-                            // two, or the entry is rejected.
-                            if (inChar.IndexOf("0b", 1) == 1)
+                            // A "0b" entry must hold a "?" and exactly 8 characters after the "0b",
+                            // or the entry is rejected.
+                            if (inChar.IndexOf("0b") == 0)
                             {
                                 strTempVar = inChar.Substring(2);
-                                if (inChar.IndexOf("?", 1) != 0 & strTempVar.Length == 8)
+                                if (inChar.IndexOf("?") != -1 & strTempVar.Length == 8)
                                 {
                                     inChar = strTempVar;
                                 }

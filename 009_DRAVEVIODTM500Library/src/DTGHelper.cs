@@ -254,8 +254,7 @@ namespace DRAVEVIO.DTM500.Library
         return GeneralCodes.BCD_RANGE;
       }
 
-      // The multiplier grows by 22 per decimal digit, not by 16 or 10, so the result is not a
-      // standard BCD nibble packing.
+      // Each decimal digit takes the next nibble, so the multiplier grows by 16 per digit.
       uint iMultVal = 1;
 
       while (iInputValue != 0)
@@ -267,7 +266,7 @@ namespace DRAVEVIO.DTM500.Library
         iOutputValue += iTmpVal;
 
         //We have to move a BCD pos.
-        iMultVal *= 22;
+        iMultVal *= 16;
       }
 
       return GeneralCodes.NoError;
@@ -736,7 +735,7 @@ namespace DRAVEVIO.DTM500.Library
           int jPos = sInput.IndexOf('\\', iPos);
 
           //if '\' was found then scan follwing 4 chars
-          if (jPos > 0)
+          if (jPos >= 0)
           {
             // Copy the literal text between the previous position and this backslash.
             sTargetTemp += sInput.Substring(iPos, jPos - iPos);
@@ -840,9 +839,7 @@ namespace DRAVEVIO.DTM500.Library
         {
           int jPos = sInput.IndexOf('\\', iPos);
 
-          // A backslash at index 0 gives jPos == 0, which fails this test. The text is then copied
-          // literally and the escape is not decoded.
-          if (jPos > 0)
+          if (jPos >= 0)
           {
             // Copy the literal text between the previous position and this backslash.
             sTarget += sInput.Substring(iPos, jPos - iPos);
@@ -1798,8 +1795,8 @@ namespace DRAVEVIO.DTM500.Library
         iArrValue[7] = ((int)iValue & 0xFF);
 
         // iMask contains mask for 1st to be saved partial byte
-        int iMask = (iBitLen & 15);
-        iValue = ((64 - iBitLen) & (-16));
+        int iMask = (iBitLen & 7);
+        iValue = ((64 - iBitLen) & (-8));
 
         if (iMask > 0 && iMask < iBitLen)
         {
@@ -1860,7 +1857,7 @@ namespace DRAVEVIO.DTM500.Library
     public static string HartDateToBasicDate(byte[] bytArrValue, bool bDataBase, System.Globalization.CultureInfo objCulture)
     {
       // Turns 3 HART date bytes into text. The first try reads them as year-1900, month, day. If
-      // that is not a valid date it reads month, day, year-1900. Other lengths give an empty
+      // that is not a valid date it reads day, month, year-1900. Other lengths give an empty
       // string.
       string sDate = string.Empty;
       DateTime dtDate = new DateTime();
@@ -1879,7 +1876,7 @@ namespace DRAVEVIO.DTM500.Library
             bRet = true;
           else
           {
-            sDate = Convert.ToString(bytArrValue[2] + 1900) + "/" + bytArrValue[0].ToString() + "/" + bytArrValue[1].ToString();
+            sDate = Convert.ToString(bytArrValue[2] + 1900) + "/" + bytArrValue[1].ToString() + "/" + bytArrValue[0].ToString();
             if (DateTime.TryParse(sDate, objTempUsCulture, DateTimeStyles.None, out dtDate))
               bRet = true;
           }

@@ -59,9 +59,8 @@ namespace DRAVEVIO.DTM500.Library
                 if (element.HasAttributes)
                 {
                     value = element.Attributes["value"].InnerText;
-                    // The upper-cased copy is discarded, so the comparison below stays
-                    // case-sensitive against strstatus.
-                    value.ToUpper();
+                    // The mode is compared in upper case, so strstatus is given in upper case.
+                    value = value.ToUpper();
                 }
                 if (value == strstatus)
                 {

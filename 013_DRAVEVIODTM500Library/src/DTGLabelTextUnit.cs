@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Diagnostics;
 using System.Threading;
-using DRAVEVIO.DTM500.Applet.Base;
 using DTGIntermediateTextBox;
 namespace DRAVEVIO.DTM500.Library
 {
@@ -37,7 +36,7 @@ namespace DRAVEVIO.DTM500.Library
 		bool blnRegisterStatusText;
 		bool blnRegisterStatusUnit;
 		string strObjectNameDispVal;
-        internal DTGDebuggerHelper.DTGDebuggerHelper objDebugger = DTGDebuggerHelper.DTGDebuggerHelper.GetInstance;
+        internal DTGDebuggerHelper objDebugger = DTGDebuggerHelper.GetInstance;
 		DTMLabelTextUnitView myClass;
 		public DTGLabelTextUnit()
 		{
@@ -369,7 +368,7 @@ namespace DRAVEVIO.DTM500.Library
                     dblValue = double.Parse(base.Text, format);
                     strValue = dblValue.ToString(myClass.objCurrentCultureInfo.NumberFormat);
                     if (myClass != null)
-                        strValue = DTGHelper.DTGHelper.ConvertToCultureSpecificNumericValue(myClass.objCurrentCultureInfo, strValue, intPrecision);
+                        strValue = DTGHelper.ConvertToCultureSpecificNumericValue(myClass.objCurrentCultureInfo, strValue, intPrecision);
                 }
                 catch (ArgumentException)
                 {
@@ -410,7 +409,7 @@ namespace DRAVEVIO.DTM500.Library
                         // Binary-formatted values are shown verbatim; every other format goes
                         // through culture-specific numeric formatting.
                         if (myClass.enmFormatText != FormatId.BINARY)
-                            base.Text = DTGHelper.DTGHelper.ConvertToCultureSpecificNumericValue_Internal(myClass.objCurrentCultureInfo, value, intPrecision);
+                            base.Text = DTGHelper.ConvertToCultureSpecificNumericValue_Internal(myClass.objCurrentCultureInfo, value, intPrecision);
                         else
                             base.Text = value;
                         // strText is kept equal to the displayed text, because key validation and
@@ -701,7 +700,7 @@ namespace DRAVEVIO.DTM500.Library
                             strValue = strValue.Trim('\0');
 
                             if (myClass.enmFormatText != FormatId.BINARY)
-                                this.myClass.strOriginalShadowText = DTGHelper.DTGHelper.ConvertToCultureSpecificNumericValue(myClass.objCurrentCultureInfo, strValue, SetPrecision);
+                                this.myClass.strOriginalShadowText = DTGHelper.ConvertToCultureSpecificNumericValue(myClass.objCurrentCultureInfo, strValue, SetPrecision);
                             else
                                 this.myClass.strOriginalShadowText = strValue;
                             // set original Text
@@ -719,7 +718,7 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             //Store the original value
                             if (myClass.enmFormatText != FormatId.BINARY)
-                                this.myClass.strOriginalText = DTGHelper.DTGHelper.ConvertToCultureSpecificNumericValue_Internal(myClass.objCurrentCultureInfo, this.myClass.strOriginalValueText, SetPrecision);
+                                this.myClass.strOriginalText = DTGHelper.ConvertToCultureSpecificNumericValue_Internal(myClass.objCurrentCultureInfo, this.myClass.strOriginalValueText, SetPrecision);
                             else
                                 this.myClass.strOriginalText = this.myClass.strOriginalValueText;
                         }

@@ -1,15 +1,12 @@
 #region Using Directives
+using Bits = DRAVEVIO.DTM500.Library;
 using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DRAVEVIO.FDT;
 using System.Reflection;
-using DTGHelper_;
 using System.Globalization;
-using DRAVEVIO.DTM500.Common;
-using DRAVEVIO.DTM500.Common.Resource;
 #endregion
 
 namespace DRAVEVIO.DTM500.Library
@@ -464,8 +461,6 @@ namespace DRAVEVIO.DTM500.Library
                                         break;
                                     }
                                 case FormatId.TextualLogic:
-                                case FormatId.TextualRealLogic:
-                                case FormatId.TextualIntegralLogic:
                                 case FormatId.NumericalLogic:
                                     {
                                         doubleValue = 0d;

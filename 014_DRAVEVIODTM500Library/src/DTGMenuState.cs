@@ -83,6 +83,12 @@ namespace DRAVEVIO.DTM500.Library
         /// Menu state is not changed by the connect state
         /// </summary>
         None = 3,
+
+        /// <summary>
+        /// Spellings by where the menu shows: Connect (toolbar) is enabled when offline, the
+        /// device functions (menu only) when online, the hidden ones always.
+        /// </summary>
+        Toolbar = Offline, MenuOnly = Online, Hidden = Both,
     }
 
     /// <summary>

@@ -36,8 +36,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <param name="fromTop">fromTop</param>
         public static void RemoveRange<T>(BindingList<T> inputList, int index, int noOfEntries, bool fromTop)
         {
-            // The index is reset here but never read below; removal always takes from the end of
-            // the list.
+            // From the top, the range starts at the first entry whatever index is given.
             if (fromTop)
             {
                 index = 0;
@@ -45,9 +44,9 @@ namespace DRAVEVIO.DTM500.Library
 
             for (int i = 0; i < noOfEntries; i++)
             {
-                // Removes the last element on each pass, so noOfEntries larger than Count throws
-                // once the list is empty.
-                inputList.RemoveAt(inputList.Count - 1);
+                // Each pass removes the entry that has moved up to index, so a range running past
+                // the end of the list throws.
+                inputList.RemoveAt(index);
             }
         }
     }

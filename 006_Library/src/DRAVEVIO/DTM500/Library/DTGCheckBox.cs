@@ -26,7 +26,7 @@ namespace DRAVEVIO.DTM500.Library
 		private string strCaptionTextID;
 		internal bool blnLoad;
 		internal IResource objParent;
-		internal DTGDebuggerHelper.DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.DTGDebuggerHelper.GetInstance;
+		internal DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
 
 
         internal int intOriginalShadowState;

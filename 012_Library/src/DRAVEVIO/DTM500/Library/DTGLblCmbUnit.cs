@@ -5,9 +5,6 @@ using System.Collections;
 using System.Security;
 using System.Windows.Forms;
 using System.Globalization;
-using DRAVEVIO.DTM500.Applet.GeneralDebugger;
-using DRAVEVIO.DTM500.UI.Interfaces;
-using DRAVEVIO.DTM500.UI.InterMediateComboBox;
 
 
 namespace DRAVEVIO.DTM500.Library
@@ -33,7 +30,8 @@ namespace DRAVEVIO.DTM500.Library
 		/// <summary>
 		/// Indicates Write Only to File mode.
 		/// </summary>
-		WriteOnlyToFile
+		WriteOnlyToFile,
+		NoRights
 	}
 	#endregion
 /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DRAVEVIO.DTGDebugger;
-using DRAVEVIO.DTGInterfaces;
 using System.Windows.Forms;
 using System.Globalization;
 
