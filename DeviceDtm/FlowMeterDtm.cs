@@ -130,11 +130,12 @@ namespace QUADAZO.Src
         #region PROPERTIES DECLARATION
 
         /// <summary>
-        /// The folder the DTM is installed in
+        /// The folder the DTM is installed in (where it was loaded from, also when the host runs a
+        /// shadow copy of it)
         /// </summary>
         public static string InstallationFolder
         {
-            get { return Path.GetDirectoryName(typeof(FlowMeterDtm).Assembly.Location); }
+            get { return Path.GetDirectoryName(new Uri(typeof(FlowMeterDtm).Assembly.CodeBase).LocalPath); }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using QUADAZO.Src;
 
@@ -32,6 +33,8 @@ namespace ExampleFrame
         private readonly Label _lblState = new Label();
         private readonly ListBox _lstLog = new ListBox();
         private readonly ToolStripMenuItem _mnuLocked = new ToolStripMenuItem("Locked");
+        private readonly Timer _tmrState = new Timer();
+        private bool _blnConnectRequested;
 
         public FrameForm(string startFunction)
         {
@@ -87,13 +90,29 @@ namespace ExampleFrame
 
         protected override void OnShown(EventArgs e)
         {
-            base.OnShown(e);
             if (!string.IsNullOrEmpty(_strStartFunction))
                 OpenFunction(_strStartFunction);
+            base.OnShown(e);
+            _tmrState.Interval = 500;
+            _tmrState.Tick += delegate { ShowDtmState(); };
+            _tmrState.Start();
+        }
+
+        /// <summary>
+        /// Whether the DTM is busy with the last function: connecting, or running a transfer.
+        /// </summary>
+        public bool Busy
+        {
+            get
+            {
+                IAlwaysView objAlwaysView = _objDtm.ObjAlwaysView;
+                return objAlwaysView != null && (_blnConnectRequested && !objAlwaysView.IsConnected || objAlwaysView.CommunicationActive);
+            }
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            _tmrState.Stop();
             foreach (string strInvokeId in new List<string>(_colWindows.Keys))
                 CloseScreen(strInvokeId);
             ((IDtm)_objDtm).PrepareToRelease();
@@ -112,6 +131,8 @@ namespace ExampleFrame
                 return;
             }
             bool blnResult = ((IDtm)_objDtm).InvokeFunctionRequest(strInvokeId, functionCall);
+            if (functionCall == "Connect" || functionCall == "Disconnect")
+                _blnConnectRequested = blnResult && functionCall == "Connect";
             Log(functionCall + (blnResult ? ": done" : ": failed"));
             ShowDtmState();
         }
@@ -194,9 +215,20 @@ namespace ExampleFrame
                 _lblState.Text = "DTM released";
                 return;
             }
-            _lblState.Text = string.Format("DTM: language {0}, user level {1}, locked {2}, connected {3}",
-                objAlwaysView.GetCountryCode, objAlwaysView.UserLevel, objAlwaysView.GetFDTLockStatus, objAlwaysView.IsConnected);
-            Log(_lblState.Text);
+            string strTag = string.Empty;
+            int intTagHandle;
+            IAppletItemManager objServer = objAlwaysView.GetIAppletItemManager;
+            if (objServer != null && objServer.GetItemHandle("tag", out intTagHandle) == GeneralCodes.Success)
+                objServer.fncGetAsString(intTagHandle, ref strTag);
+            int intUserLevel = (int)objAlwaysView.UserLevel;
+            string strState = string.Format("DTM: language {0}, user level {1}, locked {2}, connected {3}, tag '{4}'",
+                objAlwaysView.GetCountryCode, intUserLevel >= 0 && intUserLevel < USER_LEVELS.Length ? USER_LEVELS[intUserLevel] : intUserLevel.ToString(),
+                objAlwaysView.GetFDTLockStatus ? "yes" : "no", objAlwaysView.IsConnected ? "yes" : "no", (strTag ?? string.Empty).Trim());
+            if (strState != _lblState.Text)
+            {
+                _lblState.Text = strState;
+                Log(strState);
+            }
         }
 
         private void Log(string text)

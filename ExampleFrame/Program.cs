@@ -14,6 +14,9 @@ namespace ExampleFrame
         private static int Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // The frame's communication is the HART device stand-in, unless the setting names another device.
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DTM500_HART_DEVICE")))
+                Environment.SetEnvironmentVariable("DTM500_HART_DEVICE", "HartDevice.HartDeviceStandIn, HartDevice");
             string strStartFunction = null;
             int intCloseAfter = 0;
             int intLanguage = -1;
@@ -45,8 +48,22 @@ namespace ExampleFrame
                 objFrame.SetLocked(true);
             objFrame.Shown += delegate
             {
-                foreach (string strFunction in colFurther)
-                    objFrame.OpenFunction(strFunction);
+                // Each further function waits until the DTM has finished the one before.
+                var colQueue = new System.Collections.Generic.Queue<string>(colFurther);
+                Timer objScript = new Timer();
+                objScript.Interval = 250;
+                objScript.Tick += delegate
+                {
+                    if (objFrame.Busy)
+                        return;
+                    if (colQueue.Count == 0)
+                    {
+                        objScript.Stop();
+                        return;
+                    }
+                    objFrame.OpenFunction(colQueue.Dequeue());
+                };
+                objScript.Start();
                 if (intCloseAfter > 0)
                 {
                     Timer objTimer = new Timer();

@@ -598,6 +598,10 @@ namespace QUADAZO.Src
             if (dtgItems.Register(DataTypeId.UInt, "&&private_Fdt&&Locked", false, DTGSVItemType.SERVERITEM) == null)
                 _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Info, "Failed to Register private applet item FDT lock");
 
+            if (dtgItems.Register(DataTypeId.String, "&&private_PM&&Descriptor", false, DTGSVItemType.SERVERITEM) == null ||
+                dtgItems.Register(DataTypeId.PCA, "descriptor", false, DTGSVItemType.SERVERITEM) == null)
+                _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Info, "Failed to Register Descriptor for Frame");
+
             // The frame-side tag item that UpdateSVDTag and UpdateAppletItemTagName copy to and
             // from. It must be registered before those calls.
             if (dtgItems.Register(DataTypeId.String, "&&private_PM&&TagName", false,

@@ -85,10 +85,10 @@ namespace DRAVEVIO.DTM500.Library
         None = 3,
 
         /// <summary>
-        /// Spellings by where the menu shows: Connect (toolbar) is enabled when offline, the
-        /// device functions (menu only) when online, the hidden ones always.
+        /// Spellings by where the menu shows: Connect (toolbar) and the device functions (menu
+        /// only) are active while connected, the hidden ones always.
         /// </summary>
-        Toolbar = Offline, MenuOnly = Online, Hidden = Both,
+        Toolbar = Online, MenuOnly = Online, Hidden = Both,
     }
 
     /// <summary>

@@ -87,10 +87,10 @@ namespace DRAVEVIO.DTM500.Library
         [Flags]
         public enum StatusParmAffects
         {
-            /// <summary>The item's value differs from its stored value.</summary>
-            APPLETITEMSTATE_FLAG_VIEW_DIRTY = AppletItemState.State_IsModified,
+            /// <summary>The item's value differs from its shadow value.</summary>
+            APPLETITEMSTATE_FLAG_VIEW_DIRTY = AppletItemState.State_IsDirty,
             /// <summary>The first notification a view gets after it registered at the item.</summary>
-            APPLETITEMSTATE_FLAG_VIEW_INITIAL_UPDATE = 16,
+            APPLETITEMSTATE_FLAG_VIEW_INITIAL_UPDATE = AppletItemState.State_FirstNotify,
             /// <summary>The item is not to be shown.</summary>
             APPLETITEMSTATE_FLAG_INVISIBLE = 128,
         }
@@ -146,10 +146,10 @@ namespace DRAVEVIO.DTM500.Library
     {
         /// <summary>The notification carries a value that can be read.</summary>
         StateInfo_Send_Val = AppletItemState.State_IsGettable,
-        /// <summary>The item's value differs from its stored value.</summary>
-        StateInfo_Direty = AppletItemState.State_IsModified,
+        /// <summary>The item's value differs from its shadow value.</summary>
+        StateInfo_Direty = AppletItemState.State_IsDirty,
         /// <summary>The value was just transferred from or to the device.</summary>
-        StateInfo_Transfer_XL = 256,
+        StateInfo_Transfer_XL = AppletItemState.State_ChangeSource,
     }
 
     /// <summary>

@@ -118,13 +118,6 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>The item names of the values shown, in order.</summary>
-        [Browsable(false)]
-        public string[] TrendItems
-        {
-            get { return this.channels.ConvertAll(c => c.ItemName).ToArray(); }
-        }
-
         #endregion
 
         #region Register
@@ -237,7 +230,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Adds the current value of every shown item as a sample at the given time.
         /// </summary>
-        public void Sample(DateTime time)
+        private void Sample(DateTime time)
         {
             List<string> line = new List<string>();
             line.Add(time.ToString("s", CultureInfo.InvariantCulture));
@@ -251,13 +244,6 @@ namespace DRAVEVIO.DTM500.Library
             if (this.EnableAutoSave && this.channels.Count > 0)
                 this.AppendLog(string.Join(";", line.ToArray()));
             this.Invalidate();
-        }
-
-        /// <summary>The samples of one shown item, oldest first.</summary>
-        public IList<KeyValuePair<DateTime, double>> GetSamples(string itemName)
-        {
-            Channel channel = this.channels.Find(c => c.ItemName == itemName);
-            return channel == null ? new List<KeyValuePair<DateTime, double>>() : new List<KeyValuePair<DateTime, double>>(channel.Points);
         }
 
         private void AppendLog(string line)

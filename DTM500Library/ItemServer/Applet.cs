@@ -26,6 +26,10 @@ namespace DRAVEVIO.DTM500.Library
     {
         #region Constants
         private const string COMPONENT_NAME = "Applet";
+        /// <summary>
+        /// &amp;&amp;Menu_State&amp;&amp;Connect shows the communication: visible (1) while not connected,
+        /// visible and active (3) while connected, which is what IAlwaysView.IsCommunicationSet reads.
+        /// </summary>
         internal const int MENU_STATE_DISCONNECTED = 1;
         internal const int MENU_STATE_CONNECTED = 3;
         internal const int SOURCE_OFFLINE = 1;
@@ -373,6 +377,21 @@ namespace DRAVEVIO.DTM500.Library
                 catch (Exception exception)
                 {
                     DTGDebuggerHelper.GetInstance.DTGTraceMessage(COMPONENT_NAME, Severity.Error, job.Kind + " " + job.Name + " failed: " + exception);
+                    if (job.Kind == JobKind.Sequence || job.Kind == JobKind.Adjust)
+                    {
+                        // A failed transfer still ends in Idle, so the views waiting on it go on.
+                        this.server.SetValue(AppletItemManager.PRIVATE_COMMUNICATION_ACTIVE, 0.0, false, AppletItemState.State_ValueChanged);
+                        this.server.SetValue("&&Sequence_State&&" + job.Name, (double)Sequence.Idle, false, AppletItemState.State_ValueChanged);
+                    }
+                    else if (job.Kind == JobKind.Connect)
+                    {
+                        lock (this.sync)
+                        {
+                            this.connectPending = false;
+                        }
+
+                        this.server.SetValue(AppletItemManager.PRIVATE_CONNECT, (double)ConnectState.NotConnected, false, AppletItemState.State_ValueChanged | AppletItemState.State_ChangeSource);
+                    }
                 }
                 finally
                 {

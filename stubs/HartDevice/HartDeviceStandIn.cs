@@ -31,10 +31,10 @@ namespace HartDevice
         private int deviceStatus;
 
         /// <summary>
-        /// Starts from HartDeviceData.xml beside this assembly.
+        /// Starts from HartDeviceData.xml beside this assembly (its original place, not a shadow copy).
         /// </summary>
         public HartDeviceStandIn()
-            : this(Path.Combine(Path.GetDirectoryName(typeof(HartDeviceStandIn).Assembly.Location), DATA_FILE))
+            : this(Path.Combine(Path.GetDirectoryName(new Uri(typeof(HartDeviceStandIn).Assembly.CodeBase).LocalPath), DATA_FILE))
         {
         }
 

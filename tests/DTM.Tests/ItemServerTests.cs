@@ -181,8 +181,8 @@ namespace DTM.Tests
 
             Assert.Equal(GeneralCodes.OK, upload.Start());
             Assert.True(SpinWait.SpinUntil(() => { lock (states) return states.Contains(Sequence.Validating) && states.Last() == Sequence.Idle; }, TIMEOUT_MS));
-            Assert.Equal(new[] { Sequence.T_Sequence_Read_Request, Sequence.T_Sequence_Read_Active, Sequence.Validating, Sequence.Idle }, states);
-            Assert.Equal(new[] { 0, 20, 40, 60, 80, 100 }, progress);
+            Assert.Equal(new[] { Sequence.T_Sequence_Read_Request, Sequence.T_Sequence_Read_Active, Sequence.Validating, Sequence.Idle }, states.ToArray());
+            Assert.Equal(new[] { 0, 20, 40, 60, 80, 100 }, progress.ToArray());
             Assert.Contains(RecordState.DTM_RECORD_COMPLETED, recordStates);
             Assert.Equal("FT-101", view.Items.GetItemCurrentValue("tag", true));
             Assert.Equal("VT5", view.Items.GetItemCurrentValue("tag"));
@@ -194,7 +194,7 @@ namespace DTM.Tests
             view.Items.PutItemValue("tag", "FT-202");
             Assert.Equal(GeneralCodes.OK, download.Start());
             Assert.True(SpinWait.SpinUntil(() => { lock (states) return states.Count > 0 && states.Last() == Sequence.Idle; }, TIMEOUT_MS));
-            Assert.Equal(new[] { Sequence.T_Sequence_Write_Request, Sequence.T_Sequence_Write_Active, Sequence.STATE_WRITE_OK, Sequence.Idle }, states);
+            Assert.Equal(new[] { Sequence.T_Sequence_Write_Request, Sequence.T_Sequence_Write_Active, Sequence.STATE_WRITE_OK, Sequence.Idle }, states.ToArray());
 
             view.Items.PutItemValue("tag", "OTHER");
             Assert.Equal(GeneralCodes.OK, upload.Start());
@@ -218,11 +218,11 @@ namespace DTM.Tests
             Assert.Equal(GeneralCodes.OK, view.Items.StartSequence("Identify_Download"));
             Assert.True(SpinWait.SpinUntil(() => { lock (states) return states.Contains(SequenceState.EnmReady); }, TIMEOUT_MS));
 
-            Assert.Equal(new[] { RecordStateCode.WriteResponseReceive }, errors);
+            Assert.Equal(new[] { RecordStateCode.WriteResponseReceive }, errors.ToArray());
             Assert.Equal("HART_COMMAND_013_Read_018_Write", cm.RecordName);
             Assert.Equal(new[] { 18, 7, 0 }, record.GetRecordResponseCode());
             Assert.Equal(RecordState.DTM_RECORD_FAILED, record.FetchRecordState());
-            Assert.Equal(new[] { SequenceState.EnmWriting, SequenceState.EnmReady }, states);
+            Assert.Equal(new[] { SequenceState.EnmWriting, SequenceState.EnmReady }, states.ToArray());
         }
 
         [Fact]
@@ -239,7 +239,7 @@ namespace DTM.Tests
 
             Assert.Equal(GeneralCodes.OK, server.prpApplet.LoadFromDevice());
             Assert.True(SpinWait.SpinUntil(() => { lock (states) return states.Contains(SequenceState.EnmReady); }, TIMEOUT_MS));
-            Assert.Equal(new[] { SequenceState.EnmReading, SequenceState.EnmReady }, states);
+            Assert.Equal(new[] { SequenceState.EnmReading, SequenceState.EnmReady }, states.ToArray());
             Assert.Equal(100, progress.Last());
             view.Items.Register(DataTypeId.UInt, "sensorSerialNumber", false, DTGSVItemType.OBJECT);
             Assert.Equal(4711.0, view.Items.GetItemCurrentValue("sensorSerialNumber"));

@@ -103,11 +103,11 @@ namespace DRAVEVIO.DTM500.Library
 		
 		internal void WriteToolTipIcon(string sValue)
 		{
-			ToolTipIcon = TextFromResource(sValue);
+			base.ToolTipIcon = TextFromResource(sValue);
 		}
 		private void WriteToolTip()
 		{
-			ToolTipText = TextFromResource(strToolTipTextID);
+			base.ToolTipText = TextFromResource(strToolTipTextID);
 			WriteToolTipIcon(strToolTipIconID);
 		}
 

@@ -838,6 +838,7 @@ namespace DRAVEVIO.DTM500.Library
                     // blnFDTCheck is set, and the flag is cleared so the unlock happens once.
                     if (true == bGrey)
                     {
+                        blnFDTCheck = true;
                         if (myControl.InvokeRequired == true)
                             myControl.BeginInvoke(new DTGCheckBox.LockControlsDelegate(myControl.CallLockControls), new object[] { true });
                         else
