@@ -1019,11 +1019,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             get
             {
-                return 0;
+                return intPrecision;
             }
             set
             {
                 if (intPrecision == value) return;
+                intPrecision = value;
                 dtgLTUcycleValue.SetPrecision = intPrecision;
             }
         }

@@ -16,6 +16,10 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Button btn2 = new Button();
         private readonly Button btn3 = new Button();
         private readonly Button btn4 = new Button();
+        private bool blnShow1 = true;
+        private bool blnShow2 = true;
+        private bool blnShow3 = true;
+        private bool blnShow4 = true;
 
         public event EventHandler Button1Click;
         public event EventHandler Button2Click;
@@ -47,13 +51,13 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         [Category("DTM")]
-        public bool ShowButton1 { get { return this.btn1.Visible; } set { this.btn1.Visible = value; } }
+        public bool ShowButton1 { get { return this.blnShow1; } set { this.blnShow1 = value; this.btn1.Visible = value; } }
         [Category("DTM")]
-        public bool ShowButton2 { get { return this.btn2.Visible; } set { this.btn2.Visible = value; } }
+        public bool ShowButton2 { get { return this.blnShow2; } set { this.blnShow2 = value; this.btn2.Visible = value; } }
         [Category("DTM")]
-        public bool ShowButton3 { get { return this.btn3.Visible; } set { this.btn3.Visible = value; } }
+        public bool ShowButton3 { get { return this.blnShow3; } set { this.blnShow3 = value; this.btn3.Visible = value; } }
         [Category("DTM")]
-        public bool ShowButton4 { get { return this.btn4.Visible; } set { this.btn4.Visible = value; } }
+        public bool ShowButton4 { get { return this.blnShow4; } set { this.blnShow4 = value; this.btn4.Visible = value; } }
 
         [Category("DTM")]
         public string Button1Text { get { return this.btn1.Text; } set { this.btn1.Text = value; } }

@@ -208,15 +208,13 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ApplyMode()
         {
-            this.mnuStrip.Visible = this.enmMode != BarMode.OnlyTool;
-            this.tlsStrip.Visible = this.enmMode == BarMode.All || this.enmMode == BarMode.MenuAndTool || this.enmMode == BarMode.OnlyTool;
-            this.pnlIdent.Visible = this.enmMode == BarMode.All || this.enmMode == BarMode.MenuAndIdent;
-            int height = 0;
-            foreach (Control part in new Control[] { this.mnuStrip, this.tlsStrip, this.pnlIdent })
-            {
-                if (part.Visible)
-                    height += part.Height;
-            }
+            bool menu = this.enmMode != BarMode.OnlyTool;
+            bool tool = this.enmMode == BarMode.All || this.enmMode == BarMode.MenuAndTool || this.enmMode == BarMode.OnlyTool;
+            bool ident = this.enmMode == BarMode.All || this.enmMode == BarMode.MenuAndIdent;
+            this.mnuStrip.Visible = menu;
+            this.tlsStrip.Visible = tool;
+            this.pnlIdent.Visible = ident;
+            int height = (menu ? this.mnuStrip.Height : 0) + (tool ? this.tlsStrip.Height : 0) + (ident ? this.pnlIdent.Height : 0);
             this.Height = Math.Max(height, 1);
         }
 
@@ -316,39 +314,39 @@ namespace DRAVEVIO.DTM500.Library
         public bool EnableSepratorSecond { get { return this.sepSecond.Enabled; } set { this.sepSecond.Enabled = value; } }
 
         [Category("DTM")]
-        public bool VisibleButtonDevice { get { return this.btnDevice.Visible; } set { this.btnDevice.Visible = value; } }
+        public bool VisibleButtonDevice { get { return this.btnDevice.Available; } set { this.btnDevice.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonDataBase { get { return this.btnDataBase.Visible; } set { this.btnDataBase.Visible = value; } }
+        public bool VisibleButtonDataBase { get { return this.btnDataBase.Available; } set { this.btnDataBase.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonFromDevice { get { return this.btnFromDevice.Visible; } set { this.btnFromDevice.Visible = value; } }
+        public bool VisibleButtonFromDevice { get { return this.btnFromDevice.Available; } set { this.btnFromDevice.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonToDevice { get { return this.btnToDevice.Visible; } set { this.btnToDevice.Visible = value; } }
+        public bool VisibleButtonToDevice { get { return this.btnToDevice.Available; } set { this.btnToDevice.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonNew { get { return this.btnNew.Visible; } set { this.btnNew.Visible = value; } }
+        public bool VisibleButtonNew { get { return this.btnNew.Available; } set { this.btnNew.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonLoadFromDatabase { get { return this.btnLoadFromDatabase.Visible; } set { this.btnLoadFromDatabase.Visible = value; } }
+        public bool VisibleButtonLoadFromDatabase { get { return this.btnLoadFromDatabase.Available; } set { this.btnLoadFromDatabase.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonSaveToDatabase { get { return this.btnSaveToDatabase.Visible; } set { this.btnSaveToDatabase.Visible = value; } }
+        public bool VisibleButtonSaveToDatabase { get { return this.btnSaveToDatabase.Available; } set { this.btnSaveToDatabase.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonOptions { get { return this.btnOptions.Visible; } set { this.btnOptions.Visible = value; } }
+        public bool VisibleButtonOptions { get { return this.btnOptions.Available; } set { this.btnOptions.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonDiagnosis { get { return this.btnDiagnosis.Visible; } set { this.btnDiagnosis.Visible = value; } }
+        public bool VisibleButtonDiagnosis { get { return this.btnDiagnosis.Available; } set { this.btnDiagnosis.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonSimulation { get { return this.btnSimulation.Visible; } set { this.btnSimulation.Visible = value; } }
+        public bool VisibleButtonSimulation { get { return this.btnSimulation.Available; } set { this.btnSimulation.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonTrend { get { return this.btnTrend.Visible; } set { this.btnTrend.Visible = value; } }
+        public bool VisibleButtonTrend { get { return this.btnTrend.Available; } set { this.btnTrend.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonObserve { get { return this.btnObserve.Visible; } set { this.btnObserve.Visible = value; } }
+        public bool VisibleButtonObserve { get { return this.btnObserve.Available; } set { this.btnObserve.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonCalibration { get { return this.btnCalibration.Visible; } set { this.btnCalibration.Visible = value; } }
+        public bool VisibleButtonCalibration { get { return this.btnCalibration.Available; } set { this.btnCalibration.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonAdjustSetValue { get { return this.btnAdjustSetValue.Visible; } set { this.btnAdjustSetValue.Visible = value; } }
+        public bool VisibleButtonAdjustSetValue { get { return this.btnAdjustSetValue.Available; } set { this.btnAdjustSetValue.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleButtonDevReset { get { return this.btnDevReset.Visible; } set { this.btnDevReset.Visible = value; } }
+        public bool VisibleButtonDevReset { get { return this.btnDevReset.Available; } set { this.btnDevReset.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleSepratorFirst { get { return this.sepFirst.Visible; } set { this.sepFirst.Visible = value; } }
+        public bool VisibleSepratorFirst { get { return this.sepFirst.Available; } set { this.sepFirst.Visible = value; } }
         [Category("DTM")]
-        public bool VisibleSepratorSecond { get { return this.sepSecond.Visible; } set { this.sepSecond.Visible = value; } }
+        public bool VisibleSepratorSecond { get { return this.sepSecond.Available; } set { this.sepSecond.Visible = value; } }
 
         #endregion
 

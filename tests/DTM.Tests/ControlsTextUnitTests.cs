@@ -1,0 +1,102 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Xunit;
+
+namespace DTM.Tests
+{
+    /// <summary>
+    /// DTGLabelTextUnit (013) on the DTGIntermediateTextBox base, through the item server.
+    /// </summary>
+    public class ControlsTextUnitTests : IDisposable
+    {
+        private readonly ControlsTestServer server = new ControlsTestServer();
+        private readonly ControlsTestScreen screen = new ControlsTestScreen();
+
+        public void Dispose()
+        {
+            screen.Dispose();
+            server.Dispose();
+        }
+
+        private DTGLabelTextUnit Register(string objectName)
+        {
+            DTGLabelTextUnit unit = new DTGLabelTextUnit();
+            unit.Name = "txt" + objectName;
+            unit.ObjectNameText = objectName;
+            unit.ObjectNameUnit = "flowUnit";
+            unit.LabelTextId = "LBL_" + objectName;
+            unit.SetPrecision = 2;
+            screen.Controls.Add(unit);
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)unit).Register(server.Manager, screen));
+            return unit;
+        }
+
+        [Fact]
+        public void ShowsFormattedValueUnitAndLabel()
+        {
+            screen.Texts["LBL_flowMax"] = "Max. flow";
+            DTGLabelTextUnit unit = Register("flowMax");
+
+            Assert.Equal("12.50", unit.DigitalText);
+            Assert.Equal("m3/h", unit.CaptionUnit);
+            Assert.Equal("Max. flow", unit.CaptionLabel);
+            Assert.Equal(DataState.Unchanged, ((IRegUnregister)unit).ControlDataChanged());
+        }
+
+        [Fact]
+        public void TypedValueIsWritten_CommitKeepsIt_DiscardRestoresIt()
+        {
+            DTGLabelTextUnit unit = Register("flowMax");
+            Assert.False(unit.ReadOnly);
+            Assert.True(unit.RegisterStatusText);
+
+            ControlsInput.TypeAndLeave(unit, "20.5");
+            Assert.Contains("20.5", server.Copies("flowMax"));
+            Assert.Equal(ParameterIcon.Modified, unit.SetIcon);
+            Assert.Equal(DataState.Modified, ((IRegUnregister)unit).ControlDataChanged());
+            Assert.Equal(DataState.Modified, screen.States["flowMax"]);
+
+            Assert.True(((IRegUnregister)unit).CommitParameterChange());
+            Assert.Contains("20.5", server.Copies("flowMax"));
+            Assert.Equal(ParameterIcon.Normal, unit.SetIcon);
+
+            ControlsInput.TypeAndLeave(unit, "30");
+            Assert.Contains("30", server.Copies("flowMax"));
+            Assert.True(((IRegUnregister)unit).DiscardParameterChange());
+            Assert.Equal("20.50", unit.DigitalText);
+            Assert.Contains("20.5", server.Copies("flowMax"));
+            Assert.DoesNotContain("30", server.Copies("flowMax"));
+            Assert.Equal(ParameterIcon.Normal, unit.SetIcon);
+        }
+
+        [Fact]
+        public void InvalidEntryShowsInvalidIcon()
+        {
+            DTGLabelTextUnit unit = Register("flowMax");
+
+            ControlsInput.Type(unit, "1x");
+
+            Assert.Equal(ParameterIcon.Invalid, unit.SetIcon);
+            Assert.Equal(DataState.Invalid, ((IRegUnregister)unit).ControlDataChanged());
+            Assert.NotNull(ControlsInput.Part<PictureBox>(unit).Image);
+        }
+
+        [Fact]
+        public void UserLevelAndFdtLockDisableEditing()
+        {
+            server.SetUInt("&&private&&UserLevel", (int)SV4USER.USER_LEVEL_BEGINNER);
+            DTGLabelTextUnit low = Register("flowProtected");
+            Assert.True(low.ReadOnly);
+
+            server.SetUInt("&&private&&UserLevel", (int)SV4USER.USER_LEVEL_EXPERT);
+            DTGLabelTextUnit expert = Register("flowProtected");
+            Assert.False(expert.ReadOnly);
+
+            server.SetBool("&&private_Fdt&&Locked", true);
+            Assert.False(expert.Enabled);
+            server.SetBool("&&private_Fdt&&Locked", false);
+            Assert.True(expert.Enabled);
+        }
+    }
+}
