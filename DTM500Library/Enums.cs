@@ -84,8 +84,8 @@ namespace DRAVEVIO.DTM500.Library
     public enum DataState
     {
         Unchanged = 0, UNMODIFIED = 0, NotDirty = 0, NoChanged = 0, NOT_CHANGED = 0, NOTMODIFIED = 0, ValuesUnchanged = 0,
-        DATASTATE_VALID = 0, CommitComplete = 0, FALSE = 0, DS_SAVED = 0, INTERFACE = 0,
-        Modified = 1, MODIFIED = 1, Changed = 1, DirtyValid = 1, NeedsCommit = 1, DATASTATE_MODIFIED = 1, DS_DIRTY = 1,
+        DATASTATE_VALID = 0, CommitComplete = 0, FALSE = 0, DS_SAVED = 0,
+        Modified = 1, MODIFIED = 1, Changed = 1, INTERFACE = 1, DirtyValid = 1, NeedsCommit = 1, DATASTATE_MODIFIED = 1, DS_DIRTY = 1,
         Invalid = 2, INVALIDDATA = 2, DirtyInvalid = 2, DATASTATE_INVALID = 2, DS_INVALID = 2,
         CancelPending = 3,
     }
@@ -136,7 +136,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum Flags
     {
         None = 0, FlagNone = 0, Off = 0,
-        READ_ONLY = 1, FlagProtected = 1,
+        READ_ONLY = 1,
         READ_WRITE = 2, ItemEnabled = 2,
         OPERATOR = 4, OperatorFlag = 4, FlagOperatorAllowed = 4, FlagUserAllowed = 4, BEGINNER = 4,
         SERVICE = 8, ServiceFlag = 8, FlagServiceAllowed = 8, FlagSCureAllowed = 8,
@@ -149,6 +149,7 @@ namespace DRAVEVIO.DTM500.Library
         FlagINHIBIT_OVERWRITE = 1024,
         FUNCTION_CHECK = 2048,
         FDT_LOCKED = 4096,
+        FlagProtected = 8192,
     }
 
     /// <summary>
