@@ -19,7 +19,8 @@ namespace ExampleFrame
                 Environment.SetEnvironmentVariable("DTM500_HART_DEVICE", "HartDevice.HartDeviceStandIn, HartDevice");
             string strStartFunction = null;
             int intCloseAfter = 0;
-            int intLanguage = -1;
+            // A frame always tells the DTM its language; English unless --language names another.
+            int intLanguage = 1033;
             int intUserLevel = -1;
             bool blnLocked = false;
             var colFurther = new System.Collections.Generic.List<string>();

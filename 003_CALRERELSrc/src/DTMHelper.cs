@@ -46,14 +46,14 @@ namespace CALREREL.Src
         /// <summary>
         /// Defines the AlwaysView Object
         /// </summary>
-        internal static DALTADEX.Src.IAlwaysView _objAlwaysView;
+        internal static QUADAZO.Src.IAlwaysView _objAlwaysView;
         internal static IDlg objDlg;
         internal static DTGSVItems objSvItems;
 
         /// <summary>
         /// Property to set AlwaysView Object
         /// </summary>
-        public static DALTADEX.Src.IAlwaysView ObjAlwaysView
+        public static QUADAZO.Src.IAlwaysView ObjAlwaysView
         {
             set
             {
@@ -546,14 +546,14 @@ namespace CALREREL.Src
         /// <binding-element name="svItems">Reffrence to SVDC Objects</binding-element>
         /// <binding-element name="objAlwaysView">Reffrence to Always View</binding-element>
         internal static GeneralCodes DownloadToDevice(CALREREL.Src.Parameterize.EnumCaller caller,
-            DTGSVItems svItems, DALTADEX.Src.IAlwaysView objAlwaysView)
+            DTGSVItems svItems, QUADAZO.Src.IAlwaysView objAlwaysView)
         {
             GeneralCodes retVal;
             if (caller == CALREREL.Src.Parameterize.EnumCaller.Apply)
             {
                 // The current sequence name is set before starting, so that AbortSequenceForRecord
                 // can later find this sequence by its identifier.
-                DALTADEX.Src.Helper.CurrentSequenceName = "Parameterize_DownLoad";
+                QUADAZO.Src.Helper.CurrentSequenceName = "Parameterize_DownLoad";
                 // The finish flag is cleared before the sequence starts, so that a completion left
                 // over from an earlier run is not taken as this one.
                 objAlwaysView.ParameterizeDownloadFinish = false;
@@ -563,7 +563,7 @@ namespace CALREREL.Src
             }
             else
             {
-                DALTADEX.Src.Helper.CurrentSequenceName = "Parameterize_DownLoad";
+                QUADAZO.Src.Helper.CurrentSequenceName = "Parameterize_DownLoad";
                 objAlwaysView.ParameterizeDownloadFinish = false;
                 //// Start Sequence
                 retVal = svItems.ForceSequence("Parameterize_DownLoad");
@@ -591,7 +591,7 @@ namespace CALREREL.Src
         /// <binding-element name="objAlwaysView">Reffrence to Always View</binding-element>
         internal static void LoadResourceStrings(
             ref string paraOverview,
-            DALTADEX.Src.IAlwaysView objAlwaysView)
+            QUADAZO.Src.IAlwaysView objAlwaysView)
         {
             // Without an AlwaysView object, paraOverview keeps its current value.
             if (objAlwaysView != null)
@@ -610,7 +610,7 @@ namespace CALREREL.Src
         /// <binding-element name="objAlwaysView">Reffrence to Always View</binding-element>
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         internal static void CloseOnError(DTGSVItems svItems, Exception ex,
-            IDlg objDlg, DALTADEX.Src.IAlwaysView objAlwaysView, string strInvokeID)
+            IDlg objDlg, QUADAZO.Src.IAlwaysView objAlwaysView, string strInvokeID)
         {
             // The user sees the fatal error message before the view is closed. The exception is
             // then logged, so ex must not be null.
@@ -635,7 +635,7 @@ namespace CALREREL.Src
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         /// <binding-element name="messageID">Reffrence string message ID</binding-element>
         internal static void CloseOnError(DTGSVItems svItems, Exception ex,
-            IDlg objDlg, DALTADEX.Src.IAlwaysView objAlwaysView, string strInvokeID, string messageID)
+            IDlg objDlg, QUADAZO.Src.IAlwaysView objAlwaysView, string strInvokeID, string messageID)
         {
             // This overload is the same as the one above, except that the message shown comes from
             // the resource id messageID.
@@ -661,7 +661,7 @@ namespace CALREREL.Src
         /// <binding-element name="dblDataSet">Reffrence to Double data set</binding-element>
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         internal static void OnDBClicked(DTGSVItems svItems, IDlg objDlg,
-            DTGHeaderBar dtgHeaderBar1, DALTADEX.Src.IAlwaysView objAlwaysView,
+            DTGHeaderBar dtgHeaderBar1, QUADAZO.Src.IAlwaysView objAlwaysView,
             ref double dblDataSet, string strInvokeID)
         {
             try
@@ -820,7 +820,7 @@ namespace CALREREL.Src
         /// <binding-element name="dblDataSet">Reffrence to Double data set</binding-element>
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         internal static void OnDvcClicked(DTGSVItems svItems, IDlg objDlg, DTGHeaderBar dtgHeaderBar1,
-            DALTADEX.Src.IAlwaysView objAlwaysView, ref double dblDataSet, string strInvokeID)
+            QUADAZO.Src.IAlwaysView objAlwaysView, ref double dblDataSet, string strInvokeID)
         {
             try
             {
@@ -875,7 +875,7 @@ namespace CALREREL.Src
         /// <binding-element name="objAlwaysView">Reffrence to Always View</binding-element>
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         internal static void ToDeviceButtonClick(DTGSVItems svItems, IDlg objDlg,
-        DALTADEX.Src.IAlwaysView objAlwaysView, string strInvokeID)
+        QUADAZO.Src.IAlwaysView objAlwaysView, string strInvokeID)
         {
             try
             {
@@ -910,7 +910,7 @@ namespace CALREREL.Src
         /// </summary>
         /// <param name="objAlwaysView"></param>
         /// <returns></returns>
-        internal static GeneralCodes ParameterizeUploadFromDevice(DALTADEX.Src.IAlwaysView objAlwaysView)
+        internal static GeneralCodes ParameterizeUploadFromDevice(QUADAZO.Src.IAlwaysView objAlwaysView)
         {
             var vntReturnCode = objAlwaysView.StartSequence("Parameterize_Upload");
 
@@ -932,7 +932,7 @@ namespace CALREREL.Src
         /// <binding-element name="objAlwaysView">Reffrence to Always View</binding-element>
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         internal static void FromParamDeviceClick(DTGSVItems svItems, IDlg objDlg,
-           DALTADEX.Src.IAlwaysView objAlwaysView, string strInvokeID)
+           QUADAZO.Src.IAlwaysView objAlwaysView, string strInvokeID)
         {
             try
             {
@@ -1071,7 +1071,7 @@ namespace CALREREL.Src
         /// <binding-element name="strInvokeID">Reffrence String Invoke ID</binding-element>
         /// <binding-element name="Caller">enum value Apply or Refresh</binding-element>
         /// <binding-element name="blnDontSave">Flag blnDontSave</binding-element>
-        internal static void SaveInValidDataModified(IDlg objDlg, DALTADEX.Src.IAlwaysView objAlwaysView,
+        internal static void SaveInValidDataModified(IDlg objDlg, QUADAZO.Src.IAlwaysView objAlwaysView,
             DTGCtrlItemHandler dtgCtrlItemHandler1, DTGSVItems svItems, string strInvokeID, CALREREL.Src.Parameterize.EnumCaller caller,
             ref bool blnDontSave)
         {

@@ -106,6 +106,11 @@ namespace DRAVEVIO.DTM500.Library
         /// This is the only state that enables Online menus.
         /// </summary>
         Connected,
-        Disconnecting
+        Disconnecting,
+
+        /// <summary>
+        /// Spelling of the screens: the HART device is not connected.
+        /// </summary>
+        HARTDEVICE_OFFLINE = NotConnected
     }
 }

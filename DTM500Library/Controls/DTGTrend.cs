@@ -214,10 +214,8 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ReadChannel(Channel channel)
         {
-            string text = string.Empty;
-            double value;
-            if (this.objAppletItemManager.fncGetAsString(channel.Handle, ref text, false) == GeneralCodes.OK
-                && (double.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out value) || double.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out value)))
+            double value = 0;
+            if (this.objAppletItemManager.GetDouble(channel.Handle, ref value, false) == GeneralCodes.OK)
                 channel.Value = value;
             if (channel.UnitHandle != 0)
             {

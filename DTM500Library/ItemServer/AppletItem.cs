@@ -54,14 +54,12 @@ namespace DRAVEVIO.DTM500.Library
         public object Old;
         public readonly List<AppletItemRegistration> Registrations = new List<AppletItemRegistration>();
 
-        public int ValueHandle
+        /// <summary>
+        /// The one handle of the item; its value and its shadow are told apart by the shadow flag.
+        /// </summary>
+        public int Handle
         {
-            get { return this.Id * 2; }
-        }
-
-        public int ShadowHandle
-        {
-            get { return (this.Id * 2) + 1; }
+            get { return this.Id; }
         }
 
         /// <summary>
@@ -122,7 +120,10 @@ namespace DRAVEVIO.DTM500.Library
             return array == null ? value : array.Clone();
         }
 
-        public static double ToDouble(object value)
+        /// <summary>
+        /// A number from a value; text is read in the given culture (invariant when none).
+        /// </summary>
+        public static double ToDouble(object value, IFormatProvider culture = null)
         {
             if (value == null)
                 return 0;
@@ -134,16 +135,19 @@ namespace DRAVEVIO.DTM500.Library
             double result;
             string text = value as string;
             if (text != null)
-                return double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
+                return double.TryParse(text.Trim(), culture == null ? NumberStyles.Float : NumberStyles.Any, culture ?? CultureInfo.InvariantCulture, out result) ? result : 0;
             return Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
-        public static string ToText(object value)
+        /// <summary>
+        /// A value as text; numbers in the given culture (invariant when none).
+        /// </summary>
+        public static string ToText(object value, IFormatProvider culture = null)
         {
             if (value == null)
                 return string.Empty;
             if (value is double)
-                return ((double)value).ToString("R", CultureInfo.InvariantCulture);
+                return ((double)value).ToString("R", culture ?? CultureInfo.InvariantCulture);
             int[] array = value as int[];
             if (array != null)
             {
@@ -181,9 +185,10 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Brings a value into the form an object of the given type holds.
+        /// Brings a value into the form an object of the given type holds; numbers given as text
+        /// are read in the given culture (invariant when none).
         /// </summary>
-        public static object Normalize(DataTypeId dataType, object value)
+        public static object Normalize(DataTypeId dataType, object value, IFormatProvider culture = null)
         {
             switch (dataType)
             {
@@ -205,7 +210,7 @@ namespace DRAVEVIO.DTM500.Library
                         return flag ? 1.0 : 0.0;
                     return ToDouble(value) != 0 ? 1.0 : 0.0;
                 default:
-                    return ToDouble(value);
+                    return ToDouble(value, culture);
             }
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -11,14 +13,20 @@ namespace DRAVEVIO.DTM500.Library
     /// the view registered with. Items are the device-description objects and the service items
     /// (&amp;&amp;private&amp;&amp;..., &amp;&amp;Menu_State&amp;&amp;..., &amp;&amp;Sequence_...&amp;&amp;...,
     /// &amp;&amp;Record_...&amp;&amp;..., &amp;&amp;ObjectLimit&amp;&amp;..., &amp;&amp;CurrentLimitMin/Max&amp;&amp;...).
+    /// An item has one handle for its value and its shadow; a registration is (view, item, shadow),
+    /// and the shadow flag of each call says which copy is meant.
     /// The server may be called from any thread and from inside a notification; views are notified
-    /// on the thread that made the change, outside the server's lock.
+    /// outside the server's lock. When the server was created on a thread with a synchronization
+    /// context (the UI thread), changes made on other threads and the first notification of a
+    /// registration are posted through it; otherwise views are notified on the thread that made
+    /// the change.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
         #region Constants
         private const string COMPONENT_NAME = "AppletItemManager";
         internal const string PRIVATE_CONNECT = "&&private&&Connect";
+        internal const string PRIVATE_COUNTRY_CODE = "&&private&&CountryCode";
         internal const string PRIVATE_CURRENT_SOURCE = "&&private&&CurrentSource";
         internal const string PRIVATE_COMMUNICATION_ACTIVE = "&&private&&CommunicationActive";
         internal const string PRIVATE_SAVE_TO_DATABASE_ACTIVE = "&&private&&SaveToDatabaseActive";
@@ -33,6 +41,8 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Dictionary<string, AppletItem> itemsByName = new Dictionary<string, AppletItem>(StringComparer.OrdinalIgnoreCase);
         private readonly List<AppletItem> items = new List<AppletItem>();
         private readonly Dictionary<int, IView> views = new Dictionary<int, IView>();
+        private readonly SynchronizationContext context = SynchronizationContext.Current;
+        private readonly int contextThreadId = Thread.CurrentThread.ManagedThreadId;
         private int nextViewHandle = 1;
         #endregion
 
@@ -166,7 +176,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Removes the view's registration at the item (the given copy). The view handle may come
+        /// Removes the view's registration at the item's value or shadow. The view handle may come
         /// boxed. Returns 0 on success and 1 when there was no such registration.
         /// </summary>
         public int fncUnRegisterViewAtAppletItem(object viewHandle, int itemHandle, bool shadow = false)
@@ -186,8 +196,7 @@ namespace DRAVEVIO.DTM500.Library
                 AppletItem item = this.ItemByHandle(itemHandle);
                 if (item == null)
                     return 1;
-                bool handleShadow = (itemHandle & 1) == 1;
-                int removed = item.Registrations.RemoveAll(registration => registration.ViewHandle == view && registration.Shadow == (shadow || handleShadow));
+                int removed = item.Registrations.RemoveAll(registration => registration.ViewHandle == view && registration.Shadow == shadow);
                 return removed > 0 ? 0 : 1;
             }
         }
@@ -197,7 +206,7 @@ namespace DRAVEVIO.DTM500.Library
             lock (this.sync)
             {
                 AppletItem item = this.Resolve(itemName);
-                itemHandle = item == null ? 0 : item.ValueHandle;
+                itemHandle = item == null ? 0 : item.Handle;
                 return item == null ? GeneralCodes.ItemNotRegistered : GeneralCodes.OK;
             }
         }
@@ -258,11 +267,12 @@ namespace DRAVEVIO.DTM500.Library
                 registration.UserLong = userLong;
                 registration.UpdateInterval = updateInterval;
                 registration.Priority = priority;
-                itemHandle = shadow ? item.ShadowHandle : item.ValueHandle;
+                itemHandle = item.Handle;
             }
 
-            // The first notification tells the view the value it starts from.
-            this.Deliver(view, item, shadow, (int)AppletItemState.State_FirstNotify, userLong);
+            // The first notification tells the view the value it starts from; posted, it comes
+            // after the caller has stored the handle.
+            this.Deliver(view, item, shadow, (int)AppletItemState.State_FirstNotify, userLong, true);
             return GeneralCodes.OK;
         }
         #endregion
@@ -537,21 +547,37 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// The value as text; numbers in invariant form, so an enumerated object gives its numeric value.
+        /// The value as text, numbers in the culture of &amp;&amp;private&amp;&amp;CountryCode; an
+        /// enumerated object gives its numeric value.
         /// </summary>
         public GeneralCodes fncGetAsString(int itemHandle, ref string value, bool shadow = false)
         {
-            return this.fncGetString(itemHandle, ref value, shadow);
+            return this.GetText(itemHandle, shadow, false, ref value);
         }
 
         public GeneralCodes fncGetAsStringOldValue(int itemHandle, ref string value)
         {
-            return this.fncGetStringOldValue(itemHandle, ref value);
+            return this.GetText(itemHandle, false, true, ref value);
         }
 
+        /// <summary>
+        /// Writes the value from text; an object or item holding a number reads it in the culture
+        /// of &amp;&amp;private&amp;&amp;CountryCode.
+        /// </summary>
         public GeneralCodes fncPutValueAsString(int itemHandle, string value)
         {
-            return this.Put(itemHandle, value ?? string.Empty, false);
+            AppletItem item;
+            lock (this.sync)
+            {
+                item = this.ItemByHandle(itemHandle);
+            }
+
+            object text = value ?? string.Empty;
+            if (item != null && item.DDObject != null)
+                text = AppletItem.Normalize(item.DDObject.DataType, text, this.CountryCulture());
+            else if (item != null && item.Current is double)
+                text = AppletItem.ToDouble(text, this.CountryCulture());
+            return this.Put(itemHandle, text, false);
         }
         #endregion
 
@@ -709,9 +735,15 @@ namespace DRAVEVIO.DTM500.Library
                     item.Current = item.Kind == AppletItemKind.RecordResponse ? (object)new int[0] : 0.0;
                     return true;
                 case "OBJECTLIMIT":
+                    // An enumerated object has one flag per enumeration value, all allowed at first.
                     target = this.ddManager.FindObject(item.Target);
                     item.Kind = AppletItemKind.ObjectLimit;
-                    item.Current = target != null && target.Max.HasValue ? target.Max.Value : 0.0;
+                    string enumeration;
+                    Dictionary<int, string> values;
+                    if (target != null && this.ddManager.GetEnumerationData(target.Name, out enumeration, out values) == GeneralCodes.OK)
+                        item.Current = Enumerable.Repeat(1, values.Count).ToArray();
+                    else
+                        item.Current = target != null && target.Max.HasValue ? target.Max.Value : 0.0;
                     return true;
                 case "CURRENTLIMITMIN":
                     target = this.ddManager.FindObject(item.Target);
@@ -759,8 +791,28 @@ namespace DRAVEVIO.DTM500.Library
 
         private AppletItem ItemByHandle(int itemHandle)
         {
-            int id = itemHandle >> 1;
-            return id >= 1 && id <= this.items.Count ? this.items[id - 1] : null;
+            return itemHandle >= 1 && itemHandle <= this.items.Count ? this.items[itemHandle - 1] : null;
+        }
+
+        /// <summary>
+        /// The culture of &amp;&amp;private&amp;&amp;CountryCode (an LCID); invariant while it is 0 or unknown.
+        /// </summary>
+        private CultureInfo CountryCulture()
+        {
+            int countryCode;
+            lock (this.sync)
+            {
+                countryCode = (int)AppletItem.ToDouble(this.Resolve(PRIVATE_COUNTRY_CODE).Current);
+            }
+
+            try
+            {
+                return countryCode > 0 ? new CultureInfo(countryCode, false) : CultureInfo.InvariantCulture;
+            }
+            catch (ArgumentException)
+            {
+                return CultureInfo.InvariantCulture;
+            }
         }
 
         private int FindViewHandle(IView view)
@@ -804,9 +856,18 @@ namespace DRAVEVIO.DTM500.Library
                     return GeneralCodes.ItemNotRegistered;
                 }
 
-                value = AppletItem.Copy(old ? item.Old : item.Get(shadow || (itemHandle & 1) == 1));
+                value = AppletItem.Copy(old ? item.Old : item.Get(shadow));
                 return GeneralCodes.OK;
             }
+        }
+
+        private GeneralCodes GetText(int itemHandle, bool shadow, bool old, ref string value)
+        {
+            object raw;
+            GeneralCodes result = this.GetRaw(itemHandle, shadow, old, out raw);
+            if (result == GeneralCodes.OK)
+                value = AppletItem.ToText(raw, this.CountryCulture());
+            return result;
         }
 
         private GeneralCodes GetNumber(int itemHandle, bool shadow, bool old, ref double value)
@@ -889,12 +950,13 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.ItemNotRegistered;
             if (item.Kind == AppletItemKind.DeviceObject && !shadow && (item.DDObject.Flags & Flags.READ_ONLY) != 0)
                 return GeneralCodes.InvalidState;
-            return this.Change(item, value, shadow || (itemHandle & 1) == 1, AppletItemState.State_ValueChanged);
+            return this.Change(item, value, shadow, AppletItemState.State_ValueChanged);
         }
 
         /// <summary>
-        /// Sets the value or the shadow of an item and notifies the views registered at that copy.
-        /// The old value keeps what the value held before.
+        /// Sets the value or the shadow of an item and notifies the views registered at that copy
+        /// (at both for an item without a shadow of its own). The old value keeps what the value
+        /// held before.
         /// </summary>
         private GeneralCodes Change(AppletItem item, object value, bool shadow, AppletItemState reason)
         {
@@ -926,8 +988,9 @@ namespace DRAVEVIO.DTM500.Library
             if (item.Kind == AppletItemKind.SequenceControl || item.Kind == AppletItemKind.RecordResponseControl)
                 this.applet.ControlChanged(item.Kind, item.Target, (int)controlValue);
 
+            bool otherThread = Thread.CurrentThread.ManagedThreadId != this.contextThreadId;
             foreach (KeyValuePair<IView, AppletItemRegistration> target in targets)
-                this.Deliver(target.Key, item, target.Value.Shadow, (int)reason, target.Value.UserLong);
+                this.Deliver(target.Key, item, target.Value.Shadow, (int)reason, target.Value.UserLong, otherThread);
             return GeneralCodes.OK;
         }
 
@@ -940,8 +1003,17 @@ namespace DRAVEVIO.DTM500.Library
             return AppletItem.ToDouble(value);
         }
 
-        private void Deliver(IView view, AppletItem item, bool shadow, int reason, int userLong)
+        /// <summary>
+        /// Notifies one view; posted through the synchronization context when asked and there is one.
+        /// </summary>
+        private void Deliver(IView view, AppletItem item, bool shadow, int reason, int userLong, bool post)
         {
+            if (post && this.context != null)
+            {
+                this.context.Post(state => this.Deliver(view, item, shadow, reason, userLong, false), null);
+                return;
+            }
+
             int stateInfo = reason | (int)AppletItemState.State_IsGettable;
             lock (this.sync)
             {
@@ -955,7 +1027,7 @@ namespace DRAVEVIO.DTM500.Library
 
             try
             {
-                view.NotifyChanged(shadow ? item.ShadowHandle : item.ValueHandle, shadow, stateInfo, userLong);
+                view.NotifyChanged(item.Handle, shadow, stateInfo, userLong);
             }
             catch (Exception exception)
             {

@@ -1,8 +1,8 @@
 // Stand-in for the HART field device (the vortex/swirl flow meter), in-process. It is not the
 // device's firmware: it answers each command with a response code, a status byte and data, keeps
-// what it is written so an upload after a download gives it back, and starts from
-// HartDeviceData.xml beside this assembly. The item server uses it when the environment variable
-// DTM500_HART_DEVICE is "HartDevice.HartDeviceStandIn, HartDevice".
+// what it is written so an upload after a download gives it back, prints each write it receives
+// on the console, and starts from HartDeviceData.xml beside this assembly. The item server uses
+// it when the environment variable DTM500_HART_DEVICE is "HartDevice.HartDeviceStandIn, HartDevice".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +28,7 @@ namespace HartDevice
         private readonly Dictionary<int, int[]> data = new Dictionary<int, int[]>();
         private readonly Dictionary<int, int> writeTargets = new Dictionary<int, int>();
         private readonly Dictionary<int, int> forcedResponseCodes = new Dictionary<int, int>();
+        private readonly Dictionary<int, int[]> lastWrites = new Dictionary<int, int[]>();
         private int deviceStatus;
 
         /// <summary>
@@ -73,6 +74,18 @@ namespace HartDevice
             }
         }
 
+        /// <summary>
+        /// The request data of the last write with the given command, or null when none came.
+        /// </summary>
+        public int[] LastWrite(int writeCommand)
+        {
+            lock (this.sync)
+            {
+                int[] request;
+                return this.lastWrites.TryGetValue(writeCommand, out request) ? (int[])request.Clone() : null;
+            }
+        }
+
         public bool Transact(int command, int[] requestData, out int responseCode, out int deviceStatus, out int[] responseData)
         {
             int[] request = requestData ?? new int[0];
@@ -97,6 +110,8 @@ namespace HartDevice
                     int[] written = new int[Math.Max(stored.Length, request.Length)];
                     Array.Copy(request, written, request.Length);
                     this.data[target] = target < 0 ? written : Truncate(written, stored.Length);
+                    this.lastWrites[command] = (int[])request.Clone();
+                    Console.WriteLine("HART device stand-in: command " + command + " written: " + string.Join(" ", Array.ConvertAll(request, b => b.ToString())));
                     responseCode = 0;
                     responseData = (int[])request.Clone();
                     return true;

@@ -84,6 +84,16 @@ namespace Telerik.WinControls.UI
             this.ContextMenuStrip = menu;
         }
 
+        /// <summary>
+        /// A transparent colour, which the WinForms tree cannot draw, gives the colour of the
+        /// control behind the tree, or the window colour.
+        /// </summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? (this.Parent != null ? this.Parent.BackColor : SystemColors.Window) : value; }
+        }
+
         /// <summary>Lays out and redraws the tree.</summary>
         public void InvalidateLayout()
         {

@@ -65,14 +65,16 @@ namespace DTM.Tests
         [Fact]
         public void Combo_FillsFromEnumeration_SelectingWrites()
         {
-            SetLimits(1, 1, 1);
+            int[] limits = null;
+            server.Server.fncGetOctetsValue(server.Handle("&&ObjectLimit&&mode"), ref limits);
+            Assert.Equal(new[] { 1, 1, 1 }, limits);
             DTGLblCmbUnit combo = RegisterCombo();
 
             Assert.Equal(new[] { "Liquid", "Gas", "Steam" }, combo.Items.Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.Equal("Gas", combo.Text);
 
             combo.SelectedIndex = 2;
-            Assert.Contains("2", server.Copies("mode"));
+            Assert.Equal("2", server.Value("mode"));
         }
 
         [Fact]

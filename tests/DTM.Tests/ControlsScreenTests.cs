@@ -123,15 +123,15 @@ namespace DTM.Tests
             Assert.Equal(DataState.Modified, handler.ControlDataModifiedStatus());
             Assert.True(handler.CommitDataChanges());
             Assert.Equal(DataState.Unchanged, handler.ControlDataModifiedStatus());
-            Assert.Contains("7", server.Copies("damping"));
+            Assert.Equal("7", server.Value("damping"));
 
             ControlsInput.TypeAndLeave(first, "8");
-            Assert.Contains("8", server.Copies("flowMax"));
+            Assert.Equal("8", server.Value("flowMax"));
             ControlsInput.Type(second, "1x");
             Assert.Equal(DataState.Invalid, handler.ControlDataModifiedStatus());
             Assert.True(handler.DiscardDataChanges());
             Assert.Equal(DataState.Unchanged, handler.ControlDataModifiedStatus());
-            Assert.DoesNotContain("8", server.Copies("flowMax"));
+            Assert.Equal("12.5", server.Value("flowMax"));
 
             handler.UnRegister();
             Assert.False(handler.RegisterStatus);

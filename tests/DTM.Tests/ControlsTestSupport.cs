@@ -49,7 +49,7 @@ namespace DTM.Tests
   </ENUMERATION>
   <OBJECT Name=""flowMax"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_WRITE,FlagINHIBIT_OVERWRITE"" Min=""0"" Max=""1000"" Unit=""m3/h"" Default=""12.5"" />
   <OBJECT Name=""damping"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_WRITE,FlagINHIBIT_OVERWRITE"" Min=""0"" Max=""100"" Default=""2"" />
-  <OBJECT Name=""flowProtected"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_ONLY,OPERATOR"" Min=""0"" Max=""1000"" Default=""3"" />
+  <OBJECT Name=""flowProtected"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_WRITE,FlagProtected,OPERATOR"" Min=""0"" Max=""1000"" Default=""3"" />
   <OBJECT Name=""flowUnit"" Type=""STRING"" Length=""8"" Format=""TextualLogic"" Flags=""READ_WRITE"" Default=""m3/h"" Device=""false"" />
   <OBJECT Name=""mode"" Type=""ENUMERATED"" Length=""1"" Format=""TextualEnumLogic"" FormatData=""enmMode"" Flags=""READ_WRITE,OPERATOR"" Default=""1"" />
   <OBJECT Name=""lowFlowCutOff"" Type=""BOOLEAN"" Length=""1"" Flags=""READ_WRITE,HART_Controlled,OPERATOR"" Default=""0"" Device=""false"" />
@@ -97,18 +97,6 @@ namespace DTM.Tests
             string value = string.Empty;
             Server.fncGetAsString(Handle(itemName), ref value, false);
             return value;
-        }
-
-        /// <summary>
-        /// The item's value and its shadow: a control registered at both copies of an item writes
-        /// through the handle of its last registration.
-        /// </summary>
-        public string[] Copies(string itemName)
-        {
-            string value = string.Empty, shadow = string.Empty;
-            Server.fncGetAsString(Handle(itemName), ref value, false);
-            Server.fncGetAsString(Handle(itemName), ref shadow, true);
-            return new[] { value, shadow };
         }
 
         public void SetUInt(string itemName, int value)

@@ -32,16 +32,25 @@ namespace DTM.Tests
             return unit;
         }
 
-        [Fact]
-        public void ShowsFormattedValueUnitAndLabel()
+        [Theory]
+        [InlineData(1033, "12.50", "20.5")]
+        [InlineData(1031, "12,50", "20,5")]
+        public void ShowsValueUnitAndLabel_AndWritesTypedValue_InTheCountryCulture(int countryCode, string shown, string typed)
         {
+            server.SetUInt("&&private&&CountryCode", countryCode);
             screen.Texts["LBL_flowMax"] = "Max. flow";
             DTGLabelTextUnit unit = Register("flowMax");
 
-            Assert.Equal("12.50", unit.DigitalText);
+            Assert.Equal(shown, unit.DigitalText);
             Assert.Equal("m3/h", unit.CaptionUnit);
             Assert.Equal("Max. flow", unit.CaptionLabel);
             Assert.Equal(DataState.Unchanged, ((IRegUnregister)unit).ControlDataChanged());
+
+            ControlsInput.TypeAndLeave(unit, typed);
+            float value = 0;
+            server.Server.fncGetFloatValue(server.Handle("flowMax"), ref value);
+            Assert.Equal(20.5f, value);
+            Assert.Equal(typed, server.Value("flowMax"));
         }
 
         [Fact]
@@ -52,21 +61,20 @@ namespace DTM.Tests
             Assert.True(unit.RegisterStatusText);
 
             ControlsInput.TypeAndLeave(unit, "20.5");
-            Assert.Contains("20.5", server.Copies("flowMax"));
+            Assert.Equal("20.5", server.Value("flowMax"));
             Assert.Equal(ParameterIcon.Modified, unit.SetIcon);
             Assert.Equal(DataState.Modified, ((IRegUnregister)unit).ControlDataChanged());
             Assert.Equal(DataState.Modified, screen.States["flowMax"]);
 
             Assert.True(((IRegUnregister)unit).CommitParameterChange());
-            Assert.Contains("20.5", server.Copies("flowMax"));
+            Assert.Equal("20.5", server.Value("flowMax"));
             Assert.Equal(ParameterIcon.Normal, unit.SetIcon);
 
             ControlsInput.TypeAndLeave(unit, "30");
-            Assert.Contains("30", server.Copies("flowMax"));
+            Assert.Equal("30", server.Value("flowMax"));
             Assert.True(((IRegUnregister)unit).DiscardParameterChange());
             Assert.Equal("20.50", unit.DigitalText);
-            Assert.Contains("20.5", server.Copies("flowMax"));
-            Assert.DoesNotContain("30", server.Copies("flowMax"));
+            Assert.Equal("20.5", server.Value("flowMax"));
             Assert.Equal(ParameterIcon.Normal, unit.SetIcon);
         }
 
@@ -92,6 +100,10 @@ namespace DTM.Tests
             server.SetUInt("&&private&&UserLevel", (int)SV4USER.USER_LEVEL_EXPERT);
             DTGLabelTextUnit expert = Register("flowProtected");
             Assert.False(expert.ReadOnly);
+            ControlsInput.TypeAndLeave(expert, "7");
+            Assert.Equal("7", server.Value("flowProtected"));
+            Assert.Equal(GeneralCodes.InvalidState, server.Server.fncPutFloatValue(server.Handle("flow"), 7f));
+            Assert.Equal("50", server.Value("flow"));
 
             server.SetBool("&&private_Fdt&&Locked", true);
             Assert.False(expert.Enabled);

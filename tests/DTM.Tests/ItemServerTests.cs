@@ -55,11 +55,101 @@ namespace DTM.Tests
             Notification change = view.Snapshot().Last();
             Assert.Equal(42, change.UserLong);
             Assert.Equal((int)AppletItemState.State_ValueChanged, change.StateInfo & 0x1C);
-            Assert.Equal(GeneralCodes.DTG_INVALID_SVITEM_NAME, server.fncRegisterViewAtAppletItem("noSuchObject", false, view.ViewHandle, ref handle));
+            int unknown = 0;
+            Assert.Equal(GeneralCodes.DTG_INVALID_SVITEM_NAME, server.fncRegisterViewAtAppletItem("noSuchObject", false, view.ViewHandle, ref unknown));
 
-            Assert.Equal(0, server.fncUnRegisterViewAtAppletItem(view.ViewHandle, server.GetItemHandle("QvMaxDN", out handle) == GeneralCodes.OK ? handle : 0));
+            // The shadow shares the item's handle; the flag tells the copies apart.
+            int shadowHandle = 0;
+            Assert.Equal(GeneralCodes.OK, server.fncRegisterViewAtAppletItem("QvMaxDN", true, view.ViewHandle, ref shadowHandle, 43, 0));
+            Assert.Equal(handle, shadowHandle);
+            Assert.True(view.Snapshot().Last().Shadow);
+            Assert.Equal(GeneralCodes.OK, server.PutDoubleValueEx(handle, 1100, true));
+            Notification shadowChange = view.Snapshot().Last();
+            Assert.Equal(4, view.Snapshot().Count);
+            Assert.True(shadowChange.Shadow);
+            Assert.Equal(43, shadowChange.UserLong);
+            float value = 0, shadow = 0;
+            server.fncGetFloat(handle, ref value, false);
+            server.fncGetFloat(handle, ref shadow, true);
+            Assert.Equal(900f, value);
+            Assert.Equal(1100f, shadow);
+
+            Assert.Equal(0, server.fncUnRegisterViewAtAppletItem(view.ViewHandle, handle, true));
+            Assert.Equal(1, server.fncUnRegisterViewAtAppletItem(view.ViewHandle, handle, true));
+            server.fncPutFloatValue(handle, 950f);
+            Assert.Equal(5, view.Snapshot().Count);
+            Assert.False(view.Snapshot().Last().Shadow);
+            Assert.Equal(42, view.Snapshot().Last().UserLong);
+
+            Assert.Equal(0, server.fncUnRegisterViewAtAppletItem(view.ViewHandle, handle));
             server.fncPutFloatValue(handle, 1000f);
+            Assert.Equal(5, view.Snapshot().Count);
+        }
+
+        /// <summary>
+        /// Keeps what is posted to it until the test runs it.
+        /// </summary>
+        private sealed class QueuedContext : SynchronizationContext
+        {
+            private readonly Queue<Action> posted = new Queue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                lock (posted) posted.Enqueue(() => d(state));
+            }
+
+            public int Run()
+            {
+                int count = 0;
+                while (true)
+                {
+                    Action next;
+                    lock (posted)
+                    {
+                        if (posted.Count == 0)
+                            return count;
+                        next = posted.Dequeue();
+                    }
+
+                    next();
+                    count++;
+                }
+            }
+        }
+
+        [Fact]
+        public void WithASynchronizationContext_FirstNotificationAndOtherThreadsChangesArePosted()
+        {
+            QueuedContext context = new QueuedContext();
+            SynchronizationContext previous = SynchronizationContext.Current;
+            AppletItemManager posting;
+            SynchronizationContext.SetSynchronizationContext(context);
+            try
+            {
+                posting = new AppletItemManager(new DDManager(ItemServerSetup.DeviceDescriptionFile), null, datasetFile);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+
+            ManagerView view = new ManagerView();
+            posting.fncRegisterView(view);
+            DTGSVItem qv = view.Items.Register(DataTypeId.FLOAT, "QvMaxDN", false, DTGSVItemType.OBJECT);
+            Assert.Empty(view.Snapshot());
+            Assert.Equal(1, context.Run());
+            Assert.Same(qv, view.Items.GetItemByHandle(view.Snapshot().Single().ItemHandle));
+
+            Thread other = new Thread(() => posting.fncPutFloatValue(qv.ItemHandle, 900f));
+            other.Start();
+            other.Join();
+            Assert.Single(view.Snapshot());
+            Assert.Equal(1, context.Run());
             Assert.Equal(2, view.Snapshot().Count);
+
+            posting.fncPutFloatValue(qv.ItemHandle, 950f);
+            Assert.Equal(3, view.Snapshot().Count);
+            Assert.Equal(0, context.Run());
         }
 
         [Fact]
@@ -187,8 +277,10 @@ namespace DTM.Tests
             Assert.Equal("FT-101", view.Items.GetItemCurrentValue("tag", true));
             Assert.Equal("VT5", view.Items.GetItemCurrentValue("tag"));
 
+            lock (states) states.Clear();
             Assert.Equal(GeneralCodes.OK, upload.Adjust());
-            Assert.True(SpinWait.SpinUntil(() => "FT-101".Equals(view.Items.GetItemCurrentValue("tag")), TIMEOUT_MS));
+            Assert.True(SpinWait.SpinUntil(() => { lock (states) return states.Contains(Sequence.Idle); }, TIMEOUT_MS));
+            Assert.Equal("FT-101", view.Items.GetItemCurrentValue("tag"));
 
             lock (states) states.Clear();
             view.Items.PutItemValue("tag", "FT-202");

@@ -7,7 +7,6 @@ namespace CALREREL.Src.Calibration
     using DRAVEVIO.DTM500.Library;
     using Jigfdt.Fdt100;
     using Telerik.WinControls.UI;
-    using CALREREL.Properties;
     using CALREREL.Src;
     public sealed partial class Calibration : UserControl, IDtmActiveXControl, IView, IResource, IContextHelp
     {   

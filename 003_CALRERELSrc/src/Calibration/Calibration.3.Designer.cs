@@ -5,32 +5,8 @@ namespace CALREREL.Src.Calibration
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using CALREREL.Src.Common;
-    using CALREREL.Src.DataManagement;
-    using CALREREL.Src.DataManagement.Properties;
-    using CALREREL.Src.Event.Forms;
-    using CALREREL.Src.MethodHelper;
-    using CALREREL.Src.ProportionalWika;
     using DRAVEVIO.DTM500.Library;
-    using CALREREL.Src.Forms;
-    using DRAVEVIO.DTM500.Library.CPMComm;
-    using DRAVEVIO.DTM500.Library.cpm;
-    using DRAVEVIO.DTM500.Library.SimulationDevice;
-    using Library;
     using Telerik.WinControls.UI;
-    using CALREREL.Src.BinarySGinput;
-    using DRAVEVIO.DTM500.Library.Observe;
-    using CALREREL.Src.Dosehead;
-    using DRAVEVIO.DTM500.Library.DTGPrint;
-    using CALREREL.Src.DriveMode;
-    using DRAVEVIO.SVO.SVSupport;
-    using CALREREL.Src.Ffplantparam;
-    using DRAVEVIO.SVMod.Diagnostics;
-    using CALREREL.Src.Configuration;
-    using CALREREL.Src.Addon;
-    using DRAVEVIO.DTM500.CollectedAssemblies;
-    using DRAVEVIO.DTM500.Library.DTGTrendControlLibrary;
-    using CALREREL.Src.MeasBasicSetup;
     using Jigfdt.Fdt100;
 
     /// <summary>
@@ -53,7 +29,7 @@ namespace CALREREL.Src.Calibration
             this.cboVortex.DataSource = null;
             this.cboVortex.DrawMode = System.Windows.Forms.DrawMode.Normal;
             this.cboVortex.DropDownHeight = 106;
-            this.cboVortex.DropDownStyle = ComboBoxStyle.DropDown;
+            this.cboVortex.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboVortex.DropDownWidth = COMBO_WIDTH;
             this.cboVortex.Editable = true;
             this.cboVortex.FlatStyle = System.Windows.Forms.FlatStyle.Standard;

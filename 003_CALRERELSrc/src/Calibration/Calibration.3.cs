@@ -52,8 +52,8 @@ namespace CALREREL.Src.Calibration
 				// goes to the lower endpoint here.
 				txtMeasCurrent_1.ObjectNameText = "trimDacLowerEndpoint";
 				
-				txtMeasCurrent_1.UnRegister();
-				txtMeasCurrent_1.Register(_objAppletItemManager, this);
+				((IRegUnregister)txtMeasCurrent_1).UnRegister();
+				((IRegUnregister)txtMeasCurrent_1).Register(_objAppletItemManager, this);
 				
 				// The SVD values must be written before the sequence is forced, because
 				// SEQ_FIXED_OUTPUT_VALUE_WRITE sends whatever fixedOutputValue holds at that
@@ -86,8 +86,8 @@ namespace CALREREL.Src.Calibration
 				// Same rebinding as the 4 mA branch, but to the upper endpoint object.
 				txtMeasCurrent_1.ObjectNameText = "trimDacUpperEndpoint";
 				
-				txtMeasCurrent_1.UnRegister();
-				txtMeasCurrent_1.Register(_objAppletItemManager, this);
+				((IRegUnregister)txtMeasCurrent_1).UnRegister();
+				((IRegUnregister)txtMeasCurrent_1).Register(_objAppletItemManager, this);
 				
 				// Drives the output to 20.0 mA before the user measures it.
 				DTMHelper.UpdateFloatSVDObject("trimDacUpperEndpoint", 20.0f);
@@ -121,7 +121,7 @@ namespace CALREREL.Src.Calibration
 		{
 			// The typed current must be committed before the sequence runs, or the sequence would
 			// send the previous value of the bound endpoint object.
-			txtMeasCurrent_1.CommitParameterChange();
+			((IRegUnregister)txtMeasCurrent_1).CommitParameterChange();
 			
 			// The checked radio button decides which endpoint sequence runs; with neither checked
 			// the click does nothing.
@@ -358,20 +358,23 @@ namespace CALREREL.Src.Calibration
 			// The three values are put in this order: invoke id, view name, then the operation
 			// request that opens the About view. A failed put shows a warning but the next put is
 			// still tried.
+			int intViewNameHdl, intOperationHdl;
+			_objAppletItemManager.GetItemHandle("&&private_FDT&&FDT_InvokeId", out _intFDTInvokeIdHdl);
+			_objAppletItemManager.GetItemHandle("&&private_FDT&&ActiveX_Viewname", out intViewNameHdl);
+			_objAppletItemManager.GetItemHandle("&&private_FDT&&FDT_Operation", out intOperationHdl);
 			GeneralCodes fncRet = _objAppletItemManager.fncPutStringValue(_intFDTInvokeIdHdl, _strInvokeID);
 			if(fncRet != GeneralCodes.OK)
 			{
 				_objDlg.DTGErrorMsg(Name, SeverityLevel.WARNING, _objAlwaysView.LoadResString("FDTInvokeIdHdl_FAILED"));
 			}
 			
-			// -1 is passed as the handle for the view name and the operation.
-			fncRet = _objAppletItemManager.fncPutStringValue(-1, "DRAVEVIO.DTM500.Library.DTGAbout");
+			fncRet = _objAppletItemManager.fncPutStringValue(intViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
 			if(fncRet != GeneralCodes.OK)
 			{
 				_objDlg.DTGErrorMsg(Name, SeverityLevel.WARNING, _objAlwaysView.LoadResString("FDTActiveXViewNameHdl_FAILED"));
 			}	
 			
-			fncRet = _objAppletItemManager.fncPutStringValue(-1, "IFdtActiveX::OpenActiveXControlRequest");
+			fncRet = _objAppletItemManager.fncPutStringValue(intOperationHdl, "IFdtActiveX::OpenActiveXControlRequest");
 			if(fncRet != GeneralCodes.OK)
 			{
 				_objDlg.DTGErrorMsg(Name, SeverityLevel.WARNING, _objAlwaysView.LoadResString("FDTOperationHdl_FAILED"));

@@ -4,14 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Jigfdt.Fdt100;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX;
-using DRAVEVIO.DTM500.Library.Grid;
-using Telerik.WinControls;
-using Telerik.WinControls.RadItemsSharedSource;
-using NID = CALREREL.Src.Calibration.C_NamedIDs;
-using PID = CALREREL.Constants;
-using ABBDTM;
-using System.Drawing.Drawing2D;
 
 namespace CALREREL.Src.Calibration
 {
@@ -22,53 +14,6 @@ namespace CALREREL.Src.Calibration
     public sealed partial class Calibration: System.Windows.Forms.UserControl, IDtmActiveXControl, IView, IResource, IContextHelp
     
     {
-        #region Constructors & Destructors
-
-        /// <summary>
-        /// Initializes a new instance of the CalibrationMain class.
-        /// </summary>
-        public Calibration(): base()
-        {
-            InitializeComponent();
-
-            try
-            {
-                // Must follow InitializeComponent, since it only sets properties on the control
-                // fields; any field still null throws here and lands in the catch below.
-                InitializeComponentPart2();
-
-                // Removing before adding keeps each SizeChanged handler attached exactly once.
-                // Removing one that is not attached does nothing. The two group boxes below follow
-                // the same pattern.
-                splCntPnlMulChnlA.SizeChanged -= new System.EventHandler(splCnt_SizeChanged);
-                splCntPnlMulChnlA.SizeChanged += new System.EventHandler(splCnt_SizeChanged);
-
-                // GPU Int-Text Box
-                grpBxGasKFactor.SizeChanged -= new System.EventHandler(this.grpBxGP_SizeChanged);
-                grpBxGasKFactor.SizeChanged += new System.EventHandler(this.grpBxGP_SizeChanged);
-
-                // GPU Int-Combo Box
-                grpLiquidData.SizeChanged -= new System.EventHandler(this.grpLiquidData_SizeChanged);
-                grpLiquidData.SizeChanged += new System.EventHandler(this.grpLiquidData_SizeChanged);
-
-                // Tool Tip Text.
-                m_toolTip.SetToolTip(txtGasKAvg, "10.00 ..... 800000.00");
-                m_linearizationTable.ToolTip.TrySetToolTip(m_linearizationTable);
-
-                this.BackColor = StaticColor.BackColor;
-
-            }
-            catch (Exception exceptionUserControlConstructor)
-            {
-                {
-                    // Failures in layout or wiring go to ExceptionEvent instead of escaping, so
-                    // the control still gets built, possibly only partly laid out.
-                    ExceptionEvent(this, exceptionUserControlConstructor, exceptionUserControlConstructor.Message);
-                }
-            }
-        }
-
-        #endregion Constructors & Destructors
 
         #region Component Initialization (Part 2)
 

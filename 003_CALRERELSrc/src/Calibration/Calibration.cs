@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using Jigfdt.Fdt100;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
+using QUADAZO.Src;
 using Telerik.WinControls.UI;
 
 #endregion
