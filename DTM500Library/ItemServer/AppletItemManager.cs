@@ -17,9 +17,9 @@ namespace DRAVEVIO.DTM500.Library
     /// and the shadow flag of each call says which copy is meant.
     /// The server may be called from any thread and from inside a notification; views are notified
     /// outside the server's lock. When the server was created on a thread with a synchronization
-    /// context (the UI thread), changes made on other threads and the first notification of a
-    /// registration are posted through it; otherwise views are notified on the thread that made
-    /// the change.
+    /// context (the UI thread), changes made on other threads (but for the sequence and record
+    /// states) and the first notification of a registration are posted through it; otherwise views
+    /// are notified on the thread that made the change.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
@@ -988,7 +988,10 @@ namespace DRAVEVIO.DTM500.Library
             if (item.Kind == AppletItemKind.SequenceControl || item.Kind == AppletItemKind.RecordResponseControl)
                 this.applet.ControlChanged(item.Kind, item.Target, (int)controlValue);
 
-            bool otherThread = Thread.CurrentThread.ManagedThreadId != this.contextThreadId;
+            // A transfer's states are passed on at once: a posted notification would read only
+            // the state the transfer has reached by then.
+            bool otherThread = Thread.CurrentThread.ManagedThreadId != this.contextThreadId
+                && item.Kind != AppletItemKind.SequenceState && item.Kind != AppletItemKind.RecordState;
             foreach (KeyValuePair<IView, AppletItemRegistration> target in targets)
                 this.Deliver(target.Key, item, target.Value.Shadow, (int)reason, target.Value.UserLong, otherThread);
             return GeneralCodes.OK;
