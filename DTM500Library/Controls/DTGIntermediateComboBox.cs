@@ -10,49 +10,21 @@ namespace DRAVEVIO.DTM500.Library
     /// gap between the label and the combo box. Key, click, leave, text and selection events of the
     /// combo box are raised as this control's own, with the same event args object.
     /// </summary>
-    public class DTGIntermediateComboBox : UserControl
+    public class DTGIntermediateComboBox : DTGIntermediateLabelBase
     {
-        private const int ICON_GAP = 4;
-
-        private readonly Label lblLabel = new Label();
         private readonly ComboBox cboCombo = new ComboBox();
-        private readonly Label lblUnit = new Label();
-        private readonly PictureBox pbxIcon = new PictureBox();
-        private readonly ToolTip toolTip = new ToolTip();
 
         private ComboParameterIcon enmIcon = ComboParameterIcon.CyclicUpdate;
-        private bool blnShowIcon = true;
-        private bool blnVisibleLabel = true;
-        private bool blnVisibleUnit = true;
         private bool blnEditable = true;
-        private bool blnSuppressResize;
-        private int intLeftLabel;
-        private int intWidthLabel = 100;
         private int intLeftCombo = 130;
         private int intComboWidth = 120;
-        private int intLeftUnit = 255;
-        private int intWidthUnit = 50;
-        private string strToolTipText = string.Empty;
-        private string strToolTipIcon = string.Empty;
 
-        public event EventHandler VisibleLabelChanged;
-        public event EventHandler VisibleUnitChanged;
         public event EventHandler SelectedIndexChanged;
 
-        public DTGIntermediateComboBox()
+        public DTGIntermediateComboBox() : base(leftUnit: 255, layoutOnVisibleLabel: false)
         {
             this.SuspendLayout();
-            this.lblLabel.AutoSize = false;
-            this.lblLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblUnit.AutoSize = false;
-            this.lblUnit.TextAlign = ContentAlignment.MiddleLeft;
-            this.pbxIcon.Size = new Size(StatusIcons.Size, StatusIcons.Size);
-            this.pbxIcon.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.pbxIcon.TabStop = false;
-            this.lblLabel.Name = "lblLabel";
             this.cboCombo.Name = "cboCombo";
-            this.lblUnit.Name = "lblUnit";
-            this.pbxIcon.Name = "pbxIcon";
             this.cboCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 
             this.cboCombo.TextChanged += delegate(object sender, EventArgs e) { this.OnTextChanged(e); };
@@ -61,16 +33,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (this.SelectedIndexChanged != null)
                     this.SelectedIndexChanged(this, e);
             };
-            this.cboCombo.KeyPress += delegate(object sender, KeyPressEventArgs e) { this.OnKeyPress(e); };
-            this.cboCombo.KeyDown += delegate(object sender, KeyEventArgs e) { this.OnKeyDown(e); };
-            this.cboCombo.KeyUp += delegate(object sender, KeyEventArgs e) { this.OnKeyUp(e); };
-            this.cboCombo.Click += delegate(object sender, EventArgs e) { this.OnClick(e); };
-            this.cboCombo.Leave += delegate(object sender, EventArgs e) { base.OnLeave(e); };
-
-            this.Controls.Add(this.lblLabel);
-            this.Controls.Add(this.pbxIcon);
-            this.Controls.Add(this.cboCombo);
-            this.Controls.Add(this.lblUnit);
+            this.AddParts(this.lblLabel, this.cboCombo, this.lblUnit);
             this.Size = new Size(310, 21);
             this.ResumeLayout(false);
             this.LayoutParts();
@@ -86,14 +49,6 @@ namespace DRAVEVIO.DTM500.Library
         {
             get { return this.cboCombo.Text; }
             set { this.cboCombo.Text = value ?? string.Empty; }
-        }
-
-        /// <summary>
-        /// The control's own Leave is raised for the combo box's leave, so the container's leave
-        /// is not raised a second time.
-        /// </summary>
-        protected override void OnLeave(EventArgs e)
-        {
         }
 
         [Browsable(false)]
@@ -152,7 +107,7 @@ namespace DRAVEVIO.DTM500.Library
 
         #endregion
 
-        #region Status icon and tooltips
+        #region Status icon
 
         /// <summary>
         /// The status icon shown between label and combo box.
@@ -165,103 +120,6 @@ namespace DRAVEVIO.DTM500.Library
             {
                 this.enmIcon = value;
                 this.pbxIcon.Image = StatusIcons.Get(StatusIcons.FromComboIcon(value));
-            }
-        }
-
-        [Category("DTM")]
-        public bool ShowIcon
-        {
-            get { return this.blnShowIcon; }
-            set
-            {
-                this.blnShowIcon = value;
-                this.pbxIcon.Visible = value;
-            }
-        }
-
-        [Category("DTM")]
-        public string ToolTipText
-        {
-            get { return this.strToolTipText; }
-            set
-            {
-                this.strToolTipText = value ?? string.Empty;
-                this.toolTip.SetToolTip(this.cboCombo, this.strToolTipText);
-                this.toolTip.SetToolTip(this.lblLabel, this.strToolTipText);
-            }
-        }
-
-        [Category("DTM")]
-        public string ToolTipIcon
-        {
-            get { return this.strToolTipIcon; }
-            set
-            {
-                this.strToolTipIcon = value ?? string.Empty;
-                this.toolTip.SetToolTip(this.pbxIcon, this.strToolTipIcon);
-            }
-        }
-
-        #endregion
-
-        #region Captions
-
-        [Category("DTM-Label")]
-        public string CaptionLabel
-        {
-            get { return this.lblLabel.Text; }
-            set { this.lblLabel.Text = value ?? string.Empty; }
-        }
-
-        [Category("DTM-Unit")]
-        public string CaptionUnit
-        {
-            get { return this.lblUnit.Text; }
-            set { this.lblUnit.Text = value ?? string.Empty; }
-        }
-
-        [Category("DTM-Label")]
-        public ContentAlignment AlignmentLabel
-        {
-            get { return this.lblLabel.TextAlign; }
-            set { this.lblLabel.TextAlign = value; }
-        }
-
-        [Category("DTM-Unit")]
-        public ContentAlignment AlignmentUnit
-        {
-            get { return this.lblUnit.TextAlign; }
-            set { this.lblUnit.TextAlign = value; }
-        }
-
-        [Category("DTM-Label")]
-        public bool VisibleLabel
-        {
-            get { return this.blnVisibleLabel; }
-            set
-            {
-                if (this.blnVisibleLabel == value)
-                    return;
-                this.blnVisibleLabel = value;
-                this.lblLabel.Visible = value;
-                if (this.VisibleLabelChanged != null)
-                    this.VisibleLabelChanged(this, EventArgs.Empty);
-            }
-        }
-
-        [Category("DTM-Unit")]
-        public bool VisibleUnit
-        {
-            get { return this.blnVisibleUnit; }
-            set
-            {
-                if (this.blnVisibleUnit == value)
-                    return;
-                this.blnVisibleUnit = value;
-                this.lblUnit.Visible = value;
-                this.LayoutParts();
-                if (this.VisibleUnitChanged != null)
-                    this.VisibleUnitChanged(this, EventArgs.Empty);
             }
         }
 
@@ -377,18 +235,6 @@ namespace DRAVEVIO.DTM500.Library
 
         #region Layout
 
-        public int LeftLabel
-        {
-            get { return this.intLeftLabel; }
-            set { this.intLeftLabel = value; this.LayoutParts(); }
-        }
-
-        public int WidthLabel
-        {
-            get { return this.intWidthLabel; }
-            set { this.intWidthLabel = value; this.LayoutParts(); }
-        }
-
         public int LeftCombo
         {
             get { return this.intLeftCombo; }
@@ -401,28 +247,7 @@ namespace DRAVEVIO.DTM500.Library
             set { this.intComboWidth = value; this.LayoutParts(); }
         }
 
-        public int LeftUnit
-        {
-            get { return this.intLeftUnit; }
-            set { this.intLeftUnit = value; this.LayoutParts(); }
-        }
-
-        public int WidthUnit
-        {
-            get { return this.intWidthUnit; }
-            set { this.intWidthUnit = value; this.LayoutParts(); }
-        }
-
-        /// <summary>
-        /// True keeps the control's size when the parts move; false grows it to hold them.
-        /// </summary>
-        public bool SuppressResize
-        {
-            get { return this.blnSuppressResize; }
-            set { this.blnSuppressResize = value; this.LayoutParts(); }
-        }
-
-        private void LayoutParts()
+        private protected override void LayoutParts()
         {
             int height = this.cboCombo.Height;
             this.lblLabel.SetBounds(this.intLeftLabel, 0, this.intWidthLabel, height);
@@ -440,12 +265,5 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                this.toolTip.Dispose();
-            base.Dispose(disposing);
-        }
     }
 }

@@ -13,15 +13,9 @@ namespace DTGIntermediateTextBox
     /// as this control's own, with the same event args object, so a handler can change or handle
     /// the key.
     /// </summary>
-    public class DTGIntermediateTextBox : UserControl
+    public class DTGIntermediateTextBox : DTGIntermediateLabelBase
     {
-        private const int ICON_GAP = 4;
-
-        private readonly Label lblLabel = new Label();
         private readonly TextBox txtText = new TextBox();
-        private readonly Label lblUnit = new Label();
-        private readonly PictureBox pbxIcon = new PictureBox();
-        private readonly ToolTip toolTip = new ToolTip();
 
         /// <summary>Decimals shown for numeric values.</summary>
         protected int intPrecision;
@@ -31,50 +25,18 @@ namespace DTGIntermediateTextBox
         protected CultureInfo objCurrentCulture = CultureInfo.CurrentCulture;
 
         private ParameterIcon enmIcon = ParameterIcon.Normal;
-        private bool blnShowIcon = true;
-        private bool blnVisibleLabel = true;
-        private bool blnVisibleUnit = true;
-        private bool blnSuppressResize;
         private bool blnSpaceConstraint;
         private bool blnOutputCurrent;
-        private int intLeftLabel;
-        private int intWidthLabel = 100;
         private int intLeftText = 130;
         private int intTextWidth = 100;
-        private int intLeftUnit = 235;
-        private int intWidthUnit = 50;
-        private string strToolTipText = string.Empty;
-        private string strToolTipIcon = string.Empty;
 
-        public event EventHandler VisibleLabelChanged;
-        public event EventHandler VisibleUnitChanged;
-
-        public DTGIntermediateTextBox()
+        public DTGIntermediateTextBox() : base(leftUnit: 235, layoutOnVisibleLabel: true)
         {
             this.SuspendLayout();
-            this.lblLabel.AutoSize = false;
-            this.lblLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblUnit.AutoSize = false;
-            this.lblUnit.TextAlign = ContentAlignment.MiddleLeft;
-            this.pbxIcon.Size = new Size(StatusIcons.Size, StatusIcons.Size);
-            this.pbxIcon.SizeMode = PictureBoxSizeMode.CenterImage;
-            this.pbxIcon.TabStop = false;
-            this.lblLabel.Name = "lblLabel";
             this.txtText.Name = "txtText";
-            this.lblUnit.Name = "lblUnit";
-            this.pbxIcon.Name = "pbxIcon";
 
             this.txtText.TextChanged += delegate(object sender, EventArgs e) { this.OnTextChanged(e); };
-            this.txtText.KeyPress += delegate(object sender, KeyPressEventArgs e) { this.OnKeyPress(e); };
-            this.txtText.KeyDown += delegate(object sender, KeyEventArgs e) { this.OnKeyDown(e); };
-            this.txtText.KeyUp += delegate(object sender, KeyEventArgs e) { this.OnKeyUp(e); };
-            this.txtText.Leave += delegate(object sender, EventArgs e) { base.OnLeave(e); };
-            this.txtText.Click += delegate(object sender, EventArgs e) { this.OnClick(e); };
-
-            this.Controls.Add(this.lblLabel);
-            this.Controls.Add(this.pbxIcon);
-            this.Controls.Add(this.txtText);
-            this.Controls.Add(this.lblUnit);
+            this.AddParts(this.lblLabel, this.txtText, this.lblUnit);
             this.Size = new Size(290, 20);
             this.ResumeLayout(false);
             this.LayoutParts();
@@ -92,14 +54,6 @@ namespace DTGIntermediateTextBox
             set { this.txtText.Text = value ?? string.Empty; }
         }
 
-        /// <summary>
-        /// The control's own Leave is raised for the text box's leave (the only part that takes
-        /// the focus), so the container's leave is not raised a second time.
-        /// </summary>
-        protected override void OnLeave(EventArgs e)
-        {
-        }
-
         public int SelectionStart
         {
             get { return this.txtText.SelectionStart; }
@@ -114,7 +68,7 @@ namespace DTGIntermediateTextBox
 
         #endregion
 
-        #region Status icon and tooltips
+        #region Status icon
 
         /// <summary>
         /// The status icon shown between label and text box.
@@ -127,110 +81,6 @@ namespace DTGIntermediateTextBox
             {
                 this.enmIcon = value;
                 this.pbxIcon.Image = StatusIcons.Get(StatusIcons.FromParameterIcon(value));
-            }
-        }
-
-        [Category("DTM")]
-        public bool ShowIcon
-        {
-            get { return this.blnShowIcon; }
-            set
-            {
-                this.blnShowIcon = value;
-                this.pbxIcon.Visible = value;
-            }
-        }
-
-        /// <summary>
-        /// Text shown when the pointer rests on the label or the text box.
-        /// </summary>
-        [Category("DTM")]
-        public string ToolTipText
-        {
-            get { return this.strToolTipText; }
-            set
-            {
-                this.strToolTipText = value ?? string.Empty;
-                this.toolTip.SetToolTip(this.txtText, this.strToolTipText);
-                this.toolTip.SetToolTip(this.lblLabel, this.strToolTipText);
-            }
-        }
-
-        /// <summary>
-        /// Text shown when the pointer rests on the status icon.
-        /// </summary>
-        [Category("DTM")]
-        public string ToolTipIcon
-        {
-            get { return this.strToolTipIcon; }
-            set
-            {
-                this.strToolTipIcon = value ?? string.Empty;
-                this.toolTip.SetToolTip(this.pbxIcon, this.strToolTipIcon);
-            }
-        }
-
-        #endregion
-
-        #region Captions
-
-        [Category("DTM-Label")]
-        public string CaptionLabel
-        {
-            get { return this.lblLabel.Text; }
-            set { this.lblLabel.Text = value ?? string.Empty; }
-        }
-
-        [Category("DTM-Unit")]
-        public string CaptionUnit
-        {
-            get { return this.lblUnit.Text; }
-            set { this.lblUnit.Text = value ?? string.Empty; }
-        }
-
-        [Category("DTM-Label")]
-        public ContentAlignment AlignmentLabel
-        {
-            get { return this.lblLabel.TextAlign; }
-            set { this.lblLabel.TextAlign = value; }
-        }
-
-        [Category("DTM-Unit")]
-        public ContentAlignment AlignmentUnit
-        {
-            get { return this.lblUnit.TextAlign; }
-            set { this.lblUnit.TextAlign = value; }
-        }
-
-        [Category("DTM-Label")]
-        public bool VisibleLabel
-        {
-            get { return this.blnVisibleLabel; }
-            set
-            {
-                if (this.blnVisibleLabel == value)
-                    return;
-                this.blnVisibleLabel = value;
-                this.lblLabel.Visible = value;
-                this.LayoutParts();
-                if (this.VisibleLabelChanged != null)
-                    this.VisibleLabelChanged(this, EventArgs.Empty);
-            }
-        }
-
-        [Category("DTM-Unit")]
-        public bool VisibleUnit
-        {
-            get { return this.blnVisibleUnit; }
-            set
-            {
-                if (this.blnVisibleUnit == value)
-                    return;
-                this.blnVisibleUnit = value;
-                this.lblUnit.Visible = value;
-                this.LayoutParts();
-                if (this.VisibleUnitChanged != null)
-                    this.VisibleUnitChanged(this, EventArgs.Empty);
             }
         }
 
@@ -376,18 +226,6 @@ namespace DTGIntermediateTextBox
 
         #region Layout
 
-        public int LeftLabel
-        {
-            get { return this.intLeftLabel; }
-            set { this.intLeftLabel = value; this.LayoutParts(); }
-        }
-
-        public int WidthLabel
-        {
-            get { return this.intWidthLabel; }
-            set { this.intWidthLabel = value; this.LayoutParts(); }
-        }
-
         public int LeftText
         {
             get { return this.intLeftText; }
@@ -398,27 +236,6 @@ namespace DTGIntermediateTextBox
         {
             get { return this.intTextWidth; }
             set { this.intTextWidth = value; this.LayoutParts(); }
-        }
-
-        public int LeftUnit
-        {
-            get { return this.intLeftUnit; }
-            set { this.intLeftUnit = value; this.LayoutParts(); }
-        }
-
-        public int WidthUnit
-        {
-            get { return this.intWidthUnit; }
-            set { this.intWidthUnit = value; this.LayoutParts(); }
-        }
-
-        /// <summary>
-        /// True keeps the control's size when the parts move; false grows it to hold them.
-        /// </summary>
-        public bool SuppressResize
-        {
-            get { return this.blnSuppressResize; }
-            set { this.blnSuppressResize = value; this.LayoutParts(); }
         }
 
         /// <summary>
@@ -438,7 +255,7 @@ namespace DTGIntermediateTextBox
                 this.LayoutParts();
         }
 
-        private void LayoutParts()
+        private protected override void LayoutParts()
         {
             int height = this.txtText.PreferredHeight;
             int textWidth = this.intTextWidth;
@@ -464,12 +281,5 @@ namespace DTGIntermediateTextBox
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                this.toolTip.Dispose();
-            base.Dispose(disposing);
-        }
     }
 }
