@@ -61,6 +61,22 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>
+    /// The message box in the forms the screens call it: without a help file, or with a long help id.
+    /// </summary>
+    public static class DlgMessageBoxForms
+    {
+        public static DialogResult DTGMessageBox(this IDlg dlg, string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption)
+        {
+            return dlg.DTGMessageBox(text, buttons, icon, defaultButton, options, caption, string.Empty, 0);
+        }
+
+        public static DialogResult DTGMessageBox(this IDlg dlg, string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, long helpId)
+        {
+            return dlg.DTGMessageBox(text, buttons, icon, defaultButton, options, caption, helpFile, (int)helpId);
+        }
+    }
+
+    /// <summary>
     /// Paths of the DTM500 configuration.
     /// </summary>
     public static class DTM500Config

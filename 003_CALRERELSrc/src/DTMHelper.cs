@@ -733,7 +733,7 @@ namespace CALREREL.Src
         /// <param name="objectName"></param>
         /// <param name="shadow"></param>
         /// <returns></returns>
-        internal static string GetStringObjectValue(string objectName, bool shadow)
+        internal static string GetStringObjectValue(string objectName, bool shadow = false)
         {
             int itemHandle = -1;
             string objvalue = string.Empty;
@@ -1449,7 +1449,7 @@ namespace CALREREL.Src
         /// <param name="objectName"></param>
         /// <param name="shadow"></param>
         /// <returns></returns>
-        internal static int GetUIntObjectValue(string objectName, bool shadow)
+        internal static int GetUIntObjectValue(string objectName, bool shadow = false)
         {
             // -1 is the value returned on failure. A stored value of -1 cannot be told apart from
             // a failed read.
@@ -1493,7 +1493,7 @@ namespace CALREREL.Src
         /// <param name="objectName"></param>
         /// <param name="shadow"></param>
         /// <returns></returns>
-        internal static float GetFloatObjectValue(string objectName, bool shadow)
+        internal static float GetFloatObjectValue(string objectName, bool shadow = false)
         {
             int itemHandle = -1;
             // -1 is returned on failure, in the same way as in GetUIntObjectValue.
@@ -1533,7 +1533,7 @@ namespace CALREREL.Src
         /// <param name="objectName"></param>
         /// <param name="shadow"></param>
         /// <returns></returns>
-        internal static double GetDoubleObjectValue(string objectName, bool shadow)
+        internal static double GetDoubleObjectValue(string objectName, bool shadow = false)
         {
             int itemHandle = -1;
             GeneralCodes varrRetVal = GeneralCodes.InternalError;

@@ -111,6 +111,11 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Spelling of the screens: the HART device is not connected.
         /// </summary>
-        HARTDEVICE_OFFLINE = NotConnected
+        HARTDEVICE_OFFLINE = NotConnected, Offline = NotConnected,
+
+        /// <summary>
+        /// Spellings of the screens: the HART device is connected.
+        /// </summary>
+        Online = Connected, Connect = Connected
     }
 }
