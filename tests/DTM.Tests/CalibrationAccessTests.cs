@@ -9,7 +9,7 @@ namespace DTM.Tests
     /// <summary>
     /// What the FDT lock and the user level leave editable on the Calibration screen.
     /// </summary>
-    [Collection("Calibration")]
+    [Collection("Screens")]
     public class CalibrationAccessTests
     {
         private static void AssertTrimEnabled(CalibrationOpened opened, bool enabled)

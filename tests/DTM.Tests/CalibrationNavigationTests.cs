@@ -12,7 +12,7 @@ namespace DTM.Tests
     /// <summary>
     /// The Calibration screen's navigation tree (the description's "Calibration" menu), Help and About.
     /// </summary>
-    [Collection("Calibration")]
+    [Collection("Screens")]
     public class CalibrationNavigationTests
     {
         /// <summary>Records the help the screen asks for.</summary>

@@ -11,7 +11,7 @@ namespace DTM.Tests
     /// The Calibration screen's sensor data and K-factor table: filled by the calibration upload,
     /// shown by converter type, K-set and linearization, downloaded with the gas or liquid sequence.
     /// </summary>
-    [Collection("Calibration")]
+    [Collection("Screens")]
     public class CalibrationSensorDataTests
     {
         /// <summary>Gas table of the device (153): K-average, frequencies 1-8, K-factors 1-8.</summary>

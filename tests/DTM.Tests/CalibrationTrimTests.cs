@@ -9,7 +9,7 @@ namespace DTM.Tests
     /// The Calibration screen's current output trim: the fixed output current (HART command 40),
     /// the measured current at 4 mA (45) and at 20 mA (46), and the end of trimming.
     /// </summary>
-    [Collection("Calibration")]
+    [Collection("Screens")]
     public class CalibrationTrimTests
     {
         private const int FIXED_CURRENT = 40;

@@ -13,14 +13,13 @@ using Xunit;
 namespace DTM.Tests
 {
     /// <summary>
-    /// The Calibration screen as the frame opens it: the DTM over the HART device stand-in, given
-    /// its environment, language, user level and lock and connected; the screen's control created
+    /// A screen as the frame opens it: the DTM over the HART device stand-in, given its
+    /// environment, language, user level and lock and connected; the screen's control created
     /// from the DTM's function table, hosted in a shown window and initialised with Init.
     /// </summary>
-    public sealed class CalibrationOpened : IDisposable
+    public class ScreenOpened : IDisposable
     {
         public const string SYSTEM_TAG = "FT-101";
-        public const string INVOKE_ID = "calibration-1";
         private const int TIMEOUT_MS = 10000;
 
         public readonly HartDeviceStandIn Device = new HartDeviceStandIn();
@@ -29,12 +28,16 @@ namespace DTM.Tests
         public readonly FlowMeterDtm Dtm;
         public readonly Form Window = new Form();
         public readonly Control Screen;
-        private readonly string _datasetFile = Path.Combine(Path.GetTempPath(), "Calibration" + Guid.NewGuid().ToString("N") + ".xml");
+        private readonly string _datasetFile = Path.Combine(Path.GetTempPath(), "Screen" + Guid.NewGuid().ToString("N") + ".xml");
 
-        public CalibrationOpened(SV4USER userLevel = SV4USER.USER_LEVEL_MAINTENANCE, bool locked = false, int[] sensorData = null)
+        /// <param name="function">The function whose screen the frame opens</param>
+        /// <param name="invokeId">The invoke it is opened with</param>
+        /// <param name="prepareDevice">What the device holds before the DTM connects, or null</param>
+        /// <param name="connect">false: the screen is opened without connecting first</param>
+        public ScreenOpened(string function, string invokeId, SV4USER userLevel = SV4USER.USER_LEVEL_MAINTENANCE, bool locked = false, Action<ScreenOpened> prepareDevice = null, bool connect = true)
         {
-            if (sensorData != null)
-                Transact(152, sensorData);
+            if (prepareDevice != null)
+                prepareDevice(this);
             string description = Path.Combine(Path.Combine(FlowMeterDtm.InstallationFolder, "Data"), "DeviceDescription.xml");
             // The item server is created on the window's thread, as the frame creates it on its UI
             // thread, and posts there what changes on other threads.
@@ -47,20 +50,20 @@ namespace DTM.Tests
             dtm.SetLanguage(1033);
             dtm.Config((int)userLevel);
             dtm.SetLocked(locked);
-            Assert.True(dtm.InvokeFunctionRequest(Guid.NewGuid().ToString(), "Connect"));
-            // As the frame does, the screen is opened once the DTM has finished connecting.
-            WaitFor(() => Dtm.ObjAlwaysView.IsConnected && !Dtm.ObjAlwaysView.CommunicationActive, "connected");
+            if (connect)
+            {
+                Assert.True(dtm.InvokeFunctionRequest(Guid.NewGuid().ToString(), "Connect"));
+                // As the frame does, the screen is opened once the DTM has finished connecting.
+                WaitFor(() => Dtm.ObjAlwaysView.IsConnected && !Dtm.ObjAlwaysView.CommunicationActive, "connected");
+            }
 
-            Type screenType = Type.GetType(dtm.GetActiveXProgId("Calibration"));
+            Type screenType = Type.GetType(dtm.GetActiveXProgId(function));
             Screen = (Control)Activator.CreateInstance(screenType);
             Screen.Dock = DockStyle.Fill;
             Window.Size = new System.Drawing.Size(800, 700);
             Window.Controls.Add(Screen);
             Window.Show();
-            Assert.True(((IDtmActiveXControl)Screen).Init(INVOKE_ID, "Calibration", dtm));
-            // The calibration upload ends with the loop current the device reports.
-            WaitFor(() => Math.Abs(GetFloat("actualOutputValue") - 12f) < 1e-6, "the calibration upload");
-            WaitFor(() => Find<DTGLabelTextUnit>("txtCurrOutput").DigitalText.StartsWith("12"), "the calibration upload shown: " + Find<DTGLabelTextUnit>("txtCurrOutput").DigitalText);
+            Assert.True(((IDtmActiveXControl)Screen).Init(invokeId, function, dtm));
         }
 
         public T Find<T>(string name) where T : Control
@@ -191,8 +194,24 @@ namespace DTM.Tests
         }
     }
 
-    [CollectionDefinition("Calibration", DisableParallelization = true)]
-    public class CalibrationCollection
+    /// <summary>
+    /// The Calibration screen as the frame opens it, once the calibration upload has shown.
+    /// </summary>
+    public sealed class CalibrationOpened : ScreenOpened
+    {
+        public const string INVOKE_ID = "calibration-1";
+
+        public CalibrationOpened(SV4USER userLevel = SV4USER.USER_LEVEL_MAINTENANCE, bool locked = false, int[] sensorData = null)
+            : base("Calibration", INVOKE_ID, userLevel, locked, sensorData == null ? null : (Action<ScreenOpened>)(opened => opened.Transact(152, sensorData)))
+        {
+            // The calibration upload ends with the loop current the device reports.
+            WaitFor(() => Math.Abs(GetFloat("actualOutputValue") - 12f) < 1e-6, "the calibration upload");
+            WaitFor(() => Find<DTGLabelTextUnit>("txtCurrOutput").DigitalText.StartsWith("12"), "the calibration upload shown: " + Find<DTGLabelTextUnit>("txtCurrOutput").DigitalText);
+        }
+    }
+
+    [CollectionDefinition("Screens", DisableParallelization = true)]
+    public class ScreensCollection
     {
     }
 }
