@@ -36,11 +36,12 @@ namespace DRAVEVIO.DTM500.Library
         public IAppletItemManager AppletItemMngRef { get; set; }
 
         /// <summary>
-        /// The folder the library is installed in.
+        /// The folder the library is installed in, with its trailing separator: callers append
+        /// relative names to it (a doubled separator before a name that starts with one is harmless).
         /// </summary>
         public string GetInstallationRoot
         {
-            get { return Path.GetDirectoryName(typeof(Dlg).Assembly.Location); }
+            get { return Path.GetDirectoryName(typeof(Dlg).Assembly.Location) + Path.DirectorySeparatorChar; }
         }
 
         public void DTGErrorMsg(string source, SeverityLevel severity, string message)

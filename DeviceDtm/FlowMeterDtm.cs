@@ -56,7 +56,6 @@ namespace QUADAZO.Src
             { "Operate", "CALREREL.Src.Operate.OperateTotalizer" },
             { "Simulation", "CALREREL.Src.Simulation.Simulation" },
             { "Calibration", "CALREREL.Src.Calibration.Calibration" },
-            { "Print", "CALREREL.Src.Parameterize.Parameterize" },
             { "About", "DRAVEVIO.DTM500.Library.DTGAbout" }
         };
 
@@ -200,6 +199,13 @@ namespace QUADAZO.Src
                     break;
                 case "SaveToDataBase":
                     result = objApplet.SaveToDatabase(_strSystemTag);
+                    break;
+                case "Print":
+                    // The device report: page selection, preview and print, as the screens' Print button.
+                    IView objPrintView = new DTMPrintView();
+                    result = _objAppletItemManager.fncRegisterView(objPrintView);
+                    if (result == GeneralCodes.Success && objPrintView.Show() != ViewResult.AR_OK)
+                        result = GeneralCodes.NOT_OK;
                     break;
                 default:
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Information, "No function without screen: " + functionCall);

@@ -171,6 +171,8 @@ namespace DRAVEVIO.DTM500.Library
                 // The current-source handle is stored so that NotifyChanged can recognize changes
                 // to the data set.
                 ViewRegisterAppletItem("&&private&&CurrentSource", false, intObjItemViewHandle, ref lCurrentSource, 0, 0);
+                // Read at once as well: SelectPages takes the data set when it is created.
+                ((IView)this).NotifyChanged(lCurrentSource, false, 0, 0);
                 // The namespace is fetched only once; ReadObjValue repeats the same check because
                 // it may be called first.
                 if (string.IsNullOrEmpty(strResourceNamespace))

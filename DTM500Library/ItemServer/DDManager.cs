@@ -392,8 +392,8 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// A file named in the general section, as a full path; relative names are taken from the
-        /// folder of the device-description file.
+        /// A file named in the general section, as the description writes it: the callers put it
+        /// under the installation root themselves (the help file, the print template in XML\SVD-XML).
         /// </summary>
         public GeneralCodes GetGeneralFilename(string name, out string fileName)
         {
@@ -401,7 +401,7 @@ namespace DRAVEVIO.DTM500.Library
             fileName = string.Empty;
             if (name == null || !this.generalFiles.TryGetValue(name, out value))
                 return GeneralCodes.File_Not_Found;
-            fileName = Path.IsPathRooted(value) ? value : Path.Combine(Path.GetDirectoryName(this.fileName), value);
+            fileName = value;
             return GeneralCodes.OK;
         }
 
