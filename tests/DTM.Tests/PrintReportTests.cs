@@ -91,5 +91,35 @@ namespace DTM.Tests
                 Assert.DoesNotContain("Calibration</h2>", printed);
             }
         }
+
+        [Fact]
+        public void Print_Offline_ReportsTheDataSetTheDtmHolds()
+        {
+            using (ScreenOpened opened = new ScreenOpened("Calibration", "calibration-1", connect: false))
+            {
+                string printed;
+                List<string> pages = PrintPages(opened, new[] { "Identification" }, out printed);
+
+                // Offline the report comes from the DTM's own data set, not from the device.
+                Assert.Single(pages);
+                Assert.Contains("<td>Tag</td><td>VT5</td>", pages[0]);
+                Assert.Contains("Data from database", pages[0]);
+            }
+        }
+
+        [Fact]
+        public void CalibrationPrintButton_OpensThePageSelectionOfTheReport()
+        {
+            using (CalibrationOpened opened = new CalibrationOpened())
+            {
+                opened.Find<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripPrintButton.PerformClick();
+
+                Form selection = Application.OpenForms.Cast<Form>().Single(form => form.Name == "SelectPages");
+                TreeView tree = (TreeView)selection.Controls.Find("treeView1", true).Single();
+                Assert.Equal("Device report", tree.Nodes[0].Text);
+                Assert.Equal(new[] { "Identification", "Setup", "Calibration" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+                selection.Close();
+            }
+        }
     }
 }
