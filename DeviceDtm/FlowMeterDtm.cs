@@ -53,7 +53,7 @@ namespace QUADAZO.Src
             { "Parameterize", "CALREREL.Src.Parameterize.Parameterize" },
             { "EasySetUp", "CALREREL.Src.EasySetup.EasySetup" },
             { "Diagnosis", "CALREREL.Src.Diagnosis.Diagnosis" },
-            { "Operate", "CALREREL.Src.Operate.OperateTotalizer" },
+            { "Operate", "CALREREL.Src.Operate.Operate" },
             { "Simulation", "CALREREL.Src.Simulation.Simulation" },
             { "Calibration", "CALREREL.Src.Calibration.Calibration" },
             { "Print", "CALREREL.Src.Parameterize.Parameterize" },

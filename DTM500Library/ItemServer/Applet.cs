@@ -22,7 +22,7 @@ namespace DRAVEVIO.DTM500.Library
     /// the default), and DTM_RECORD_FAILED when it ends with an error.
     /// &amp;&amp;Record_Response&amp;&amp; holds command, response code (255: no answer) and device status.</para>
     /// </summary>
-    internal sealed class Applet : IApplet
+    internal sealed partial class Applet : IApplet
     {
         #region Constants
         private const string COMPONENT_NAME = "Applet";
@@ -371,6 +371,9 @@ namespace DRAVEVIO.DTM500.Library
                             break;
                         case JobKind.Adjust:
                             this.RunAdjust(job.Name);
+                            break;
+                        case JobKind.Read:
+                            this.RunCyclicRead(job.Name);
                             break;
                     }
                 }
@@ -783,6 +786,7 @@ namespace DRAVEVIO.DTM500.Library
             Disconnect,
             Sequence,
             Adjust,
+            Read,
         }
 
         private sealed class Job

@@ -21,7 +21,7 @@ namespace DRAVEVIO.DTM500.Library
     /// states) and the first notification of a registration are posted through it; otherwise views
     /// are notified on the thread that made the change.
     /// </summary>
-    public class AppletItemManager : IAppletItemManager
+    public partial class AppletItemManager : IAppletItemManager
     {
         #region Constants
         private const string COMPONENT_NAME = "AppletItemManager";
@@ -268,6 +268,7 @@ namespace DRAVEVIO.DTM500.Library
                 registration.UpdateInterval = updateInterval;
                 registration.Priority = priority;
                 itemHandle = item.Handle;
+                this.StartCyclicReading(registration);
             }
 
             // The first notification tells the view the value it starts from; posted, it comes

@@ -14,7 +14,7 @@ namespace HartDevice
     /// <summary>
     /// Answers HART commands from a table of command data.
     /// </summary>
-    public class HartDeviceStandIn : IHartDevice
+    public partial class HartDeviceStandIn : IHartDevice
     {
         /// <summary>Response code of a command the device does not know.</summary>
         public const int COMMAND_NOT_IMPLEMENTED = 64;
@@ -94,6 +94,8 @@ namespace HartDevice
                 deviceStatus = this.deviceStatus;
                 responseData = new int[0];
                 if (this.forcedResponseCodes.TryGetValue(command, out responseCode))
+                    return true;
+                if (this.TotalizerCommand(command, request, out responseCode, out responseData))
                     return true;
 
                 int target;

@@ -5,12 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 
-using Jigfdt.DTG.Interfaces;
 using System.Runtime.InteropServices;
 
 
 // Importing VT5 Namespaces
-using DALTADEX.Src;
+using QUADAZO.Src;
 
 namespace CALREREL.Src.Operate
 {
@@ -53,6 +52,7 @@ namespace CALREREL.Src.Operate
         /// </summary>
         internal void RefreshUI(IAlwaysView objAlwaysView)
         {
+            _objAlwaysView = objAlwaysView;
             // A null view leaves the group box caption at its designer text.
             if (null == objAlwaysView)
                 return;
