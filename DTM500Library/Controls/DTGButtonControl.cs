@@ -7,9 +7,10 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// The button row at the bottom of a screen: four buttons, right-aligned, Button1 leftmost.
-    /// A hidden button gives its place to the others.
+    /// A hidden button gives its place to the others. A button text that is a resource id shows
+    /// the screen's text for it once the screen registers its controls.
     /// </summary>
-    public sealed class DTGButtonControl : UserControl
+    public sealed class DTGButtonControl : UserControl, IRegUnregister
     {
         private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel();
         private readonly Button btn1 = new Button();
@@ -20,6 +21,7 @@ namespace DRAVEVIO.DTM500.Library
         private bool blnShow2 = true;
         private bool blnShow3 = true;
         private bool blnShow4 = true;
+        private IResource objParent;
 
         public event EventHandler Button1Click;
         public event EventHandler Button2Click;
@@ -60,13 +62,13 @@ namespace DRAVEVIO.DTM500.Library
         public bool ShowButton4 { get { return this.blnShow4; } set { this.blnShow4 = value; this.btn4.Visible = value; } }
 
         [Category("DTM")]
-        public string Button1Text { get { return this.btn1.Text; } set { this.btn1.Text = value; } }
+        public string Button1Text { get { return this.btn1.Text; } set { this.btn1.Tag = value; this.btn1.Text = this.TextOf(value); } }
         [Category("DTM")]
-        public string Button2Text { get { return this.btn2.Text; } set { this.btn2.Text = value; } }
+        public string Button2Text { get { return this.btn2.Text; } set { this.btn2.Tag = value; this.btn2.Text = this.TextOf(value); } }
         [Category("DTM")]
-        public string Button3Text { get { return this.btn3.Text; } set { this.btn3.Text = value; } }
+        public string Button3Text { get { return this.btn3.Text; } set { this.btn3.Tag = value; this.btn3.Text = this.TextOf(value); } }
         [Category("DTM")]
-        public string Button4Text { get { return this.btn4.Text; } set { this.btn4.Text = value; } }
+        public string Button4Text { get { return this.btn4.Text; } set { this.btn4.Tag = value; this.btn4.Text = this.TextOf(value); } }
 
         [Category("DTM")]
         public bool Button1Enabled { get { return this.btn1.Enabled; } set { this.btn1.Enabled = value; } }
@@ -76,5 +78,47 @@ namespace DRAVEVIO.DTM500.Library
         public bool Button3Enabled { get { return this.btn3.Enabled; } set { this.btn3.Enabled = value; } }
         [Category("DTM")]
         public bool Button4Enabled { get { return this.btn4.Enabled; } set { this.btn4.Enabled = value; } }
+
+        /// <summary>The screen's text of a resource id; the id itself while it has none.</summary>
+        private string TextOf(string id)
+        {
+            string text = this.objParent == null || string.IsNullOrEmpty(id) ? null : this.objParent.GetTextFromResource(id);
+            return string.IsNullOrEmpty(text) ? id : text;
+        }
+
+        GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource Parent)
+        {
+            this.objParent = Parent;
+            ((IRegUnregister)this).RefreshResourceString();
+            return GeneralCodes.OK;
+        }
+
+        GeneralCodes IRegUnregister.UnRegister()
+        {
+            this.objParent = null;
+            return GeneralCodes.OK;
+        }
+
+        DataState IRegUnregister.ControlDataChanged()
+        {
+            return DataState.Unchanged;
+        }
+
+        bool IRegUnregister.CommitParameterChange()
+        {
+            return true;
+        }
+
+        bool IRegUnregister.DiscardParameterChange()
+        {
+            return true;
+        }
+
+        bool IRegUnregister.RefreshResourceString()
+        {
+            foreach (Button button in new[] { this.btn1, this.btn2, this.btn3, this.btn4 })
+                button.Text = this.TextOf(button.Tag as string);
+            return true;
+        }
     }
 }

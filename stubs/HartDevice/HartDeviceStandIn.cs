@@ -14,7 +14,7 @@ namespace HartDevice
     /// <summary>
     /// Answers HART commands from a table of command data.
     /// </summary>
-    public class HartDeviceStandIn : IHartDevice
+    public partial class HartDeviceStandIn : IHartDevice
     {
         /// <summary>Response code of a command the device does not know.</summary>
         public const int COMMAND_NOT_IMPLEMENTED = 64;
@@ -121,6 +121,7 @@ namespace HartDevice
                 {
                     responseCode = 0;
                     responseData = (int[])stored.Clone();
+                    this.Simulate(command, responseData);
                     return true;
                 }
 

@@ -33,7 +33,7 @@ namespace CALREREL.Src.Simulation
         private DTGSVItems _objSvItems;
         private IFDTManagerCallback _objFDTManagerRef;
         private IAppletItemManager _objAppletItemManager;
-        private DALTADEX.Src.IAlwaysView _objAlwaysView;
+        private QUADAZO.Src.IAlwaysView _objAlwaysView;
         private IDlg _objDlg;
         private string _strInvokeID;
         private readonly IDlgHelp _objHelp;
@@ -198,7 +198,7 @@ namespace CALREREL.Src.Simulation
             #region Enable LoadToDevice button
             // Navigation is enabled only when the first root node has children. The control is
             // then resized to 760 by 560.
-            if (radTreeView1.Nodes[0] != null)
+            if (radTreeView1.Nodes.Count > 0)
             {
                 if (radTreeView1.Nodes[0].Nodes.Count > 0)
                     dtgHeaderBar1.EnableNavigationButton = true;
@@ -484,7 +484,7 @@ namespace CALREREL.Src.Simulation
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged(object sender, DALTADEX.Src.UnitsChangeEventArgs e)
+        void _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged(object sender, QUADAZO.Src.UnitsChangeEventArgs e)
         {
             UpdateToolTipsAfterUnitsChange(e.AffectedObjectName);
         }
@@ -600,7 +600,7 @@ namespace CALREREL.Src.Simulation
             }
         }
 
-        private void ObjAlwaysViewUserLevelUpdate(object sender, DALTADEX.Src.CustomEventArgs e)
+        private void ObjAlwaysViewUserLevelUpdate(object sender, QUADAZO.Src.CustomEventArgs e)
         {
             UpdateGuiForUserLevel();
         }
@@ -609,7 +609,7 @@ namespace CALREREL.Src.Simulation
         /// The culture is rebuilt before the texts are reloaded. When the event fires on another
         /// thread, the reload is posted to the UI thread.
         /// </summary>
-        void objAlwaysView_OnCultureChanged(object sender, DALTADEX.Src.CultureArgsEventArgs ca)
+        void objAlwaysView_OnCultureChanged(object sender, QUADAZO.Src.CultureArgsEventArgs ca)
         {
             ObjCurrentCultureInfo = new CultureInfo(_objAlwaysView.GetCountryCode);
 
@@ -961,14 +961,14 @@ namespace CALREREL.Src.Simulation
             // A null result means the always-view is not set yet.
             if (_objAlwaysView == null) return null;
 
-            return _objAlwaysView.LoadResIcon(resourceId);
+            return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         Image IResource.GetImageFromResource(string resourceId)
         {
             if (_objAlwaysView == null) return null;
 
-            return _objAlwaysView.LoadResImage(resourceId);
+            return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp()
@@ -996,7 +996,7 @@ namespace CALREREL.Src.Simulation
                 {
                     objSVCallback = _objFDTManagerRef.FetchStartAlwaysView();
 
-                    _objAlwaysView = (DALTADEX.Src.IAlwaysView) objSVCallback;
+                    _objAlwaysView = (QUADAZO.Src.IAlwaysView) objSVCallback;
                 }
 
                 _objIView = this;
