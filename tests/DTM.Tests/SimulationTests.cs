@@ -23,8 +23,13 @@ namespace DTM.Tests
         {
             public readonly AnsweringDlg Dlg = new AnsweringDlg();
 
-            public SimulationOpened(int[] modeData = null)
-                : base("Simulation", "simulation-1", SV4USER.USER_LEVEL_EXPERT, prepareDevice: modeData == null ? null : (Action<ScreenOpened>)(opened => opened.Transact(WRITE_MODE, modeData)))
+            public SimulationOpened(int[] modeData = null, int operatingMode = 2)
+                : base("Simulation", "simulation-1", SV4USER.USER_LEVEL_EXPERT, prepareDevice: opened =>
+                {
+                    opened.Transact(131, new[] { operatingMode, 0, 0, 0, 0, 0, 0, 0 });
+                    if (modeData != null)
+                        opened.Transact(WRITE_MODE, modeData);
+                })
             {
                 WaitFor(() => Math.Abs(GetFloat("aiSimulationData") - 12f) < 1e-6, "the simulation upload");
                 WaitFor(() => Mode.SelectedIndex == GetUInt("simulationMode"), "the simulation mode shown");
@@ -73,6 +78,21 @@ namespace DTM.Tests
                 Assert.False(opened.Find<DTGLabelTextUnit>("tempLOut").Enabled);
                 Assert.True(opened.Screen.Enabled);
                 Assert.Equal(new[] { "OK", "Cancel", "Apply" }, new[] { opened.RowButton(1).Text, opened.RowButton(2).Text, opened.RowButton(3).Text });
+            }
+        }
+
+        [Fact]
+        public void MassFields_ShownOnlyForAMassOperatingMode()
+        {
+            using (SimulationOpened opened = new SimulationOpened(operatingMode: 3))
+            {
+                Assert.True(opened.Find<DTGLabelTextUnit>("txtMassFlowUnits").Visible);
+            }
+            using (SimulationOpened opened = new SimulationOpened(operatingMode: 0))
+            {
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtMassFlowUnits").Visible);
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtMassFlowPercentage").Visible);
+                Assert.True(opened.Find<DTGLabelTextUnit>("txtVolumeFlowUnits").Visible);
             }
         }
 
