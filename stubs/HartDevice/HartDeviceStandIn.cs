@@ -123,6 +123,7 @@ namespace HartDevice
                 {
                     responseCode = 0;
                     responseData = (int[])stored.Clone();
+                    this.Simulate(command, responseData);
                     return true;
                 }
 
