@@ -28,6 +28,35 @@ namespace DRAVEVIO.DTM500.Library
         public CommunicationPriority PriorityType { get; set; }
         public int GroupHandle { get; set; }
         public int UpdateInterval { get; set; }
+
+        /// <summary>
+        /// Raised by the view the item is registered for when the item server notifies it of a
+        /// change of the item.
+        /// </summary>
+        public event EventHandler<ValueChangedEventArgs> ValueChanged;
+
+        /// <summary>
+        /// Raises ValueChanged with the item's new value.
+        /// </summary>
+        public void OnValueChanged(object value)
+        {
+            EventHandler<ValueChangedEventArgs> handler = this.ValueChanged;
+            if (handler != null)
+                handler(this, new ValueChangedEventArgs(value));
+        }
+    }
+
+    /// <summary>
+    /// The new value of a changed item.
+    /// </summary>
+    public class ValueChangedEventArgs : EventArgs
+    {
+        public ValueChangedEventArgs(object value)
+        {
+            this.Value = value;
+        }
+
+        public object Value { get; private set; }
     }
 
     /// <summary>

@@ -8,6 +8,10 @@ namespace DRAVEVIO.DTM500.Library
     {
         private XMLHelper()
         { }
+
+        /// <summary>The DTM of the screen that opened last; true while the frame orders a release.</summary>
+        public static IFDTManagerCallback DTM;
+        public static bool BReleaseOrderedFromFrame;
  
         #region UIXMLUtility Member Function
         /// <summary>

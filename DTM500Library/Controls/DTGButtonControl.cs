@@ -7,9 +7,10 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// The button row at the bottom of a screen: four buttons, right-aligned, Button1 leftmost.
-    /// A hidden button gives its place to the others.
+    /// A hidden button gives its place to the others. Registered by the screen's item handler, it
+    /// shows the text of each button's resource id.
     /// </summary>
-    public sealed class DTGButtonControl : UserControl
+    public sealed class DTGButtonControl : UserControl, IRegUnregister
     {
         private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel();
         private readonly Button btn1 = new Button();
@@ -76,5 +77,40 @@ namespace DRAVEVIO.DTM500.Library
         public bool Button3Enabled { get { return this.btn3.Enabled; } set { this.btn3.Enabled = value; } }
         [Category("DTM")]
         public bool Button4Enabled { get { return this.btn4.Enabled; } set { this.btn4.Enabled = value; } }
+
+        GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource Parent)
+        {
+            if (Parent != null)
+            {
+                foreach (Button button in new[] { this.btn1, this.btn2, this.btn3, this.btn4 })
+                    button.Text = Parent.GetTextFromResource(button.Text);
+            }
+            return GeneralCodes.OK;
+        }
+
+        GeneralCodes IRegUnregister.UnRegister()
+        {
+            return GeneralCodes.OK;
+        }
+
+        DataState IRegUnregister.ControlDataChanged()
+        {
+            return DataState.Unchanged;
+        }
+
+        bool IRegUnregister.CommitParameterChange()
+        {
+            return true;
+        }
+
+        bool IRegUnregister.DiscardParameterChange()
+        {
+            return true;
+        }
+
+        bool IRegUnregister.RefreshResourceString()
+        {
+            return true;
+        }
     }
 }

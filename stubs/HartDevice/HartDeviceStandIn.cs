@@ -14,7 +14,7 @@ namespace HartDevice
     /// <summary>
     /// Answers HART commands from a table of command data.
     /// </summary>
-    public class HartDeviceStandIn : IHartDevice
+    public partial class HartDeviceStandIn : IHartDevice
     {
         /// <summary>Response code of a command the device does not know.</summary>
         public const int COMMAND_NOT_IMPLEMENTED = 64;
@@ -111,6 +111,7 @@ namespace HartDevice
                     Array.Copy(request, written, request.Length);
                     this.data[target] = target < 0 ? written : Truncate(written, stored.Length);
                     this.lastWrites[command] = (int[])request.Clone();
+                    this.DiagnosisWritten(command, request);
                     Console.WriteLine("HART device stand-in: command " + command + " written: " + string.Join(" ", Array.ConvertAll(request, b => b.ToString())));
                     responseCode = 0;
                     responseData = (int[])request.Clone();
@@ -120,7 +121,7 @@ namespace HartDevice
                 if (this.data.TryGetValue(command, out stored))
                 {
                     responseCode = 0;
-                    responseData = (int[])stored.Clone();
+                    responseData = this.Diagnosed(command, (int[])stored.Clone());
                     return true;
                 }
 

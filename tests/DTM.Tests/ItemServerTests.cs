@@ -210,7 +210,7 @@ namespace DTM.Tests
             DTGMenu diagnosis = menus.GetMenu("Diagnosis");
             Assert.Equal("IDS_MENU_DIAGNOSIS", diagnosis.Caption);
             Assert.Equal("IDS_MENU_DIAGNOSIS_STATUS", diagnosis.StatusText);
-            Assert.Equal(new[] { "DeviceMenu", "Online" }, diagnosis.Sections);
+            Assert.Equal(new[] { "FEX_DgnOverview", "FEX_DgnConfig" }, diagnosis.Sections);
             Assert.Equal(1.0, view.Items.GetItemCurrentValue("&&Menu_State&&Diagnosis"));
 
             menus.EnableDisableMenus(ConnectState.Connected);

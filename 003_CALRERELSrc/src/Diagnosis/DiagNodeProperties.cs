@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 using DRAVEVIO.DTM500.Library;
 
-using DALTADEX.Src;
+using QUADAZO.Src;
 using Telerik.WinControls.UI;
 using System.Media;
 using System.Globalization;
@@ -18,7 +18,6 @@ namespace CALREREL.Src.Diagnosis
    * DESCRIPTION     : Stores the properties of each diagnosis message node and manages SVItemChange events
    * *****************************************************************/
 
-    delegate void RadTreeNodeData(RadTreeNode treenode, object Namurvalue);
 
     sealed internal class DiagNodeProperties
 	{
@@ -266,7 +265,7 @@ namespace CALREREL.Src.Diagnosis
 
 			XmlNode xListnode = XMLHelper.GetSpecificNode(_xNode, "MessageCondition");
 
-			XmlNode[] xMessageConditionChilds = XMLHelper.GetChildNodes(xListnode.ChildNodes, "ReadValue");
+			XmlNode[] xMessageConditionChilds = xListnode == null ? null : XMLHelper.GetChildNodes(xListnode.ChildNodes, "ReadValue");
 			if (xMessageConditionChilds != null)
 			{
 			    _lstMessageCondition = new List<MessageConditionStruct>();

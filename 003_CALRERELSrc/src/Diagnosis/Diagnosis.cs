@@ -12,7 +12,7 @@ using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Microsoft.Win32;
 using System.Diagnostics.CodeAnalysis;
-using DALTADEX.Src;
+using QUADAZO.Src;
 using Telerik.WinControls.UI;
 
 #endregion
@@ -35,7 +35,7 @@ namespace CALREREL.Src.Diagnosis
         /// state.
         /// </summary>
         public static bool BlnConnected;
-        private readonly RadTreeNode _lastSelectedNode;
+        private RadTreeNode _lastSelectedNode;
         readonly IDlgHelp _objHelp;
 
         #endregion
@@ -878,6 +878,7 @@ namespace CALREREL.Src.Diagnosis
                 {
                     ShowControl("Diagnosis_Configuration");
                 }
+                _lastSelectedNode = e.Node;
             }
             catch (Exception ex)
             {
@@ -1036,14 +1037,14 @@ namespace CALREREL.Src.Diagnosis
         {
             if (_objAlwaysView == null)
                 return null;
-             return _objAlwaysView.LoadResIcon(resourceId);
+             return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         Image IResource.GetImageFromResource(string resourceId)
         {
             if (_objAlwaysView == null)
                 return null;
-             return _objAlwaysView.LoadResImage(resourceId);
+             return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
         void IResource.IsLaunchedFromEasySetUp()
         {
@@ -1307,6 +1308,7 @@ namespace CALREREL.Src.Diagnosis
                 if (radTreeView1.Nodes[0].Nodes.Count > 0)
                 {
                     radTreeView1.Nodes[0].Nodes[0].Font = new Font(Font, FontStyle.Bold);
+                    _lastSelectedNode = radTreeView1.Nodes[0].Nodes[0];
                     radTreeView1.Nodes[0].Font = new Font(Font, FontStyle.Bold);
 
                     dtgHeaderBar1.EnableNavigationButton = true;
