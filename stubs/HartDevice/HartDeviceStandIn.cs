@@ -113,6 +113,7 @@ namespace HartDevice
                     Array.Copy(request, written, request.Length);
                     this.data[target] = target < 0 ? written : Truncate(written, stored.Length);
                     this.lastWrites[command] = (int[])request.Clone();
+                    this.DiagnosisWritten(command, request);
                     Console.WriteLine("HART device stand-in: command " + command + " written: " + string.Join(" ", Array.ConvertAll(request, b => b.ToString())));
                     responseCode = 0;
                     responseData = (int[])request.Clone();
@@ -122,7 +123,7 @@ namespace HartDevice
                 if (this.data.TryGetValue(command, out stored))
                 {
                     responseCode = 0;
-                    responseData = (int[])stored.Clone();
+                    responseData = this.Diagnosed(command, (int[])stored.Clone());
                     this.Simulate(command, responseData);
                     return true;
                 }
