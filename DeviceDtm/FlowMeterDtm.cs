@@ -76,6 +76,11 @@ namespace QUADAZO.Src
         private DTGSVItems _objDtgItems;
 
         /// <summary>
+        /// Watches the sequences' progress and passes it on to the frame
+        /// </summary>
+        private ShowProgressInFrame _objShowProgress;
+
+        /// <summary>
         /// The frame, once it gave its environment
         /// </summary>
         private IFdtContainer _objFrame;
@@ -111,7 +116,7 @@ namespace QUADAZO.Src
 
         /// <summary>
         /// Creates the DTM over the given item server: creates the always-view, hands it this DTM
-        /// and registers it and the DTM as views at the item server.
+        /// and registers it, the DTM and the progress shown in the frame as views at the item server.
         /// </summary>
         /// <param name="appletItemManager">The item server</param>
         public FlowMeterDtm(IAppletItemManager appletItemManager)
@@ -123,6 +128,9 @@ namespace QUADAZO.Src
                 _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error, "Failed to register the always-view");
             if (_objAppletItemManager.fncRegisterView(this) != GeneralCodes.Success)
                 _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error, "Failed to register the DTM view");
+            _objShowProgress = new ShowProgressInFrame(FrameDialogsEnabled, PassProgressToFrame);
+            if (_objAppletItemManager.fncRegisterView(_objShowProgress) != GeneralCodes.Success)
+                _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error, "Failed to register the progress view");
         }
 
         #endregion
@@ -385,6 +393,24 @@ namespace QUADAZO.Src
         }
 
         /// <summary>
+        /// The frame takes the DTM's progress once it gave its environment.
+        /// </summary>
+        private ViewResult FrameDialogsEnabled()
+        {
+            return _objFrame != null ? ViewResult.VIEW_OK : ViewResult.VIEW_ERROR;
+        }
+
+        /// <summary>
+        /// Passes a sequence's progress on to the frame.
+        /// </summary>
+        private void PassProgressToFrame(int value)
+        {
+            IFdtContainer objFrame = _objFrame;
+            if (objFrame != null)
+                objFrame.OnProgress(_strSystemTag, value);
+        }
+
+        /// <summary>
         /// The function a control type shows, or the type name itself when no function does.
         /// </summary>
         private static string FunctionOfView(string viewName)
@@ -457,6 +483,9 @@ namespace QUADAZO.Src
                 return;
             _blnIsDisposed = true;
             _colInvokes.Clear();
+            if (_objShowProgress != null)
+                _objShowProgress.Instance_Destroy();
+            _objShowProgress = null;
             if (_objAlwaysView != null)
                 _objAlwaysView.Dispose();
             _objAlwaysView = null;

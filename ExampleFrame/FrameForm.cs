@@ -35,6 +35,7 @@ namespace ExampleFrame
         private readonly ToolStripMenuItem _mnuLocked = new ToolStripMenuItem("Locked");
         private readonly Timer _tmrState = new Timer();
         private bool _blnConnectRequested;
+        private int _intProgress;
 
         public FrameForm(string startFunction)
         {
@@ -261,6 +262,21 @@ namespace ExampleFrame
         void IFdtContainer.OnParameterChanged(string systemTag)
         {
             Log("parameters changed");
+        }
+
+        /// <summary>
+        /// Logs each new progress value of the DTM's transfers. It is queued also when it comes on
+        /// the frame's own thread, so the values show in the order the DTM reported them.
+        /// </summary>
+        void IFdtContainer.OnProgress(string systemTag, int percent)
+        {
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                if (percent == _intProgress)
+                    return;
+                _intProgress = percent;
+                Log("progress " + percent + "%");
+            }));
         }
 
         #endregion

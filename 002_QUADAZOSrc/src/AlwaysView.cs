@@ -1416,6 +1416,10 @@ namespace QUADAZO.Src
                 if (!MethodHelper.RegisterDTMSvdobjects(_objDtgItems))
                     retVal = false;
 
+                // The frame's tag item starts from the tag the DTM holds: the first notification
+                // of "tag" is only a request for its initial value and copies nothing.
+                MethodHelper.UpdateSVDTag(0, _objDtgItems, _objCurrentCulture, _objAppletItemManager);
+
                 if (retVal)
                     vrReturn = ViewResult.VIEW_OK;
                 else

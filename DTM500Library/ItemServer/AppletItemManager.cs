@@ -18,7 +18,7 @@ namespace DRAVEVIO.DTM500.Library
     /// The server may be called from any thread and from inside a notification; views are notified
     /// outside the server's lock. When the server was created on a thread with a synchronization
     /// context (the UI thread), changes made on other threads (but for the sequence and record
-    /// states) and the first notification of a registration are posted through it; otherwise views
+    /// states and the sequence progress) and the first notification of a registration are posted through it; otherwise views
     /// are notified on the thread that made the change.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
@@ -770,8 +770,6 @@ namespace DRAVEVIO.DTM500.Library
                         return (double)ConnectState.NotConnected;
                     case "CURRENTSOURCE":
                         return (double)Applet.SOURCE_OFFLINE;
-                    case "USERLEVEL":
-                        return (double)SV4USER.USER_LEVEL_EXPERT;
                     case "OPERATIONSTATE":
                     case "COUNTRYCODE":
                     case "DATASETSTATUS":
@@ -956,7 +954,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Sets the value or the shadow of an item and notifies the views registered at that copy
         /// (at both for an item without a shadow of its own). The old value keeps what the value
-        /// held before.
+        /// held before. A put that leaves the copy as it was (and so its dirty and limit state)
+        /// changes nothing and notifies no view, so a view may write an item from inside its own
+        /// notification; the sequence and record items report a transfer and pass on every write.
         /// </summary>
         private GeneralCodes Change(AppletItem item, object value, bool shadow, AppletItemState reason)
         {
@@ -965,6 +965,9 @@ namespace DRAVEVIO.DTM500.Library
             lock (this.sync)
             {
                 object normalized = item.DDObject != null ? AppletItem.Normalize(item.DDObject.DataType, value) : NormalizeService(value);
+                bool transfer = item.Kind >= AppletItemKind.SequenceState && item.Kind <= AppletItemKind.RecordResponseControl;
+                if (!transfer && AppletItem.ValuesEqual(item.Get(shadow), normalized))
+                    return GeneralCodes.OK;
                 if (shadow && item.HasOwnShadow)
                 {
                     item.Shadow = normalized;
@@ -988,10 +991,10 @@ namespace DRAVEVIO.DTM500.Library
             if (item.Kind == AppletItemKind.SequenceControl || item.Kind == AppletItemKind.RecordResponseControl)
                 this.applet.ControlChanged(item.Kind, item.Target, (int)controlValue);
 
-            // A transfer's states are passed on at once: a posted notification would read only
-            // the state the transfer has reached by then.
+            // A transfer's states and progress are passed on at once: a posted notification would
+            // read only the state the transfer has reached by then.
             bool otherThread = Thread.CurrentThread.ManagedThreadId != this.contextThreadId
-                && item.Kind != AppletItemKind.SequenceState && item.Kind != AppletItemKind.RecordState;
+                && item.Kind != AppletItemKind.SequenceState && item.Kind != AppletItemKind.SequenceProgress && item.Kind != AppletItemKind.RecordState;
             foreach (KeyValuePair<IView, AppletItemRegistration> target in targets)
                 this.Deliver(target.Key, item, target.Value.Shadow, (int)reason, target.Value.UserLong, otherThread);
             return GeneralCodes.OK;

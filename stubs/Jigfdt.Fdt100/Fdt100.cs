@@ -86,5 +86,10 @@ namespace Jigfdt.Fdt100
         /// The DTM's parameters changed.
         /// </summary>
         void OnParameterChanged(string systemTag);
+
+        /// <summary>
+        /// How far the DTM's transfer to or from the device has come, in percent.
+        /// </summary>
+        void OnProgress(string systemTag, int percent);
     }
 }

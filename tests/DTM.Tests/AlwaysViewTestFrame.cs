@@ -18,6 +18,7 @@ namespace DTM.Tests
         public readonly List<string> CloseRequests = new List<string>();
         public readonly List<string> AuditTrail = new List<string>();
         public int ParameterChanges;
+        public readonly List<int> Progress = new List<int>();
 
         bool IFdtContainer.OpenActiveXControlRequest(string systemTag, string invokeId, string functionCall)
         {
@@ -39,6 +40,12 @@ namespace DTM.Tests
         void IFdtContainer.OnParameterChanged(string systemTag)
         {
             ParameterChanges++;
+        }
+
+        void IFdtContainer.OnProgress(string systemTag, int percent)
+        {
+            lock (Progress)
+                Progress.Add(percent);
         }
     }
 
