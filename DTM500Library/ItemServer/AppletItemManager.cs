@@ -18,8 +18,8 @@ namespace DRAVEVIO.DTM500.Library
     /// The server may be called from any thread and from inside a notification; views are notified
     /// outside the server's lock. When the server was created on a thread with a synchronization
     /// context (the UI thread), changes made on other threads (but for the sequence and record
-    /// states and the sequence progress) and the first notification of a registration are posted through it; otherwise views
-    /// are notified on the thread that made the change.
+    /// states and the sequence progress) and the first notification of a registration are posted
+    /// through it; otherwise views are notified on the thread that made the change.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
@@ -965,6 +965,7 @@ namespace DRAVEVIO.DTM500.Library
             lock (this.sync)
             {
                 object normalized = item.DDObject != null ? AppletItem.Normalize(item.DDObject.DataType, value) : NormalizeService(value);
+                // The sequence and record items (SequenceState to RecordResponseControl) report a transfer.
                 bool transfer = item.Kind >= AppletItemKind.SequenceState && item.Kind <= AppletItemKind.RecordResponseControl;
                 if (!transfer && AppletItem.ValuesEqual(item.Get(shadow), normalized))
                     return GeneralCodes.OK;
