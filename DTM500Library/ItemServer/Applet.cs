@@ -675,7 +675,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (ddObject == null || field.Offset + field.Length > data.Length)
                     continue;
                 object value = HartEncoding.Decode(ddObject.DataType, data, field.Offset, field.Length);
-                this.server.SetValue(ddObject.Name, value, true, AppletItemState.State_ValueChanged);
+                this.server.SetValue(ddObject.Name, value, true, AppletItemState.State_ValueChanged | AppletItemState.State_ChangeSource);
                 if (objectsRead != null && !objectsRead.Contains(ddObject.Name))
                     objectsRead.Add(ddObject.Name);
             }

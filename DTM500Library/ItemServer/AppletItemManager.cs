@@ -957,7 +957,8 @@ namespace DRAVEVIO.DTM500.Library
         /// (at both for an item without a shadow of its own). The old value keeps what the value
         /// held before. A put that leaves the copy as it was (and so its dirty and limit state)
         /// changes nothing and notifies no view, so a view may write an item from inside its own
-        /// notification; the sequence and record items report a transfer and pass on every write.
+        /// notification; the sequence and record items report a transfer and pass on every write, and
+        /// a change of the source (a device's answer) is passed on also when it brings the same value.
         /// </summary>
         private GeneralCodes Change(AppletItem item, object value, bool shadow, AppletItemState reason)
         {
@@ -968,7 +969,7 @@ namespace DRAVEVIO.DTM500.Library
                 object normalized = item.DDObject != null ? AppletItem.Normalize(item.DDObject.DataType, value) : NormalizeService(value);
                 // The sequence and record items (SequenceState to RecordResponseControl) report a transfer.
                 bool transfer = item.Kind >= AppletItemKind.SequenceState && item.Kind <= AppletItemKind.RecordResponseControl;
-                if (!transfer && AppletItem.ValuesEqual(item.Get(shadow), normalized))
+                if (!transfer && (reason & AppletItemState.State_ChangeSource) == 0 && AppletItem.ValuesEqual(item.Get(shadow), normalized))
                     return GeneralCodes.OK;
                 if (shadow && item.HasOwnShadow)
                 {
