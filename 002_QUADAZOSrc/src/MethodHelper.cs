@@ -529,7 +529,7 @@ namespace QUADAZO.Src
 			int intEasySetUpViewHandle = 0;
 			 // Register easy setup - setting always view
 			GeneralCodes enmResult = dtgItems.AppletItemManager.fncRegisterViewAtAppletItem( 
-				"&&Menu_State&&VT5EasySetup", false, dtgItems.ViewHandle, ref intEasySetUpViewHandle, 0, 0);
+				"&&Menu_State&&EasySetUp", false, dtgItems.ViewHandle, ref intEasySetUpViewHandle, 0, 0);
 			// The value 2.0 is written only when the view registration succeeded, because only
 			// then is the handle valid.
 			if (enmResult == GeneralCodes.Success)

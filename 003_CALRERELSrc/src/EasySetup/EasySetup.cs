@@ -8,8 +8,7 @@ using System.Globalization;
 using Microsoft.Win32;
 using Jigfdt.Fdt100;
 
-using DALTADEX;
-using DALTADEX.Src;
+using QUADAZO.Src;
 using DRAVEVIO.DTM500.Library;
 
 namespace CALREREL.Src.EasySetup
@@ -126,6 +125,7 @@ namespace CALREREL.Src.EasySetup
         public EasySetup()
         {
             InitializeComponent();
+            _objHelp = new DlgHelp();
             // Must run after InitializeComponent, because it sets widths on combo controls that
             // the designer creates.
             InitControls();           
@@ -258,7 +258,7 @@ namespace CALREREL.Src.EasySetup
                     label1.Visible = true;
                     label2.Visible = true;
                     // This value is read but not used by the limit text below.
-                    int unitCode = (GetUIntObjectValue("temperature_Obj.unit", false));
+                    int unitCode = (DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false));
                     float fValue = DTMHelper.GetFloatObjectValue("dvTExtUpperRangeObj_value_0", false);
                     // The stored upper range is converted from the unit code last sent to the
                     // device into Kelvin before it is shown and written back as the lower range's
@@ -272,7 +272,7 @@ namespace CALREREL.Src.EasySetup
 
                     // Caps the lower temperature range at the current upper range, so the lower
                     // value cannot be entered above it.
-                    UpdateFloatSVDObject("&&CurrentLimitMax&&dvTExtLowerRangeObj_value_0", fUpperValue);
+                    DTMHelper.UpdateFloatSVDObject("&&CurrentLimitMax&&dvTExtLowerRangeObj_value_0", fUpperValue);
                     break;
                 case 1:
                     txtPressureLowRange.Visible = true;
@@ -302,8 +302,7 @@ namespace CALREREL.Src.EasySetup
         }
 
         /// <summary>
-        /// Resets the ranges group to visible with every range field hidden. cboAIExtCutoff is not
-        /// reset here, so once shown by selection 5 it stays visible.
+        /// Resets the ranges group to visible with every range field and cboAIExtCutoff hidden.
         /// </summary>
         private void DisableAffectedControls()
         {
@@ -315,8 +314,7 @@ namespace CALREREL.Src.EasySetup
             txtPressureLowRange.Visible = false;
             txtPressureUpperRange.Visible = false;
             txtGasContentLowRange.Visible = false;
-            txtPressureLowRange.Visible = false;
-            txtPressureUpperRange.Visible = false;
+            cboAIExtCutoff.Visible = false;
             txtGasContentUpperRange.Visible = false;
             txtDensityLowRange.Visible = false;
             txtDensityUpperRange.Visible = false;
@@ -326,11 +324,11 @@ namespace CALREREL.Src.EasySetup
 
         /// <summary>
         /// Baseline for OperateModeChanged: every mode-dependent unit, compensation and Qmax
-        /// control is hidden. txtQmaxQV is not reset here, so after a mode that showed it, it stays
-        /// visible.
+        /// control is hidden.
         /// </summary>
         private void DisableAllAffectedControls()
         {
+            txtQmaxQV.Visible = false;
             cboUnitQm.Visible = false;
             cboUnitDensity.Visible = false;
             cboUnitPressure.Visible = false;

@@ -1,0 +1,105 @@
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Xunit;
+
+namespace DTM.Tests
+{
+    /// <summary>
+    /// The Easy Setup screen as the frame opens it: filled by the Easy Setup upload, its groups
+    /// shown by operating mode, analog-input selection and output mode, a changed value sent with
+    /// the Easy Setup download.
+    /// </summary>
+    [Collection("Screens")]
+    public class EasySetupTests
+    {
+        /// <summary>Settings of the device (200): liquid correction, density selection, current
+        /// output source, output mode, language, ext. cutoff trigger.</summary>
+        private const int SETTINGS_WRITE = 201;
+        private const int RANGES_WRITE = 203;
+
+        private static ScreenOpened Open()
+        {
+            ScreenOpened opened = new ScreenOpened("EasySetUp", "invoke-1");
+            ScreenOpened.WaitFor(() => opened.Find<DTGLabelTextUnit>("txtFlowCutOffLevel").DigitalText.StartsWith("2.0"), "the Easy Setup upload shown");
+            return opened;
+        }
+
+        private static void Put(ScreenOpened opened, string itemName, int value)
+        {
+            Assert.Equal(GeneralCodes.OK, opened.Server.PutUIntValue(opened.Handle(itemName), value, false));
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void Upload_ShowsTheDevicesValues()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                Assert.Equal("Liquid Mass", opened.Find<DTGLblCmbUnit>("cboProcessMode").Text);
+                Assert.Equal("Pulse", opened.Find<DTGLblCmbUnit>("cboDoFunction").Text);
+                Assert.Equal("998.200", opened.Find<DTGLabelTextUnit>("txtRefDensityValue").DigitalText);
+                // Temperatures come from the device in kelvin and show in the device's unit (°C).
+                Assert.Equal("150.000", opened.Find<DTGLabelTextUnit>("txtTempUpperRange").DigitalText);
+                Assert.True(opened.Find<DTGLabelTextUnit>("txtPulseWidth").Visible);
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtUpperFrequency").Visible);
+            }
+        }
+
+        [Fact]
+        public void OperatingMode_ShowsTheGroupsOfItsMedium()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                Put(opened, "operatingMode", 11);
+                ScreenOpened.WaitFor(() => opened.Find<DTGLblCmbUnit>("cboWaterSteamType").Visible, "steam mass shown");
+                Assert.True(opened.Find<GroupBox>("grpCompensationSettings").Visible);
+                Assert.True(opened.Find<DTGLabelTextUnit>("txtQmaxQm").Visible);
+                Assert.False(opened.Find<DTGLblCmbUnit>("cboGasRef").Visible);
+
+                Put(opened, "operatingMode", 0);
+                ScreenOpened.WaitFor(() => opened.Find<DTGLabelTextUnit>("txtQmaxQV").Visible, "liquid volume shown");
+                Assert.False(opened.Find<GroupBox>("grpCompensationSettings").Visible);
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtQmaxQm").Visible);
+
+                // A mode without the actual volume range hides it again.
+                Put(opened, "operatingMode", 5);
+                ScreenOpened.WaitFor(() => opened.Find<DTGLblCmbUnit>("cboGasRef").Visible, "gas standard volume shown");
+                Assert.True(opened.Find<DTGLabelTextUnit>("txtQmaxQn").Visible);
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtQmaxQV").Visible);
+            }
+        }
+
+        [Fact]
+        public void AiSelection_ShowsItsRangesOnly()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                Put(opened, "aiSelection", 5);
+                ScreenOpened.WaitFor(() => opened.Find<DTGLblCmbUnit>("cboAIExtCutoff").Visible, "the ext. cutoff trigger shown");
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtTempUpperRange").Visible);
+
+                Put(opened, "aiSelection", 1);
+                ScreenOpened.WaitFor(() => opened.Find<DTGLabelTextUnit>("txtPressureUpperRange").Visible, "the pressure ranges shown");
+                Assert.False(opened.Find<DTGLblCmbUnit>("cboAIExtCutoff").Visible);
+
+                Put(opened, "aiSelection", 6);
+                ScreenOpened.WaitFor(() => !opened.Find<GroupBox>("grpRanges").Visible, "the ranges hidden");
+            }
+        }
+
+        [Fact]
+        public void ChangedValue_IsDownloadedWithTheEasySetupDownload()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                ControlsInput.TypeAndLeave(opened.Find<DTGLabelTextUnit>("txtFlowCutOffLevel"), "3.5");
+
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(RANGES_WRITE) != null, "the Easy Setup download");
+                Assert.Equal(3.5f, ScreenOpened.FloatOf(opened.Device.LastWrite(RANGES_WRITE), 8));
+                Assert.Equal(new[] { 0, 0, 0, 2, 0, 0 }, opened.Device.LastWrite(SETTINGS_WRITE));
+                Assert.Equal(3.5f, opened.GetFloat("QvLowCutOff"));
+            }
+        }
+    }
+}
