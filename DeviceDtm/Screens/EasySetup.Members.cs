@@ -241,9 +241,11 @@ namespace CALREREL.Src.EasySetup
         {
             string toolTipText = "Min Limit : " + DTMHelper.GetFloatObjectValue("&&CurrentLimitMin&&" + affectedObjectName, false).ToString(CultureInfo.InvariantCulture)
                 + " ... Max Limit : " + DTMHelper.GetFloatObjectValue("&&CurrentLimitMax&&" + affectedObjectName, false).ToString(CultureInfo.InvariantCulture);
-            // The external temperature's upper range shows its limits in a label.
+            // The external temperature's ranges show their limits in labels.
             if (affectedObjectName == "dvTExtUpperRangeObj_value_0")
                 label1.Text = "(" + toolTipText + ")";
+            else if (affectedObjectName == "dvTExtLowerRangeObj_value_0")
+                label2.Text = "(" + toolTipText + ")";
             foreach (TableLayoutPanel table in new[] { tableLayoutPanel5, tableLayoutPanel7, tableLayoutPanel8, tableLayoutPanel9 })
             {
                 foreach (Control control in table.Controls)

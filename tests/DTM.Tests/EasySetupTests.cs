@@ -71,6 +71,20 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void UnitChange_RecalculatesTheShownValuesAndLimits()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                Put(opened, "temperature_Obj.unit", 35);
+
+                ScreenOpened.WaitFor(() => opened.Find<DTGLabelTextUnit>("txtTempUpperRange").DigitalText == "423.150", "the upper range in kelvin");
+                Assert.Equal("(Min Limit : 73.15 ... Max Limit : 723.15)", opened.Find<Label>("label1").Text);
+                // The lower range goes up to the upper range.
+                Assert.Equal("(Min Limit : 73.15 ... Max Limit : 423.15)", opened.Find<Label>("label2").Text);
+            }
+        }
+
+        [Fact]
         public void AiSelection_ShowsItsRangesOnly()
         {
             using (ScreenOpened opened = Open())
@@ -93,7 +107,9 @@ namespace DTM.Tests
         {
             using (ScreenOpened opened = Open())
             {
-                ControlsInput.TypeAndLeave(opened.Find<DTGLabelTextUnit>("txtFlowCutOffLevel"), "3.5");
+                DTGLabelTextUnit cutOff = opened.Find<DTGLabelTextUnit>("txtFlowCutOffLevel");
+                Assert.False(ControlsInput.Part<TextBox>(cutOff).ReadOnly);
+                ControlsInput.TypeAndLeave(cutOff, "3.5");
 
                 ScreenOpened.WaitFor(() => opened.Device.LastWrite(RANGES_WRITE) != null, "the Easy Setup download");
                 Assert.Equal(3.5f, ScreenOpened.FloatOf(opened.Device.LastWrite(RANGES_WRITE), 8));
