@@ -635,7 +635,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Copies the shadow of device objects to their values, each changed one notified.
+        /// Copies the shadow of device objects to their values, each one notified as the device's answer.
         /// </summary>
         internal void CopyShadowToValue(IEnumerable<string> objectNames)
         {
@@ -651,7 +651,7 @@ namespace DRAVEVIO.DTM500.Library
                     shadow = AppletItem.Copy(item.Shadow);
                 }
 
-                this.Change(item, shadow, false, AppletItemState.State_ValueChanged);
+                this.Change(item, shadow, false, AppletItemState.State_ValueChanged | AppletItemState.State_ChangeSource);
             }
         }
         #endregion

@@ -84,7 +84,7 @@ namespace DTM.Tests
                 Assert.Contains("<h2>Setup</h2>", pages[1]);
                 // The maximum flow the device holds (its default is 1200), and the operating mode's text.
                 Assert.Contains("<td>Maximum flow of the meter size</td><td>1500</td><td>m3/h</td>", pages[1]);
-                Assert.Contains("<td>Gas standard volume</td>", pages[1]);
+                Assert.Contains("<td>Liquid Mass</td>", pages[1]);
                 Assert.DoesNotContain("#", printed);
                 Assert.Contains("<td>FT-101</td>", printed);
                 Assert.Contains("<td>1500</td>", printed);
