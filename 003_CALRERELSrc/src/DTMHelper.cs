@@ -139,12 +139,8 @@ namespace CALREREL.Src
                             tnChild.Text = sName;
                             tnChild.Text = sName;
                             tnChild.Name = sName;
-                            // A direct child of the root copies the root's Tag while it is still
-                            // null, because MakeTree sets the root Tag only after FillTree
-                            // returns. TreeMouseClick then treats such a null Tag by reading the
-                            // parent's Tag. A child of a group copies the group's display name
-                            // instead.
-                            tnChild.Tag = objTnode.Tag;
+                            // A page carries its own display name in its Tag, as a group does.
+                            tnChild.Tag = sName;
 
                             objTnode.Nodes.Add(tnChild);
                         }

@@ -116,6 +116,11 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Spellings of the screens: the HART device is connected.
         /// </summary>
-        Online = Connected, Connect = Connected
+        Online = Connected, Connect = Connected,
+
+        /// <summary>
+        /// Spelling of the screens: the connection is being taken down, a case apart from offline.
+        /// </summary>
+        Disconnected = Disconnecting
     }
 }

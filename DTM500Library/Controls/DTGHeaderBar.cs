@@ -94,6 +94,8 @@ namespace DRAVEVIO.DTM500.Library
         public event EventHandler HideNavClick;
         public event EventHandler PrintButtonClick;
         public event EventHandler HelpButtonClick;
+        public event EventHandler FromDeviceButtonClick;
+        public event EventHandler ToDeviceButtonClick;
 
         public DTGHeaderBar()
         {
@@ -120,6 +122,8 @@ namespace DRAVEVIO.DTM500.Library
             this.btnNavigation.Click += delegate(object sender, EventArgs e) { if (this.HideNavClick != null) this.HideNavClick(this, e); };
             this.btnPrint.Click += delegate(object sender, EventArgs e) { if (this.PrintButtonClick != null) this.PrintButtonClick(this, e); };
             this.btnHelp.Click += delegate(object sender, EventArgs e) { if (this.HelpButtonClick != null) this.HelpButtonClick(this, e); };
+            this.btnFromDevice.Click += delegate(object sender, EventArgs e) { if (this.FromDeviceButtonClick != null) this.FromDeviceButtonClick(this, e); };
+            this.btnToDevice.Click += delegate(object sender, EventArgs e) { if (this.ToDeviceButtonClick != null) this.ToDeviceButtonClick(this, e); };
 
             this.lblTag.Text = "Tag:";
             this.lblDesc.Text = "Descriptor:";

@@ -217,7 +217,7 @@ namespace DTM.Tests
             Assert.Equal(3.0, view.Items.GetItemCurrentValue("&&Menu_State&&Diagnosis"));
             int count;
             server.DDManagInst.NumberOfEntries("MENUITEM", out count);
-            Assert.Equal(17, count);
+            Assert.Equal(18, count);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ using DRAVEVIO.DTM500.Library;
 using QUADAZO.Src;
 using Telerik.WinControls;
 
-namespace MELVIVIO.Src.Parameterize
+namespace CALREREL.Src.Parameterize
 {
     /// <summary>
     /// Summary description for DeviceSetup.

@@ -1,28 +1,9 @@
-namespace MELVIVIO.Src.Parameterize {
+namespace CALREREL.Src.Parameterize {
     using System;
     using System.Drawing;
     using System.Drawing.Printing;
     using System.Windows.Forms;
     using DRAVEVIO.DTM500.Library;
-    using DRAVEVIO.DTM500.Library.Common;
-    using DTGButtonControl;
-    using DTGCtrlItemHandler;
-    using DTGDebugger;
-    using DTGDlg;
-    using DTGHeaderBar;
-    using DTGHelper;
-    using DTGIntermediateTextBox;
-    using DTGInterfaces;
-    using DTGInterMediateComboBox;
-    using DTGLabel;
-    using DTGLblCmbUnit;
-    using DTGLblTextUnit;
-    using DTGMenuStateManager;
-    using DTGObserve;
-    using DTGPrintView;
-    using DTGResourceServer;
-    using DTGSVItemManager;
-    using DTGTrend;
     using Jigfdt.Fdt100;
     using Telerik.WinControls.UI;
 

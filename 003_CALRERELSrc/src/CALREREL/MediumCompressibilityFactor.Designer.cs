@@ -105,7 +105,7 @@ namespace CALREREL
         }
         
 
-        internal void RefreshStrings(DALTADEX.Src.IAlwaysView alwaysView)
+        internal void RefreshStrings(QUADAZO.Src.IAlwaysView alwaysView)
         {
             if (alwaysView != null)
                 this.gbCompressFactors.Text = alwaysView.LoadResString("COMPRESSIBILITY_FACTORS");

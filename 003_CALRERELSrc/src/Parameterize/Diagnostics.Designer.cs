@@ -7,7 +7,7 @@ namespace CALREREL.Src.Parameterize
     using System.Threading;
     using System.Windows.Forms;
     using DRAVEVIO.DTM500.Library;
-    using DALTADEX.Src;
+    using QUADAZO.Src;
 
     /// <summary>
     /// Summary for Diagnostics
@@ -294,21 +294,21 @@ namespace CALREREL.Src.Parameterize
 
                 _objDlg = Dlg.GetInstance;
 
-                if (_dtgItems.Register(DataTypeId.INT, "&&private&&Connect", false) == null)
+                if (_dtgItems.Register(DataTypeId.INT, "&&private&&Connect", false, DTGSVItemType.SERVERITEM) == null)
                 {
                     this._objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR,
                         "Failed to RegisteroperatingMode");
                     isHooked = false;
                 }
 
-                if (_dtgItems.Register(DataTypeId.INT, "operatingMode", false) == null)
+                if (_dtgItems.Register(DataTypeId.INT, "operatingMode", false, DTGSVItemType.PARAMETER) == null)
                 {
                     this._objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR,
                         "Failed to RegisteroperatingMode");
                     isHooked = false;
                 }
 
-                if (_dtgItems.Register(DataTypeId.INT, "outputMode", false) == null)
+                if (_dtgItems.Register(DataTypeId.INT, "outputMode", false, DTGSVItemType.PARAMETER) == null)
                 {
                     this._objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR,
                         "Failed to Register outputMode");
@@ -317,7 +317,7 @@ namespace CALREREL.Src.Parameterize
 
 
 
-                if (_dtgItems.Register(DataTypeId.FLOAT, "DiagFilData", false) == null)
+                if (_dtgItems.Register(DataTypeId.FLOAT, "DiagFilData", false, DTGSVItemType.PARAMETER) == null)
                 {
                     this._objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR,
                         "Failed to RegisterDiagFilData");

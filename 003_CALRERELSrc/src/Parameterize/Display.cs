@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
+using QUADAZO.Src;
 
 namespace CALREREL.Src.Parameterize
 {

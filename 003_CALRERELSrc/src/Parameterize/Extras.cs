@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
-using CALREREL.Src.Header;
+using QUADAZO.Src;
 
 namespace CALREREL.Src.Parameterize
 {
@@ -401,7 +400,7 @@ namespace CALREREL.Src.Parameterize
         /// </summary>
         private void btnDownloadQmax_Click(object sender, EventArgs e)
         {
-            txtQmaxDN.CommitParameterChange();
+            ((IRegUnregister)txtQmaxDN).CommitParameterChange();
             _objAlwaysView.ForceSequence("WRITEQMAXDN");
             txtQmaxDN.Enabled = false;
             btnDownloadQmax.Enabled = false;
@@ -446,7 +445,7 @@ namespace CALREREL.Src.Parameterize
         {
             // The RTD password text is committed before its sequence is forced, so the value that
             // gets written is the one the user typed.
-            txtInternalRTD.CommitParameterChange();
+            ((IRegUnregister)txtInternalRTD).CommitParameterChange();
             _objAlwaysView.ForceSequence("SEQ_WRITE_INTERNALRTDPASSWORD");
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
+using QUADAZO.Src;
 
 namespace CALREREL.Src.Parameterize
 {

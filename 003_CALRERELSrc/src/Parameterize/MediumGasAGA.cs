@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using DRAVEVIO.DTM500.Library;
 
-using DALTADEX.Src;
+using QUADAZO.Src;
 #endregion Using Directives
 
 namespace CALREREL.Src.Parameterize
@@ -21,7 +21,7 @@ namespace CALREREL.Src.Parameterize
         private DTGDebuggerHelper _objDebugger = DTGDebuggerHelper.GetInstance;
         private IAlwaysView _objAlwaysView;
         private DTGSVItems _objAppItems;
-        private Dlg _objDlg;
+        private IDlg _objDlg;
         private const string STR_COMPONENT_NAME = "Parameterize-Medium AGA";
 
         private System.Windows.Forms.GroupBox gbGasAGA;
@@ -68,7 +68,7 @@ namespace CALREREL.Src.Parameterize
 
         #region Member Assignments
 
-        internal DALTADEX.Src.IAlwaysView SetAlwaysView { set { _objAlwaysView = value; } }
+        internal QUADAZO.Src.IAlwaysView SetAlwaysView { set { _objAlwaysView = value; } }
         #endregion
 
         #region Refresh Component Display Strings
@@ -78,7 +78,7 @@ namespace CALREREL.Src.Parameterize
         /// This method should be called if the XML file containing display strings is changed.
         /// </summary>
         /// <param name="alwaysView"></param>
-        internal void RefreshStrings(DALTADEX.Src.IAlwaysView alwaysView)
+        internal void RefreshStrings(QUADAZO.Src.IAlwaysView alwaysView)
         {
             // If null is passed, the group and button keep their current text.
             if (alwaysView != null)
@@ -157,15 +157,15 @@ namespace CALREREL.Src.Parameterize
             }
 
             //Calculate the Ranges for Pressure and Temperature
-            int iMeasPresUnit = DALTADEX.Src.Helper.GetUIntObjectValue("dvPressureObj.unit", false);
-            int iMeasTempUnit = DALTADEX.Src.Helper.GetUIntObjectValue("temperature_Obj.unit", false);
+            int iMeasPresUnit = QUADAZO.Src.Helper.GetUIntObjectValue("dvPressureObj.unit", false);
+            int iMeasTempUnit = QUADAZO.Src.Helper.GetUIntObjectValue("temperature_Obj.unit", false);
 
             int iResponse = 0;
             int iCntPres = 0;
 
             // This runs before the grid loops so that the pressure and temperature table entries
             // read below match the current range.
-            DALTADEX.Src.Helper.CalculatePressureTemperatureRange();
+            QUADAZO.Src.Helper.CalculatePressureTemperatureRange();
             //Presure range starts from 1-9
             for (iCntPres = 1; iCntPres <= 9; iCntPres++)
             {
@@ -173,7 +173,7 @@ namespace CALREREL.Src.Parameterize
                 // pressure 3 and temperature 5 read flowPressGasTable_2 and flowTempGasTable_4,
                 // and write flowComprFactGasTable_2_4.
                 int index = iCntPres - 1;
-                double dMeasPresAGAValue = DALTADEX.Src.Helper.GetFloatObjectValue("flowPressGasTable_" + index, false);
+                double dMeasPresAGAValue = QUADAZO.Src.Helper.GetFloatObjectValue("flowPressGasTable_" + index, false);
 
                 int iCntTemp = 0;
 
@@ -181,7 +181,7 @@ namespace CALREREL.Src.Parameterize
                 for (iCntTemp = 1; iCntTemp <= 7; iCntTemp++)
                 {
                     int tempindex = iCntTemp - 1;
-                    double dMeasTempAGAValue = DALTADEX.Src.Helper.GetFloatObjectValue("flowTempGasTable_" + tempindex, false);
+                    double dMeasTempAGAValue = QUADAZO.Src.Helper.GetFloatObjectValue("flowTempGasTable_" + tempindex, false);
 
                     // Each call receives the same 21 fractions with one grid point. dFactor and
                     // dStdGasDensity are reused across calls, so a cell gets its value only when
@@ -192,7 +192,7 @@ namespace CALREREL.Src.Parameterize
                     //Check if failure
                     if (iResponse > 0)
                     {
-                        _objDlg.DTGMessageBox(_strResponseCode + " " + iResponse.ToString(DALTADEX.Src.Helper.AlwaysView.CurrentFrameCulture) + "\n" +
+                        _objDlg.DTGMessageBox(_strResponseCode + " " + iResponse.ToString(QUADAZO.Src.Helper.AlwaysView.CurrentFrameCulture) + "\n" +
                         _strResponseMessage + _objAlwaysView.ResCodeReader.GetDescription(2600, iResponse),
                            MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, 0, "", "", 0);
                         // On the first failure the message is shown once and the remaining points

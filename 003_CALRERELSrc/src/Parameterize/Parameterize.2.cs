@@ -1,5 +1,5 @@
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
+using QUADAZO.Src;
 using Jigfdt.Fdt100;
 using System;
 using System.Drawing;

@@ -162,7 +162,7 @@ namespace CALREREL.Src.Parameterize
                         DTGSequence objSequence = _sequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                         if (objSequence != null)
                         {
-                            DALTADEX.Src.Helper.CurrentSequenceName = objSequence.Identifier;
+                            QUADAZO.Src.Helper.CurrentSequenceName = objSequence.Identifier;
                             objSequence.RaiseEvent(objItem.ItemName, objValue, lStateInfo, bShadowValue);
                         }
                     }

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 
 using Jigfdt.Fdt100;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Interface;
 
 namespace CALREREL.Src.Parameterize
 {

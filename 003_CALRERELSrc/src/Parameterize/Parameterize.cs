@@ -5,8 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
-using DTMHelper = CALREREL.Src.Helpers.DTMHelper;
+using QUADAZO.Src;
 
 namespace CALREREL.Src.Parameterize
 {

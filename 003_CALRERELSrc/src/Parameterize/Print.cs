@@ -21,7 +21,7 @@ namespace CALREREL.Src.Parameterize
         private DRAVEVIO.DTM500.Library.DTGSVItems _dtgItems;
 
 
-        private DALTADEX.Src.IAlwaysView _objAlwaysView;
+        private QUADAZO.Src.IAlwaysView _objAlwaysView;
         private IDlg objDlg;
         private readonly DTGDebuggerHelper _objDebugger = DTGDebuggerHelper.GetInstance;
 
@@ -203,7 +203,7 @@ namespace CALREREL.Src.Parameterize
         /// Only null is distinguished here. A non-null view causes no refresh, because the table is
         /// filled only when Load is run from the button.
         /// </summary>
-        internal void RefreshUI(DALTADEX.Src.IAlwaysView objAlwaysView)
+        internal void RefreshUI(QUADAZO.Src.IAlwaysView objAlwaysView)
         {
 
             if (objAlwaysView != null)
@@ -217,7 +217,7 @@ namespace CALREREL.Src.Parameterize
         /// Write-only. The value is kept for Load, which reads localized captions through it for
         /// the Medium rows.
         /// </summary>
-        internal DALTADEX.Src.IAlwaysView SetAlwaysView
+        internal QUADAZO.Src.IAlwaysView SetAlwaysView
         {
             set
             {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DALTADEX.Src;
+using QUADAZO.Src;
 using DRAVEVIO.DTM500.Library;
 
 namespace CALREREL.Src.Parameterize
