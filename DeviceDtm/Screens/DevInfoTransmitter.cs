@@ -74,6 +74,8 @@ namespace CALREREL.Src.Parameterize
             text.ObjectNameText = objectName;
             text.LabelTextId = labelTextId;
             text.LeftText = 200;
+            text.TextWidth = 200;
+            text.WidthLabel = 195;
             text.ReadOnly = true;
             text.Size = new System.Drawing.Size(500, 22);
             return text;

@@ -264,10 +264,9 @@ namespace CALREREL.Src.Parameterize
             // grpOperatingMode
             this.grpOperatingMode.Name = "grpOperatingMode";
             this.grpOperatingMode.Text = "OPERATINGMODE";
-            this.grpOperatingMode.AutoSize = true;
-            this.grpOperatingMode.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpOperatingMode.Size = new System.Drawing.Size(460, 120);
             flow1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow1.AutoSize = true;
+            flow1.WrapContents = false;
             flow1.Dock = System.Windows.Forms.DockStyle.Fill;
             flow1.Controls.Add(this.cboGasRef);
             flow1.Controls.Add(this.cboGasCalculation);
@@ -282,10 +281,9 @@ namespace CALREREL.Src.Parameterize
             // grpSensor
             this.grpSensor.Name = "grpSensor";
             this.grpSensor.Text = "SENSOR";
-            this.grpSensor.AutoSize = true;
-            this.grpSensor.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpSensor.Size = new System.Drawing.Size(460, 60);
             flow2.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow2.AutoSize = true;
+            flow2.WrapContents = false;
             flow2.Dock = System.Windows.Forms.DockStyle.Fill;
             flow2.Controls.Add(this.txtQmaxDN);
             this.grpSensor.Controls.Add(flow2);
@@ -407,10 +405,9 @@ namespace CALREREL.Src.Parameterize
             // grpTransmitterUnits
             this.grpTransmitterUnits.Name = "grpTransmitterUnits";
             this.grpTransmitterUnits.Text = "TRANSMITTERUNITS";
-            this.grpTransmitterUnits.AutoSize = true;
-            this.grpTransmitterUnits.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpTransmitterUnits.Size = new System.Drawing.Size(460, 600);
             flow3.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow3.AutoSize = true;
+            flow3.WrapContents = false;
             flow3.Dock = System.Windows.Forms.DockStyle.Fill;
             flow3.Controls.Add(this.txtQmaxQV);
             flow3.Controls.Add(this.txtQmaxQvp);
@@ -495,10 +492,9 @@ namespace CALREREL.Src.Parameterize
             // grpCompensationSetting
             this.grpCompensationSetting.Name = "grpCompensationSetting";
             this.grpCompensationSetting.Text = "COMPENSATIONSETTING";
-            this.grpCompensationSetting.AutoSize = true;
-            this.grpCompensationSetting.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpCompensationSetting.Size = new System.Drawing.Size(460, 330);
             flow4.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow4.AutoSize = true;
+            flow4.WrapContents = false;
             flow4.Dock = System.Windows.Forms.DockStyle.Fill;
             flow4.Controls.Add(this.txtActualTemperatureValue);
             flow4.Controls.Add(this.txtActualPressureValue);
@@ -514,10 +510,9 @@ namespace CALREREL.Src.Parameterize
             // grpLowFlowCutOff
             this.grpLowFlowCutOff.Name = "grpLowFlowCutOff";
             this.grpLowFlowCutOff.Text = "LOWFLOWCUTOFF";
-            this.grpLowFlowCutOff.AutoSize = true;
-            this.grpLowFlowCutOff.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpLowFlowCutOff.Size = new System.Drawing.Size(460, 30);
             flow5.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow5.AutoSize = true;
+            flow5.WrapContents = false;
             flow5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpLowFlowCutOff.Controls.Add(flow5);
             // txtTempoffsetcorrection
@@ -529,10 +524,9 @@ namespace CALREREL.Src.Parameterize
             // grpFieldOptimization
             this.grpFieldOptimization.Name = "grpFieldOptimization";
             this.grpFieldOptimization.Text = "FIELDOPTIMIZATION";
-            this.grpFieldOptimization.AutoSize = true;
-            this.grpFieldOptimization.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpFieldOptimization.Size = new System.Drawing.Size(460, 60);
             flow6.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow6.AutoSize = true;
+            flow6.WrapContents = false;
             flow6.Dock = System.Windows.Forms.DockStyle.Fill;
             flow6.Controls.Add(this.txtTempoffsetcorrection);
             this.grpFieldOptimization.Controls.Add(flow6);

@@ -94,10 +94,9 @@ namespace CALREREL.Src.Parameterize
             // groupBox1
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "Service mode";
-            this.groupBox1.AutoSize = true;
-            this.groupBox1.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox1.Size = new System.Drawing.Size(460, 150);
             flow1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow1.AutoSize = true;
+            flow1.WrapContents = false;
             flow1.Dock = System.Windows.Forms.DockStyle.Fill;
             flow1.Controls.Add(this.label1);
             flow1.Controls.Add(this.btnEnterServiceMode);
@@ -118,11 +117,10 @@ namespace CALREREL.Src.Parameterize
             // groupBox2
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "Qmax DN";
-            this.groupBox2.AutoSize = true;
-            this.groupBox2.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox2.Size = new System.Drawing.Size(460, 90);
             this.groupBox2.Enabled = false;
             flow2.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow2.AutoSize = true;
+            flow2.WrapContents = false;
             flow2.Dock = System.Windows.Forms.DockStyle.Fill;
             flow2.Controls.Add(this.txtQmaxDN);
             flow2.Controls.Add(this.btnDownloadQmax);
@@ -159,11 +157,10 @@ namespace CALREREL.Src.Parameterize
             // groupBox3
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "Sensor type";
-            this.groupBox3.AutoSize = true;
-            this.groupBox3.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox3.Size = new System.Drawing.Size(460, 180);
             this.groupBox3.Enabled = false;
             flow3.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow3.AutoSize = true;
+            flow3.WrapContents = false;
             flow3.Dock = System.Windows.Forms.DockStyle.Fill;
             flow3.Controls.Add(this.cboSensorType);
             flow3.Controls.Add(this.cboMeterSizeVortex);
@@ -204,11 +201,10 @@ namespace CALREREL.Src.Parameterize
             // groupBox11
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Text = "Sensor";
-            this.groupBox11.AutoSize = true;
-            this.groupBox11.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox11.Size = new System.Drawing.Size(460, 180);
             this.groupBox11.Enabled = false;
             flow4.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow4.AutoSize = true;
+            flow4.WrapContents = false;
             flow4.Dock = System.Windows.Forms.DockStyle.Fill;
             flow4.Controls.Add(this.txtSensorID);
             flow4.Controls.Add(this.txtCalCertNo);
@@ -254,10 +250,9 @@ namespace CALREREL.Src.Parameterize
             // groupBox4
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "Transmitter";
-            this.groupBox4.AutoSize = true;
-            this.groupBox4.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox4.Size = new System.Drawing.Size(460, 210);
             flow5.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow5.AutoSize = true;
+            flow5.WrapContents = false;
             flow5.Dock = System.Windows.Forms.DockStyle.Fill;
             flow5.Controls.Add(this.txtTransmitterID);
             flow5.Controls.Add(this.dtgLabelTextUnit1);
@@ -298,11 +293,10 @@ namespace CALREREL.Src.Parameterize
             // groupBox10
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "Contact details";
-            this.groupBox10.AutoSize = true;
-            this.groupBox10.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox10.Size = new System.Drawing.Size(460, 180);
             this.groupBox10.Enabled = false;
             flow6.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow6.AutoSize = true;
+            flow6.WrapContents = false;
             flow6.Dock = System.Windows.Forms.DockStyle.Fill;
             flow6.Controls.Add(this.dtgLabelTextUnit5);
             flow6.Controls.Add(this.dtgLabelTextUnit6);
@@ -324,11 +318,10 @@ namespace CALREREL.Src.Parameterize
             // groupBox8
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "Calibration status";
-            this.groupBox8.AutoSize = true;
-            this.groupBox8.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox8.Size = new System.Drawing.Size(460, 90);
             this.groupBox8.Enabled = false;
             flow7.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow7.AutoSize = true;
+            flow7.WrapContents = false;
             flow7.Dock = System.Windows.Forms.DockStyle.Fill;
             flow7.Controls.Add(this.dtgLblCmbUnit2);
             flow7.Controls.Add(this.btnReadCalibrationStatus);
@@ -347,12 +340,11 @@ namespace CALREREL.Src.Parameterize
             // groupBox9
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "Force replacement";
-            this.groupBox9.AutoSize = true;
-            this.groupBox9.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox9.Size = new System.Drawing.Size(460, 90);
             this.groupBox9.Enabled = false;
             this.groupBox9.Enter += new System.EventHandler(this.groupBox9_Enter);
             flow8.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow8.AutoSize = true;
+            flow8.WrapContents = false;
             flow8.Dock = System.Windows.Forms.DockStyle.Fill;
             flow8.Controls.Add(this.cboSelectForceReplacement);
             flow8.Controls.Add(this.btnForceReplacement);
@@ -383,10 +375,9 @@ namespace CALREREL.Src.Parameterize
             // groupBox7
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "Internal RTD";
-            this.groupBox7.AutoSize = true;
-            this.groupBox7.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox7.Size = new System.Drawing.Size(460, 150);
             flow9.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow9.AutoSize = true;
+            flow9.WrapContents = false;
             flow9.Dock = System.Windows.Forms.DockStyle.Fill;
             flow9.Controls.Add(this.cboInternalRTDType);
             flow9.Controls.Add(this.dtgLblCmbUnit1);
@@ -407,10 +398,9 @@ namespace CALREREL.Src.Parameterize
             // groupBox5
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "Analog input";
-            this.groupBox5.AutoSize = true;
-            this.groupBox5.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox5.Size = new System.Drawing.Size(460, 90);
             flow10.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow10.AutoSize = true;
+            flow10.WrapContents = false;
             flow10.Dock = System.Windows.Forms.DockStyle.Fill;
             flow10.Controls.Add(this.txtAnalogInput);
             flow10.Controls.Add(this.btnAnalogInput);
@@ -429,10 +419,9 @@ namespace CALREREL.Src.Parameterize
             // groupBox6
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Text = "Energy flow";
-            this.groupBox6.AutoSize = true;
-            this.groupBox6.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox6.Size = new System.Drawing.Size(460, 90);
             flow11.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow11.AutoSize = true;
+            flow11.WrapContents = false;
             flow11.Dock = System.Windows.Forms.DockStyle.Fill;
             flow11.Controls.Add(this.txtEnergyRow);
             flow11.Controls.Add(this.btnEnergyFlow);
@@ -445,10 +434,9 @@ namespace CALREREL.Src.Parameterize
             // groupBox12
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Text = "Sensor values";
-            this.groupBox12.AutoSize = true;
-            this.groupBox12.MinimumSize = new System.Drawing.Size(450, 0);
+            this.groupBox12.Size = new System.Drawing.Size(460, 60);
             flow12.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow12.AutoSize = true;
+            flow12.WrapContents = false;
             flow12.Dock = System.Windows.Forms.DockStyle.Fill;
             flow12.Controls.Add(this.button2);
             this.groupBox12.Controls.Add(flow12);

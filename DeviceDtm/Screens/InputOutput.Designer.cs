@@ -240,10 +240,9 @@ namespace CALREREL.Src.Parameterize
             // grpRanges
             this.grpRanges.Name = "grpRanges";
             this.grpRanges.Text = "RANGES";
-            this.grpRanges.AutoSize = true;
-            this.grpRanges.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpRanges.Size = new System.Drawing.Size(460, 570);
             flow1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow1.AutoSize = true;
+            flow1.WrapContents = false;
             flow1.Dock = System.Windows.Forms.DockStyle.Fill;
             flow1.Controls.Add(this.txtQmaxQV);
             flow1.Controls.Add(this.txtQmaxQvp);
@@ -267,55 +266,49 @@ namespace CALREREL.Src.Parameterize
             // grpCurrentOutput
             this.grpCurrentOutput.Name = "grpCurrentOutput";
             this.grpCurrentOutput.Text = "CURRENT_OUTPUT";
-            this.grpCurrentOutput.AutoSize = true;
-            this.grpCurrentOutput.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpCurrentOutput.Size = new System.Drawing.Size(460, 30);
             flow2.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow2.AutoSize = true;
+            flow2.WrapContents = false;
             flow2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpCurrentOutput.Controls.Add(flow2);
             // grpDigitalOutput
             this.grpDigitalOutput.Name = "grpDigitalOutput";
             this.grpDigitalOutput.Text = "DIGITAL_OUTPUT";
-            this.grpDigitalOutput.AutoSize = true;
-            this.grpDigitalOutput.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpDigitalOutput.Size = new System.Drawing.Size(460, 30);
             flow3.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow3.AutoSize = true;
+            flow3.WrapContents = false;
             flow3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpDigitalOutput.Controls.Add(flow3);
             // grpSetupFreqOutput
             this.grpSetupFreqOutput.Name = "grpSetupFreqOutput";
             this.grpSetupFreqOutput.Text = "SETUP_FREQUENCY_OUTPUT";
-            this.grpSetupFreqOutput.AutoSize = true;
-            this.grpSetupFreqOutput.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpSetupFreqOutput.Size = new System.Drawing.Size(460, 30);
             flow4.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow4.AutoSize = true;
+            flow4.WrapContents = false;
             flow4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpSetupFreqOutput.Controls.Add(flow4);
             // grpSetupPulseOutput
             this.grpSetupPulseOutput.Name = "grpSetupPulseOutput";
             this.grpSetupPulseOutput.Text = "SETUP_PULSE_OUTPUT";
-            this.grpSetupPulseOutput.AutoSize = true;
-            this.grpSetupPulseOutput.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpSetupPulseOutput.Size = new System.Drawing.Size(460, 30);
             flow5.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow5.AutoSize = true;
+            flow5.WrapContents = false;
             flow5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpSetupPulseOutput.Controls.Add(flow5);
             // grpSetupLogicOutput
             this.grpSetupLogicOutput.Name = "grpSetupLogicOutput";
             this.grpSetupLogicOutput.Text = "SETUP_LOGIC_OUTPUT";
-            this.grpSetupLogicOutput.AutoSize = true;
-            this.grpSetupLogicOutput.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpSetupLogicOutput.Size = new System.Drawing.Size(460, 30);
             flow6.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow6.AutoSize = true;
+            flow6.WrapContents = false;
             flow6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpSetupLogicOutput.Controls.Add(flow6);
             // grpFieldInput
             this.grpFieldInput.Name = "grpFieldInput";
             this.grpFieldInput.Text = "FIELD_INPUT";
-            this.grpFieldInput.AutoSize = true;
-            this.grpFieldInput.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpFieldInput.Size = new System.Drawing.Size(460, 30);
             flow7.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow7.AutoSize = true;
+            flow7.WrapContents = false;
             flow7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpFieldInput.Controls.Add(flow7);
             // txtHighAlarmValue
@@ -333,10 +326,9 @@ namespace CALREREL.Src.Parameterize
             // grpAlarmConfig
             this.grpAlarmConfig.Name = "grpAlarmConfig";
             this.grpAlarmConfig.Text = "ALARM_CONFIG";
-            this.grpAlarmConfig.AutoSize = true;
-            this.grpAlarmConfig.MinimumSize = new System.Drawing.Size(450, 0);
+            this.grpAlarmConfig.Size = new System.Drawing.Size(460, 90);
             flow8.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            flow8.AutoSize = true;
+            flow8.WrapContents = false;
             flow8.Dock = System.Windows.Forms.DockStyle.Fill;
             flow8.Controls.Add(this.txtHighAlarmValue);
             flow8.Controls.Add(this.txtLowAlarmValue);
