@@ -25,7 +25,7 @@ namespace CALREREL.Src.Parameterize
             // works on the values just entered.
             dtgCtrlItemHandler1.CommitDataChanges();
             // _dblDataSet is compared with a tolerance because it is a double: 1 selects the
-            // device data set and 2 the database data set. Any other value starts no sequence.
+            // database data set and 2 the device data set. Any other value starts no sequence.
             if (Math.Abs(_dblDataSet - 1) < double.Epsilon)
                 _svItems.CompareDeviceAndInstanceDataset();
 
@@ -232,6 +232,8 @@ namespace CALREREL.Src.Parameterize
                     _objAppManager.fncUnRegisterView(deviceSetup1);
                     _objAppManager.fncUnRegisterView(diagnostics1);
                     _objAppManager.fncUnRegisterView(medium1);
+                    _objAppManager.fncUnRegisterView(extras1);
+                    _objAppManager.fncUnRegisterView(devInfo_Transmitter1);
                     _svItems.AppletItemManager.fncUnRegisterView(this);                
                     _svItems.Dispose();
                     _svItems = null;
@@ -536,7 +538,7 @@ namespace CALREREL.Src.Parameterize
                 radTreeView1.Nodes[0].Nodes[4].Enabled = false;
                 radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = false;
                 int gascomputetype = DTMHelper.GetUIntObjectValue("GasComputeType", false);
-                if ((gascomputetype != 1) || (gascomputetype != 2))
+                if ((gascomputetype != 1) && (gascomputetype != 2))
                     radTreeView1.Nodes[0].Nodes[5].Enabled = false;
             }
         }

@@ -252,6 +252,7 @@ namespace CALREREL.Src.Parameterize
             extras1.SetAlwaysView = _objAlwaysView;
             
             _objAppManager.fncRegisterView(devInfo_Sensor1);
+            _objAppManager.fncRegisterView(devInfo_Transmitter1);
             _objAppManager.fncRegisterView(display1);
             _objAppManager.fncRegisterView(totalizer1);
             _objAppManager.fncRegisterView(input_Output1);

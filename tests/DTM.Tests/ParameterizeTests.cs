@@ -1,0 +1,266 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace DTM.Tests
+{
+    /// <summary>
+    /// The Parameterize screen as the frame opens it, once its first page is shown.
+    /// </summary>
+    public sealed class ParameterizeOpened : ScreenOpened
+    {
+        public const string INVOKE_ID = "parameterize-1";
+
+        public ParameterizeOpened(Action<ScreenOpened> prepareDevice = null, SV4USER userLevel = SV4USER.USER_LEVEL_MAINTENANCE, bool locked = false)
+            : base("Parameterize", INVOKE_ID, userLevel, locked, prepareDevice)
+        {
+            WaitFor(() => Find<GroupBox>("grpOverview").Visible, "the overview");
+        }
+
+        public RadTreeNode Node(string text)
+        {
+            return Find<RadTreeView>("radTreeView1").Nodes[0].Nodes.Cast<RadTreeNode>()
+                .SelectMany(node => new[] { node }.Concat(node.Nodes.Cast<RadTreeNode>()))
+                .Single(node => node.Text == text);
+        }
+
+        /// <summary>Releases the mouse on the tree node, as a click on it does.</summary>
+        public void Click(string nodeText)
+        {
+            MethodInfo handler = Screen.GetType().GetMethod("RadTreeView1MouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+            handler.Invoke(Screen, new object[] { null, new RadTreeViewMouseEventArgs(Node(nodeText), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the header's tool button with the text.</summary>
+        public void ClickHeader(string text)
+        {
+            ToolStrip strip = ControlsInput.Find<ToolStrip>(Find<DTGHeaderBar>("dtgHeaderBar1"));
+            strip.Items.Cast<ToolStripItem>().Single(item => item.Text == text).PerformClick();
+        }
+
+        /// <summary>The pages of pnlMain that are shown.</summary>
+        public string[] ShownPages()
+        {
+            return Find<Panel>("pnlMain").Controls.Cast<Control>().Where(page => page.Visible).Select(page => page.Name).ToArray();
+        }
+
+        /// <summary>The control of the page (pages may hold controls of the same name).</summary>
+        public T FindOn<T>(string page, string name) where T : Control
+        {
+            return (T)Find<Control>(page).Controls.Find(name, true).Single();
+        }
+
+        public string Caption
+        {
+            get { return Find<Label>("lblCaption").Text; }
+        }
+    }
+
+    /// <summary>
+    /// The Parameterize screen: its tree and pages, the button row, the header's device and data
+    /// source buttons.
+    /// </summary>
+    [Collection("Screens")]
+    public class ParameterizeTests
+    {
+        [Fact]
+        public void Tree_EachNodeShowsItsPage()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                Assert.Equal(new[] { "grpOverview" }, opened.ShownPages());
+                Assert.Equal("Parameterize / Overview - Online", opened.Caption.Replace("/ ", " / ").Replace("  ", " "));
+                string[][] pages =
+                {
+                    new[] { "Sensor", "devInfo_Sensor1" }, new[] { "Transmitter", "devInfo_Transmitter1" },
+                    new[] { "Device Setup", "deviceSetup1" }, new[] { "Compressibility Factors", "medium_CompressibilityFactor1" },
+                    new[] { "AGA/GERG Calculations", "medium1" }, new[] { "Input / Output", "input_Output1" },
+                    new[] { "Diagnostics", "diagnostics1" }, new[] { "Totalizer", "totalizer1" }, new[] { "Display", "display1" },
+                    new[] { "Factory Settings", "extras1" }, new[] { "Overview", "grpOverview" }
+                };
+                foreach (string[] page in pages)
+                {
+                    opened.Click(page[0]);
+                    Assert.Equal(new[] { page[1] }, opened.ShownPages());
+                    Assert.Contains(page[0], opened.Caption);
+                }
+                Assert.False(opened.Screen.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void OverviewButtons_LeadToTheirPages()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.Find<Button>("btnTransInfo").PerformClick();
+                Assert.Equal(new[] { "devInfo_Transmitter1" }, opened.ShownPages());
+            }
+        }
+
+        /// <summary>
+        /// Changes Qmax DN as an edit of the device setup page does. (Its object is not protected, so
+        /// the page shows it read-only: the edit is marked on the box as an editable one marks it.)
+        /// </summary>
+        private static void EditQmaxDN(ParameterizeOpened opened, string value)
+        {
+            DTGLabelTextUnit box = opened.FindOn<DTGLabelTextUnit>("deviceSetup1", "txtQmaxDN");
+            ControlsInput.TypeAndLeave(box, value);
+            box.SetIcon = ParameterIcon.ShadowRed;
+            Assert.Equal(DataState.MODIFIED, opened.Find<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+        }
+
+        [Fact]
+        public void Apply_DownloadsTheChangedValuesWithParameterizeDownLoad()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.Click("Device Setup");
+                EditQmaxDN(opened, "1400");
+
+                opened.RowButton(3).PerformClick();
+
+                // Parameterize_DownLoad ends with command 150 after 135, which carries Qmax DN.
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(150) != null, "the download");
+                Assert.Equal(1400f, ScreenOpened.FloatOf(opened.Device.LastWrite(135), 8));
+                Assert.Empty(opened.Frame.CloseRequests);
+            }
+        }
+
+        /// <summary>Answers the screen's questions with the answer and records them.</summary>
+        private sealed class AnsweringDlg : IDlg
+        {
+            private readonly DialogResult _answer;
+            public readonly System.Collections.Generic.List<string> Questions = new System.Collections.Generic.List<string>();
+
+            public AnsweringDlg(DialogResult answer)
+            {
+                _answer = answer;
+            }
+
+            public IAppletItemManager AppletItemMngRef { get; set; }
+
+            public string GetInstallationRoot { get { return string.Empty; } }
+
+            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
+
+            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
+            {
+                Questions.Add(caption + ": " + text);
+                return _answer;
+            }
+
+            public void CleanUp() { }
+        }
+
+        [Fact]
+        public void Ok_DownloadsTheChangedValuesAndCloses()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                AnsweringDlg dlg = new AnsweringDlg(DialogResult.No);
+                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, dlg);
+                opened.Click("Device Setup");
+                EditQmaxDN(opened, "1300");
+
+                opened.RowButton(1).PerformClick();
+
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(150) != null, "the download");
+                Assert.Equal(1300f, ScreenOpened.FloatOf(opened.Device.LastWrite(135), 8));
+                Assert.Equal(new[] { "Synchronize: Synchronize the data set with the device?" }, dlg.Questions.ToArray());
+                Assert.Equal(new[] { ParameterizeOpened.INVOKE_ID }, opened.Frame.CloseRequests.ToArray());
+            }
+        }
+
+        [Fact]
+        public void Cancel_ClosesWithoutDownloading()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.Click("Device Setup");
+                EditQmaxDN(opened, "1300");
+
+                opened.RowButton(2).PerformClick();
+
+                Assert.Equal(new[] { ParameterizeOpened.INVOKE_ID }, opened.Frame.CloseRequests.ToArray());
+                Assert.Null(opened.Device.LastWrite(135));
+            }
+        }
+
+        [Theory]
+        [InlineData(SV4USER.USER_LEVEL_EXPERT, true, "Close")]
+        [InlineData(SV4USER.Operator, false, "Close")]
+        [InlineData(SV4USER.USER_LEVEL_EXPERT, false, "Cancel")]
+        public void ButtonRow_FollowsTheUserLevelAndTheLock(SV4USER userLevel, bool locked, string secondButton)
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened(userLevel: userLevel, locked: locked))
+            {
+                bool editable = secondButton == "Cancel";
+                Assert.Equal(editable, opened.RowButton(1).Visible);
+                Assert.Equal(editable, opened.RowButton(3).Visible);
+                Assert.Equal(secondButton, opened.RowButton(2).Text);
+            }
+        }
+
+        [Fact]
+        public void FromDevice_FillsTheInformationPages()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.Click("Sensor");
+                Assert.Equal(string.Empty, opened.FindOn<DTGLabelTextUnit>("devInfo_Sensor1", "txtSensorID").DigitalText.Trim());
+
+                opened.ClickHeader("From device");
+
+                ScreenOpened.WaitFor(() => opened.FindOn<DTGLabelTextUnit>("devInfo_Sensor1", "txtSensorID").DigitalText.Trim() == "SN-4711-0815", "the sensor id");
+                opened.Click("Transmitter");
+                ScreenOpened.WaitFor(() => opened.FindOn<DTGLabelTextUnit>("devInfo_Transmitter1", "txtFirmwareVersion").DigitalText.Trim() == "01.04.02", "the firmware version");
+            }
+        }
+
+        [Fact]
+        public void DataSource_TheDatabaseKeepsApplyFromTheDevice()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.Click("Device Setup");
+                // The database as the data source, as the header's database button sets it once the
+                // data set is loaded.
+                opened.Server.fncPutFloatValue(opened.Handle("&&private&&CurrentSource"), 1f);
+                ScreenOpened.WaitFor(() => opened.Caption.EndsWith("Offline"), "the database source: " + opened.Caption);
+                EditQmaxDN(opened, "1400");
+
+                opened.RowButton(3).PerformClick();
+                Application.DoEvents();
+                Assert.Null(opened.Device.LastWrite(135));
+
+                opened.Server.fncPutFloatValue(opened.Handle("&&private&&CurrentSource"), 2f);
+                ScreenOpened.WaitFor(() => opened.Caption.EndsWith("Online"), "the device source: " + opened.Caption);
+            }
+        }
+
+        [Fact]
+        public void Tree_LeavingTheGasModes_KeepsTheNodeAfterTheGasCalculations_WhileAGasComputeTypeIsSet()
+        {
+            // Gas standard volume (mode 5) with gas compute type 1 (ideal gas).
+            using (ParameterizeOpened opened = new ParameterizeOpened(device => device.Transact(131, new[] { 5, 1, 0, 0, 0, 0, 0, 0 })))
+            {
+                RadTreeNode root = opened.Find<RadTreeView>("radTreeView1").Nodes[0];
+                opened.ClickHeader("From device");
+                ScreenOpened.WaitFor(() => root.Nodes[4].Enabled && root.Nodes[5].Enabled, "the gas nodes enabled");
+
+                // Mode 2 (not a gas mode), the gas compute type still 1.
+                opened.Transact(131, new[] { 2, 1, 0, 0, 0, 0, 0, 0 });
+                opened.ClickHeader("From device");
+                ScreenOpened.WaitFor(() => !root.Nodes[4].Enabled, "the gas calculation node disabled");
+
+                Assert.True(root.Nodes[5].Enabled);
+            }
+        }
+    }
+}
