@@ -207,6 +207,35 @@ namespace DTM.Tests
             }
         }
 
+        /// <summary>Records the help the screen asks for.</summary>
+        private sealed class RecordingHelp : IDlgHelp
+        {
+            public readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+            public void ShowHelp(Control parent, int countryCode, string helpFile)
+            {
+                Shown.Add(countryCode + " " + helpFile);
+            }
+        }
+
+        [Fact]
+        public void HelpAndAbout_AskForTheHelpFileAndTheAboutView()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                RecordingHelp help = new RecordingHelp();
+                opened.Screen.GetType().GetField("_objHelp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, help);
+                DTGHeaderBar header = opened.Find<DTGHeaderBar>("dtgHeaderBar1");
+
+                header.HelpDTMToolStripMenuItem.PerformClick();
+                header.AboutToolStripMenuItem.PerformClick();
+
+                Assert.Equal(new[] { @"1033 \Data\VT5Help.chm" }, help.Shown.ToArray());
+                ScreenOpened.WaitFor(() => opened.Frame.OpenRequests.Count > 0, "the open request");
+                Assert.Equal(new[] { "About" }, opened.Frame.OpenRequests.ToArray());
+            }
+        }
+
         [Fact]
         public void FromDevice_FillsTheInformationPages()
         {
