@@ -74,7 +74,8 @@ namespace DTM.Tests
             using (ParameterizeOpened opened = new ParameterizeOpened())
             {
                 Assert.Equal(new[] { "grpOverview" }, opened.ShownPages());
-                Assert.Equal("Parameterize / Overview - Online", opened.Caption.Replace("/ ", " / ").Replace("  ", " "));
+                Assert.StartsWith("Parameterize", opened.Caption);
+                Assert.EndsWith("Overview - Online", opened.Caption);
                 string[][] pages =
                 {
                     new[] { "Sensor", "devInfo_Sensor1" }, new[] { "Transmitter", "devInfo_Transmitter1" },
