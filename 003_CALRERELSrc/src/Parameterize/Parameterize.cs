@@ -5,8 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DALTADEX.Src;
-using DTMHelper = CALREREL.Src.Helpers.DTMHelper;
+using QUADAZO.Src;
 
 namespace CALREREL.Src.Parameterize
 {
@@ -253,6 +252,7 @@ namespace CALREREL.Src.Parameterize
             extras1.SetAlwaysView = _objAlwaysView;
             
             _objAppManager.fncRegisterView(devInfo_Sensor1);
+            _objAppManager.fncRegisterView(devInfo_Transmitter1);
             _objAppManager.fncRegisterView(display1);
             _objAppManager.fncRegisterView(totalizer1);
             _objAppManager.fncRegisterView(input_Output1);
