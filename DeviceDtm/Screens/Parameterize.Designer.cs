@@ -156,6 +156,7 @@ namespace CALREREL.Src.Parameterize
             this.extras1.Name = "extras1";
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Visible = false;
+            this.dataGridView1.AllowUserToAddRows = false;
             //
             // grpOverview: a button leading to each page
             //

@@ -551,7 +551,7 @@ namespace CALREREL.Src.Parameterize
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_POWER_UNITCODE");
             table.Rows.Add("", "Qmax Qpower", DTMHelper.GetFloatObjectValue("QpUpperRangeObj.UOM_PF_value0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("QpObj.unit"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-            table.Rows.Add("", "Temp l->0", DTMHelper.GetFloatObjectValue("ttemperature_LowerRange_Obj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
+            table.Rows.Add("", "Temp l->0", DTMHelper.GetFloatObjectValue("temperature_LowerRange_Obj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
             table.Rows.Add("", "Temp l->100 ", DTMHelper.GetFloatObjectValue("temperature_UpperRange_Obj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_ALARMSELECTION103");

@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DTM.Tests
+{
+    /// <summary>
+    /// Parameterize's print page: the grid of the device's values that btnPrint fills and prints.
+    /// </summary>
+    [Collection("Screens")]
+    public class ParameterizePrintTests
+    {
+        /// <summary>Runs the screen's Load, as btnPrint does before its preview, and returns the grid's rows.</summary>
+        private static string[][] LoadGrid(ParameterizeOpened opened)
+        {
+            opened.Screen.GetType().GetMethod("Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(opened.Screen, null);
+            DataGridView grid = opened.Find<DataGridView>("dataGridView1");
+            return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray()).ToArray();
+        }
+
+        private static string Value(string[][] rows, string parameter)
+        {
+            return rows.Single(row => row[1] == parameter)[2];
+        }
+
+        [Fact]
+        public void Load_ListsTheDevicesValuesWithTheirEnumerationTexts()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                string[][] rows = LoadGrid(opened);
+
+                Assert.Equal("VT5", Value(rows, "Tag"));
+                Assert.Equal(1, opened.GetUInt("operatingMode"));
+                Assert.Equal(new[] { "Device Setup", "Operating Mode", "Liquid Normal Volume" }, rows.Single(row => row[1] == "Operating Mode"));
+                Assert.Equal("1100 Nm3/h", Value(rows, "Qmax Qn"));
+                Assert.Equal("Volume flow", Value(rows, "PV assignment"));
+            }
+        }
+
+        /// <summary>
+        /// The print handler draws each row of the grid, page by page, and ends after its last row
+        /// (a row the user could add would have no values to print).
+        /// </summary>
+        [Fact]
+        public void PrintPage_PrintsEveryRowOverPagesAndEnds()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                int rows = LoadGrid(opened).Length;
+                MethodInfo printPage = opened.Screen.GetType().GetMethod("printDocument1_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
+                int pages = 0;
+                using (Bitmap page = new Bitmap(850, 1100))
+                using (Graphics graphics = Graphics.FromImage(page))
+                {
+                    PrintPageEventArgs e;
+                    do
+                    {
+                        e = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                        printPage.Invoke(opened.Screen, new object[] { null, e });
+                        pages++;
+                    }
+                    while (e.HasMorePages && pages < 100);
+                }
+
+                int perPage = 800 / opened.Find<DataGridView>("dataGridView1").Rows[0].Height + 1;
+                Assert.Equal((rows + perPage - 1) / perPage, pages);
+            }
+        }
+    }
+}
