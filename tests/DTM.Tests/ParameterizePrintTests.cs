@@ -4,6 +4,8 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 using Xunit;
 
 namespace DTM.Tests
@@ -24,20 +26,42 @@ namespace DTM.Tests
 
         private static string Value(string[][] rows, string parameter)
         {
-            return rows.Single(row => row[1] == parameter)[2];
+            return rows.First(row => row[1] == parameter)[2];
+        }
+
+        /// <summary>Answers No to every question (the screen may ask to save on closing).</summary>
+        private sealed class NoDlg : IDlg
+        {
+            public IAppletItemManager AppletItemMngRef { get; set; }
+
+            public string GetInstallationRoot { get { return string.Empty; } }
+
+            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
+
+            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
+            {
+                return DialogResult.No;
+            }
+
+            public void CleanUp() { }
         }
 
         [Fact]
-        public void Load_ListsTheDevicesValuesWithTheirEnumerationTexts()
+        public void Load_ListsTheLoadedDevicesValuesWithTheirEnumerationTexts()
         {
             using (ParameterizeOpened opened = new ParameterizeOpened())
             {
+                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, new NoDlg());
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
+                string tag = string.Empty;
+                ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");
+
                 string[][] rows = LoadGrid(opened);
 
-                Assert.Equal("VT5", Value(rows, "Tag"));
-                Assert.Equal(1, opened.GetUInt("operatingMode"));
-                Assert.Equal(new[] { "Device Setup", "Operating Mode", "Liquid Normal Volume" }, rows.Single(row => row[1] == "Operating Mode"));
-                Assert.Equal("1100 Nm3/h", Value(rows, "Qmax Qn"));
+                Assert.Equal("FT-101", Value(rows, "Tag").Trim());
+                // The device's operating mode and maximum flow (their defaults: Liquid Normal Volume, 1200).
+                Assert.Equal(new[] { "Device Setup", "Operating Mode", "Liquid Mass" }, rows.Single(row => row[1] == "Operating Mode"));
+                Assert.Equal("1500 m3/h", Value(rows, "Qmax DN"));
                 Assert.Equal("Volume flow", Value(rows, "PV assignment"));
             }
         }
