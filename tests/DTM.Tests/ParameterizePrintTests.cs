@@ -1,0 +1,99 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
+using Xunit;
+
+namespace DTM.Tests
+{
+    /// <summary>
+    /// Parameterize's print page: the grid of the device's values that btnPrint fills and prints.
+    /// </summary>
+    [Collection("Screens")]
+    public class ParameterizePrintTests
+    {
+        /// <summary>Runs the screen's Load, as btnPrint does before its preview, and returns the grid's rows.</summary>
+        private static string[][] LoadGrid(ParameterizeOpened opened)
+        {
+            opened.Screen.GetType().GetMethod("Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(opened.Screen, null);
+            DataGridView grid = opened.Find<DataGridView>("dataGridView1");
+            return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray()).ToArray();
+        }
+
+        private static string Value(string[][] rows, string parameter)
+        {
+            return rows.First(row => row[1] == parameter)[2];
+        }
+
+        /// <summary>Answers No to every question (the screen may ask to save on closing).</summary>
+        private sealed class NoDlg : IDlg
+        {
+            public IAppletItemManager AppletItemMngRef { get; set; }
+
+            public string GetInstallationRoot { get { return string.Empty; } }
+
+            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
+
+            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
+            {
+                return DialogResult.No;
+            }
+
+            public void CleanUp() { }
+        }
+
+        [Fact]
+        public void Load_ListsTheLoadedDevicesValuesWithTheirEnumerationTexts()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, new NoDlg());
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
+                string tag = string.Empty;
+                ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");
+
+                string[][] rows = LoadGrid(opened);
+
+                Assert.Equal("FT-101", Value(rows, "Tag").Trim());
+                // The device's operating mode and maximum flow (their defaults: Liquid Normal Volume, 1200).
+                Assert.Equal(new[] { "Device Setup", "Operating Mode", "Liquid Mass" }, rows.Single(row => row[1] == "Operating Mode"));
+                Assert.Equal("1500 m3/h", Value(rows, "Qmax DN"));
+                Assert.Equal("Volume flow", Value(rows, "PV assignment"));
+            }
+        }
+
+        /// <summary>
+        /// The print handler draws each row of the grid, page by page, and ends after its last row
+        /// (a row the user could add would have no values to print).
+        /// </summary>
+        [Fact]
+        public void PrintPage_PrintsEveryRowOverPagesAndEnds()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                int rows = LoadGrid(opened).Length;
+                MethodInfo printPage = opened.Screen.GetType().GetMethod("printDocument1_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
+                int pages = 0;
+                using (Bitmap page = new Bitmap(850, 1100))
+                using (Graphics graphics = Graphics.FromImage(page))
+                {
+                    PrintPageEventArgs e;
+                    do
+                    {
+                        e = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                        printPage.Invoke(opened.Screen, new object[] { null, e });
+                        pages++;
+                    }
+                    while (e.HasMorePages && pages < 100);
+                }
+
+                int perPage = 800 / opened.Find<DataGridView>("dataGridView1").Rows[0].Height + 1;
+                Assert.Equal((rows + perPage - 1) / perPage, pages);
+            }
+        }
+    }
+}
