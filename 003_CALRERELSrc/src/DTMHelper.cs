@@ -1389,7 +1389,7 @@ namespace CALREREL.Src
                 }
                 else
                 {
-                    varrRetVal = AppletItemManager.PutDoubleValueEx(itemHandle, value, true);
+                    varrRetVal = AppletItemManager.PutDoubleValueEx(itemHandle, value, false);
 
                     if (varrRetVal != GeneralCodes.OK)
                     {

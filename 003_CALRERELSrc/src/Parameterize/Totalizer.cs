@@ -49,7 +49,7 @@ namespace CALREREL.Src.Parameterize
 
         /// <summary>
         /// Called for every registered item that changes. Only "operatingMode" changes the layout;
-        /// every call also refreshes all preset boxes from the device. An unknown handle returns
+        /// every call but one for a Dummy item also refreshes all preset boxes from the device. An unknown handle returns
         /// NOTOK before anything is refreshed.
         /// </summary>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -69,6 +69,9 @@ namespace CALREREL.Src.Parameterize
                     else
                         OperateModeChanged();
                 }
+                // A box's own edit of its Dummy item stays in the box until its Preset sends it.
+                if (obj.ItemName.StartsWith("Dummy", StringComparison.Ordinal))
+                    return ViewResult.VIEW_EXECUTED_OK;
                 // Each call pairs the preset parameter with the box whose ObjectNameText is the
                 // matching Dummy item.
                 ReadDoubleUpdate("TotQvPresetValue", "DummyTotQvPresetValue", txtTotalizerActualVolume);
