@@ -1419,6 +1419,9 @@ namespace QUADAZO.Src
                 // The frame's tag item starts from the tag the DTM holds: the first notification
                 // of "tag" is only a request for its initial value and copies nothing.
                 MethodHelper.UpdateSVDTag(0, _objDtgItems, _objCurrentCulture, _objAppletItemManager);
+                // The unit codes likewise start from those the DTM holds, so that a unit change
+                // converts from the unit the values are in.
+                ReadStartingUnitCodes();
 
                 if (retVal)
                     vrReturn = ViewResult.VIEW_OK;
@@ -1898,6 +1901,24 @@ namespace QUADAZO.Src
                         FDTLockStatus(this, new CustomEventArgs(0));
                 }
             }
+        }
+
+        /// <summary>
+        /// Takes the unit codes the DTM holds as the saved and the current codes.
+        /// </summary>
+        private void ReadStartingUnitCodes()
+        {
+            _intTemperatureOldSavedCode = _intTemperatureUnitCode = GetUIntObjectValue("temperature_Obj.unit", false);
+            _intPressureOldSavedCode = _intPressureUnitCode = _intPressureOldSavedCodeSend = _intPressureUnitCodeSend = GetUIntObjectValue("dvPressureObj.unit", false);
+            _intDensityOldSavedCode = _intDensityUnitCode = _intDensityOldSavedCodeSend = _intDensityUnitCodeSend = GetUIntObjectValue("dvDensityObj.unit", false);
+            _intQVolumeOldSavedCode = _intQVolumeUnitCode = GetUIntObjectValue("QvObj.unit", false);
+            _intQnOldSavedCode = _intQnCode = GetUIntObjectValue("QnObj.unit", false);
+            _intQMassOldSavedCode = _intQMassUnitCode = GetUIntObjectValue("QmObj.unit", false);
+            _intQPowerOldSavedCode = _intQPowerUnitCode = GetUIntObjectValue("QpObj.unit", false);
+            _intEnergyOldSavedCode = _intEnergyUnitCode = GetUIntObjectValue("totEnergyUnit.TOTDISPUNITS_code", false);
+            _intTotMassOldSavedCode = _intTotMassUnitCode = GetUIntObjectValue("totQmUnit.TOTDISPUNITS_code", false);
+            _intTotVolumeOldSavedCode = _intTotVolumeUnitCode = GetUIntObjectValue("totQnUnit.TOTDISPUNITS_code", false);
+            _intTotVolumeQvOldSavedCode = _intTotVolumeQvUnitCode = GetUIntObjectValue("totQvUnit.TOTDISPUNITS_code", false);
         }
 
         /// <summary>

@@ -209,6 +209,9 @@ namespace DRAVEVIO.DTM500.Library
                     if (text != null && bool.TryParse(text.Trim(), out flag))
                         return flag ? 1.0 : 0.0;
                     return ToDouble(value) != 0 ? 1.0 : 0.0;
+                case DataTypeId.FLOAT:
+                    // A 4-byte float holds what the device's answer holds.
+                    return (double)(float)ToDouble(value, culture);
                 default:
                     return ToDouble(value, culture);
             }

@@ -39,7 +39,7 @@ namespace DTM.Tests
                 Assert.Equal("Liquid Mass", opened.Find<DTGLblCmbUnit>("cboProcessMode").Text);
                 Assert.Equal("Pulse", opened.Find<DTGLblCmbUnit>("cboDoFunction").Text);
                 Assert.Equal("998.200", opened.Find<DTGLabelTextUnit>("txtRefDensityValue").DigitalText);
-                // Temperatures come from the device in kelvin and show in the device's unit (°C).
+                // Temperatures come from the device in the unit of its unit code (°C).
                 Assert.Equal("150.000", opened.Find<DTGLabelTextUnit>("txtTempUpperRange").DigitalText);
                 Assert.True(opened.Find<DTGLabelTextUnit>("txtPulseWidth").Visible);
                 Assert.False(opened.Find<DTGLabelTextUnit>("txtUpperFrequency").Visible);
