@@ -148,6 +148,8 @@ namespace DRAVEVIO.DTM500.Library
                 return string.Empty;
             if (value is double)
                 return ((double)value).ToString("R", culture ?? CultureInfo.InvariantCulture);
+            if (value is float)
+                return ((float)value).ToString("R", culture ?? CultureInfo.InvariantCulture);
             int[] array = value as int[];
             if (array != null)
             {

@@ -864,6 +864,9 @@ namespace DRAVEVIO.DTM500.Library
         {
             object raw;
             GeneralCodes result = this.GetRaw(itemHandle, shadow, old, out raw);
+            // A FLOAT object's text is that of its 4-byte float (1.01325, not 1.0132499933242798).
+            if (result == GeneralCodes.OK && raw is double && this.ItemByHandle(itemHandle).DDObject?.DataType == DataTypeId.FLOAT)
+                raw = (float)(double)raw;
             if (result == GeneralCodes.OK)
                 value = AppletItem.ToText(raw, this.CountryCulture());
             return result;
