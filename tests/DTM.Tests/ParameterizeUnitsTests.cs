@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
 
@@ -10,9 +13,30 @@ namespace DTM.Tests
     [Collection("Screens")]
     public class ParameterizeUnitsTests
     {
+        /// <summary>Answers the screen's questions with No and records them.</summary>
+        private sealed class RecordingDlg : IDlg
+        {
+            public readonly List<string> Questions = new List<string>();
+
+            public IAppletItemManager AppletItemMngRef { get; set; }
+
+            public string GetInstallationRoot { get { return string.Empty; } }
+
+            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
+
+            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
+            {
+                Questions.Add(caption + ": " + text);
+                return DialogResult.No;
+            }
+
+            public void CleanUp() { }
+        }
+
         [Fact]
         public void FromDevice_ShowsTheDevicesTemperatureInDegreesCelsius_AndLeavesNothingModified()
         {
+            RecordingDlg dlg = new RecordingDlg();
             // The device's reference temperature 21.5 (its unit code 32, °C).
             using (ParameterizeOpened opened = new ParameterizeOpened(device =>
             {
@@ -23,15 +47,18 @@ namespace DTM.Tests
                 device.Transact(135, data);
             }))
             {
+                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, dlg);
                 opened.Click("Device Setup");
                 opened.ClickHeader("From device");
 
                 DTGLabelTextUnit refTemperature = opened.FindOn<DTGLabelTextUnit>("deviceSetup1", "txtRefTemperatureValue");
-                ScreenOpened.WaitFor(() => refTemperature.DigitalText == "21.5", "the reference temperature: " + refTemperature.DigitalText);
+                ScreenOpened.WaitFor(() => refTemperature.DigitalText == "21.5", "the device's reference temperature");
                 Assert.Equal(21.5f, opened.GetFloat("refTemperatureObj.UOM_PF_value0"));
-                // Closing asks nothing when no value differs from the device's.
                 Assert.Equal(DataState.Unchanged, opened.Find<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
             }
+
+            // Closing asked nothing: no value differs from the device's.
+            Assert.Empty(dlg.Questions);
         }
     }
 }
