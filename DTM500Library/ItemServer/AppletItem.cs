@@ -148,6 +148,8 @@ namespace DRAVEVIO.DTM500.Library
                 return string.Empty;
             if (value is double)
                 return ((double)value).ToString("R", culture ?? CultureInfo.InvariantCulture);
+            if (value is float)
+                return ((float)value).ToString("R", culture ?? CultureInfo.InvariantCulture);
             int[] array = value as int[];
             if (array != null)
             {
@@ -209,6 +211,9 @@ namespace DRAVEVIO.DTM500.Library
                     if (text != null && bool.TryParse(text.Trim(), out flag))
                         return flag ? 1.0 : 0.0;
                     return ToDouble(value) != 0 ? 1.0 : 0.0;
+                case DataTypeId.FLOAT:
+                    // A 4-byte float holds what the device's answer holds.
+                    return (double)(float)ToDouble(value, culture);
                 default:
                     return ToDouble(value, culture);
             }
