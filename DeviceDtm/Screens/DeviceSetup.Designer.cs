@@ -76,11 +76,57 @@ namespace CALREREL.Src.Parameterize
         {
             _objAppletItemManager = clsAppletItemManager;
             _objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            return _objAppItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Failed;
+            bool status = _objAppItems.RegisterFDTItems();
+            // The items that decide which fields show; their changes come in NotifyChanged.
+            foreach (string itemName in new[] { "operatingMode" })
+                status &= _objAppItems.Register(DataTypeId.CHARACTER, itemName, false, DTGSVItemType.SVITEM_WRITE) != null;
+            if (_objAlwaysView != null)
+                _objAlwaysView.OnValuesUpdatedAfterUnitIsChanged += _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged;
+            OnPageThread(ShowFieldsAndLimits);
+            return status ? ViewResult.OK : ViewResult.Failed;
+        }
+
+        /// <summary>
+        /// Shows the fields of the device's values and the limits in the tooltips.
+        /// </summary>
+        private void ShowFieldsAndLimits()
+        {
+            OperateModeChanged();
+            UpdateToolTipsOnLoad();
+        }
+
+        private void OnPageThread(MethodInvoker handler)
+        {
+            if (InvokeRequired)
+                BeginInvoke(handler);
+            else
+                handler();
+        }
+
+        /// <summary>
+        /// The limits follow the device's values, so they are shown again as the page is shown.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && _objAppItems != null)
+                UpdateToolTipsOnLoad();
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
+            DTGSVItem item = _objAppItems == null ? null : _objAppItems.GetItemByHandle(lAppletItemHandle);
+            if (item == null)
+                return ViewResult.OK;
+            MethodInvoker handler = null;
+            switch (item.ItemName)
+            {
+                case "operatingMode":
+                    handler = OperateModeChanged;
+                    break;
+            }
+            if (handler != null)
+                OnPageThread(handler);
             return ViewResult.OK;
         }
 
@@ -96,6 +142,8 @@ namespace CALREREL.Src.Parameterize
 
         ViewResult IView.Destroy()
         {
+            if (_objAlwaysView != null)
+                _objAlwaysView.OnValuesUpdatedAfterUnitIsChanged -= _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged;
             return ViewResult.OK;
         }
         #endregion
@@ -246,19 +294,19 @@ namespace CALREREL.Src.Parameterize
             // cboGasRef
             this.cboGasRef.Name = "cboGasRef";
             this.cboGasRef.CaptionLabel = "Gas Ref";
-            this.cboGasRef.ObjectNameCombo = "";
+            this.cboGasRef.ObjectNameCombo = "gasRef";
             this.cboGasRef.LeftCombo = 200;
             this.cboGasRef.Size = new System.Drawing.Size(420, 22);
             // cboGasCalculation
             this.cboGasCalculation.Name = "cboGasCalculation";
             this.cboGasCalculation.CaptionLabel = "Gas Calculation";
-            this.cboGasCalculation.ObjectNameCombo = "";
+            this.cboGasCalculation.ObjectNameCombo = "GasComputeType";
             this.cboGasCalculation.LeftCombo = 200;
             this.cboGasCalculation.Size = new System.Drawing.Size(420, 22);
             // cboWaterSteamType
             this.cboWaterSteamType.Name = "cboWaterSteamType";
             this.cboWaterSteamType.CaptionLabel = "Water Steam Type";
-            this.cboWaterSteamType.ObjectNameCombo = "";
+            this.cboWaterSteamType.ObjectNameCombo = "steamType";
             this.cboWaterSteamType.LeftCombo = 200;
             this.cboWaterSteamType.Size = new System.Drawing.Size(420, 22);
             // grpOperatingMode
@@ -268,6 +316,13 @@ namespace CALREREL.Src.Parameterize
             flow1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             flow1.WrapContents = false;
             flow1.Dock = System.Windows.Forms.DockStyle.Fill;
+            DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboOperatingMode = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            cboOperatingMode.Name = "cboOperatingMode";
+            cboOperatingMode.CaptionLabel = "Operating mode";
+            cboOperatingMode.ObjectNameCombo = "operatingMode";
+            cboOperatingMode.LeftCombo = 200;
+            cboOperatingMode.Size = new System.Drawing.Size(420, 22);
+            flow1.Controls.Add(cboOperatingMode);
             flow1.Controls.Add(this.cboGasRef);
             flow1.Controls.Add(this.cboGasCalculation);
             flow1.Controls.Add(this.cboWaterSteamType);
@@ -320,79 +375,79 @@ namespace CALREREL.Src.Parameterize
             // cboUnitQn
             this.cboUnitQn.Name = "cboUnitQn";
             this.cboUnitQn.CaptionLabel = "Unit Qn";
-            this.cboUnitQn.ObjectNameCombo = "";
+            this.cboUnitQn.ObjectNameCombo = "QnObj.unit";
             this.cboUnitQn.LeftCombo = 200;
             this.cboUnitQn.Size = new System.Drawing.Size(420, 22);
             // cboUnitQm
             this.cboUnitQm.Name = "cboUnitQm";
             this.cboUnitQm.CaptionLabel = "Unit Qm";
-            this.cboUnitQm.ObjectNameCombo = "";
+            this.cboUnitQm.ObjectNameCombo = "QmObj.unit";
             this.cboUnitQm.LeftCombo = 200;
             this.cboUnitQm.Size = new System.Drawing.Size(420, 22);
             // cboUnitPressure
             this.cboUnitPressure.Name = "cboUnitPressure";
             this.cboUnitPressure.CaptionLabel = "Unit Pressure";
-            this.cboUnitPressure.ObjectNameCombo = "";
+            this.cboUnitPressure.ObjectNameCombo = "dvPressureObj.unit";
             this.cboUnitPressure.LeftCombo = 200;
             this.cboUnitPressure.Size = new System.Drawing.Size(420, 22);
             // cboUnitDensity
             this.cboUnitDensity.Name = "cboUnitDensity";
             this.cboUnitDensity.CaptionLabel = "Unit Density";
-            this.cboUnitDensity.ObjectNameCombo = "";
+            this.cboUnitDensity.ObjectNameCombo = "dvDensityObj.unit";
             this.cboUnitDensity.LeftCombo = 200;
             this.cboUnitDensity.Size = new System.Drawing.Size(420, 22);
             // cboUnitEnergy
             this.cboUnitEnergy.Name = "cboUnitEnergy";
             this.cboUnitEnergy.CaptionLabel = "Unit Energy";
-            this.cboUnitEnergy.ObjectNameCombo = "";
+            this.cboUnitEnergy.ObjectNameCombo = "totEnergyUnit.TOTDISPUNITS_code";
             this.cboUnitEnergy.LeftCombo = 200;
             this.cboUnitEnergy.Size = new System.Drawing.Size(420, 22);
             // cboEnergyFlow
             this.cboEnergyFlow.Name = "cboEnergyFlow";
             this.cboEnergyFlow.CaptionLabel = "Energy Flow";
-            this.cboEnergyFlow.ObjectNameCombo = "";
+            this.cboEnergyFlow.ObjectNameCombo = "QpObj.unit";
             this.cboEnergyFlow.LeftCombo = 200;
             this.cboEnergyFlow.Size = new System.Drawing.Size(420, 22);
             // cboNormTotalizer
             this.cboNormTotalizer.Name = "cboNormTotalizer";
             this.cboNormTotalizer.CaptionLabel = "Norm Totalizer";
-            this.cboNormTotalizer.ObjectNameCombo = "";
+            this.cboNormTotalizer.ObjectNameCombo = "totQnUnit.TOTDISPUNITS_code";
             this.cboNormTotalizer.LeftCombo = 200;
             this.cboNormTotalizer.Size = new System.Drawing.Size(420, 22);
             // cboUnitMassTotalizer
             this.cboUnitMassTotalizer.Name = "cboUnitMassTotalizer";
             this.cboUnitMassTotalizer.CaptionLabel = "Unit Mass Totalizer";
-            this.cboUnitMassTotalizer.ObjectNameCombo = "";
+            this.cboUnitMassTotalizer.ObjectNameCombo = "totQmUnit.TOTDISPUNITS_code";
             this.cboUnitMassTotalizer.LeftCombo = 200;
             this.cboUnitMassTotalizer.Size = new System.Drawing.Size(420, 22);
             // txtDampingQv
             this.txtDampingQv.Name = "txtDampingQv";
             this.txtDampingQv.CaptionLabel = "Damping Qv";
-            this.txtDampingQv.ObjectNameText = "";
+            this.txtDampingQv.ObjectNameText = "QvDampingTime";
             this.txtDampingQv.LeftText = 200;
             this.txtDampingQv.Size = new System.Drawing.Size(420, 22);
             // txtDampingQvPartial
             this.txtDampingQvPartial.Name = "txtDampingQvPartial";
             this.txtDampingQvPartial.CaptionLabel = "Damping Qv Partial";
-            this.txtDampingQvPartial.ObjectNameText = "";
+            this.txtDampingQvPartial.ObjectNameText = "QvPartialDampingTime";
             this.txtDampingQvPartial.LeftText = 200;
             this.txtDampingQvPartial.Size = new System.Drawing.Size(420, 22);
             // txtDampingQnPartial
             this.txtDampingQnPartial.Name = "txtDampingQnPartial";
             this.txtDampingQnPartial.CaptionLabel = "Damping Qn Partial";
-            this.txtDampingQnPartial.ObjectNameText = "";
+            this.txtDampingQnPartial.ObjectNameText = "QnPartialDampingTime";
             this.txtDampingQnPartial.LeftText = 200;
             this.txtDampingQnPartial.Size = new System.Drawing.Size(420, 22);
             // txtDampingQm
             this.txtDampingQm.Name = "txtDampingQm";
             this.txtDampingQm.CaptionLabel = "Damping Qm";
-            this.txtDampingQm.ObjectNameText = "";
+            this.txtDampingQm.ObjectNameText = "QmDampingTime";
             this.txtDampingQm.LeftText = 200;
             this.txtDampingQm.Size = new System.Drawing.Size(420, 22);
             // txtDampingQp
             this.txtDampingQp.Name = "txtDampingQp";
             this.txtDampingQp.CaptionLabel = "Damping Qp";
-            this.txtDampingQp.ObjectNameText = "";
+            this.txtDampingQp.ObjectNameText = "QpDampingTime";
             this.txtDampingQp.LeftText = 200;
             this.txtDampingQp.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQpower
@@ -450,7 +505,7 @@ namespace CALREREL.Src.Parameterize
             // cboActualDensitySelection
             this.cboActualDensitySelection.Name = "cboActualDensitySelection";
             this.cboActualDensitySelection.CaptionLabel = "Actual Density Selection";
-            this.cboActualDensitySelection.ObjectNameCombo = "";
+            this.cboActualDensitySelection.ObjectNameCombo = "actualDensitySelection";
             this.cboActualDensitySelection.LeftCombo = 200;
             this.cboActualDensitySelection.Size = new System.Drawing.Size(420, 22);
             // txtRefDensityValue
@@ -474,19 +529,19 @@ namespace CALREREL.Src.Parameterize
             // txtActualGasContentValue
             this.txtActualGasContentValue.Name = "txtActualGasContentValue";
             this.txtActualGasContentValue.CaptionLabel = "Actual gas content";
-            this.txtActualGasContentValue.ObjectNameText = "";
+            this.txtActualGasContentValue.ObjectNameText = "dvContentPreset";
             this.txtActualGasContentValue.LeftText = 200;
             this.txtActualGasContentValue.Size = new System.Drawing.Size(420, 22);
             // txtCalorificEnergy
             this.txtCalorificEnergy.Name = "txtCalorificEnergy";
             this.txtCalorificEnergy.CaptionLabel = "Calorific Energy";
-            this.txtCalorificEnergy.ObjectNameText = "";
+            this.txtCalorificEnergy.ObjectNameText = "calorificEnergy";
             this.txtCalorificEnergy.LeftText = 200;
             this.txtCalorificEnergy.Size = new System.Drawing.Size(420, 22);
             // cboEnergyCalcMethod
             this.cboEnergyCalcMethod.Name = "cboEnergyCalcMethod";
             this.cboEnergyCalcMethod.CaptionLabel = "Energy Calc Method";
-            this.cboEnergyCalcMethod.ObjectNameCombo = "";
+            this.cboEnergyCalcMethod.ObjectNameCombo = "steamPwrrFR";
             this.cboEnergyCalcMethod.LeftCombo = 200;
             this.cboEnergyCalcMethod.Size = new System.Drawing.Size(420, 22);
             // grpCompensationSetting

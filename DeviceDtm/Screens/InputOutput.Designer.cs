@@ -29,6 +29,7 @@ namespace CALREREL.Src.Parameterize
         private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtTempHundred;
         private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtTempZero;
         private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtTempUpperRange;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtTempLowerRange;
         private System.Windows.Forms.Label label1;
         private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtDensityUpperRange;
         private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtDensityLowRange;
@@ -67,11 +68,64 @@ namespace CALREREL.Src.Parameterize
         {
             _objAppletItemManager = clsAppletItemManager;
             _objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            return _objAppItems.RegisterFDTItems() ? ViewResult.OK : ViewResult.Failed;
+            bool status = _objAppItems.RegisterFDTItems();
+            // The items that decide which fields show; their changes come in NotifyChanged.
+            foreach (string itemName in new[] { "operatingMode", "currentOutSrc", "alarmSelection" })
+                status &= _objAppItems.Register(DataTypeId.CHARACTER, itemName, false, DTGSVItemType.SVITEM_WRITE) != null;
+            if (_objAlwaysView != null)
+                _objAlwaysView.OnValuesUpdatedAfterUnitIsChanged += _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged;
+            OnPageThread(ShowFieldsAndLimits);
+            return status ? ViewResult.OK : ViewResult.Failed;
+        }
+
+        /// <summary>
+        /// Shows the fields of the device's values and the limits in the tooltips.
+        /// </summary>
+        private void ShowFieldsAndLimits()
+        {
+            OperateModeChanged();
+            alarmSelectionChange();
+            UpdateToolTipsOnLoad();
+        }
+
+        private void OnPageThread(MethodInvoker handler)
+        {
+            if (InvokeRequired)
+                BeginInvoke(handler);
+            else
+                handler();
+        }
+
+        /// <summary>
+        /// The limits follow the device's values, so they are shown again as the page is shown.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && _objAppItems != null)
+                UpdateToolTipsOnLoad();
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
+            DTGSVItem item = _objAppItems == null ? null : _objAppItems.GetItemByHandle(lAppletItemHandle);
+            if (item == null)
+                return ViewResult.OK;
+            MethodInvoker handler = null;
+            switch (item.ItemName)
+            {
+                case "operatingMode":
+                    handler = OperateModeChanged;
+                    break;
+                case "currentOutSrc":
+                    handler = OperateModeChanged;
+                    break;
+                case "alarmSelection":
+                    handler = alarmSelectionChange;
+                    break;
+            }
+            if (handler != null)
+                OnPageThread(handler);
             return ViewResult.OK;
         }
 
@@ -87,6 +141,8 @@ namespace CALREREL.Src.Parameterize
 
         ViewResult IView.Destroy()
         {
+            if (_objAlwaysView != null)
+                _objAlwaysView.OnValuesUpdatedAfterUnitIsChanged -= _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged;
             return ViewResult.OK;
         }
         #endregion
@@ -103,6 +159,7 @@ namespace CALREREL.Src.Parameterize
             this.txtTempHundred = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.txtTempZero = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.txtTempUpperRange = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.txtTempLowerRange = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.label1 = new System.Windows.Forms.Label();
             this.txtDensityUpperRange = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.txtDensityLowRange = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
@@ -170,7 +227,7 @@ namespace CALREREL.Src.Parameterize
             // cmbQVAssignment
             this.cmbQVAssignment.Name = "cmbQVAssignment";
             this.cmbQVAssignment.CaptionLabel = "Qv assignment";
-            this.cmbQVAssignment.ObjectNameCombo = "";
+            this.cmbQVAssignment.ObjectNameCombo = "qvAssignment";
             this.cmbQVAssignment.LeftCombo = 200;
             this.cmbQVAssignment.Size = new System.Drawing.Size(420, 22);
             // txtTempHundred
@@ -192,6 +249,12 @@ namespace CALREREL.Src.Parameterize
             this.txtTempUpperRange.LeftText = 200;
             this.txtTempUpperRange.Size = new System.Drawing.Size(420, 22);
             // label1
+            // txtTempLowerRange
+            this.txtTempLowerRange.Name = "txtTempLowerRange";
+            this.txtTempLowerRange.CaptionLabel = "Ext. temperature lower range";
+            this.txtTempLowerRange.ObjectNameText = "dvTExtLowerRangeObj_value_0";
+            this.txtTempLowerRange.LeftText = 200;
+            this.txtTempLowerRange.Size = new System.Drawing.Size(420, 22);
             this.label1.Name = "label1";
             this.label1.Text = "";
             this.label1.AutoSize = true;
@@ -240,7 +303,7 @@ namespace CALREREL.Src.Parameterize
             // grpRanges
             this.grpRanges.Name = "grpRanges";
             this.grpRanges.Text = "RANGES";
-            this.grpRanges.Size = new System.Drawing.Size(460, 570);
+            this.grpRanges.Size = new System.Drawing.Size(460, 600);
             flow1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             flow1.WrapContents = false;
             flow1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -255,6 +318,7 @@ namespace CALREREL.Src.Parameterize
             flow1.Controls.Add(this.txtTempZero);
             flow1.Controls.Add(this.txtTempUpperRange);
             flow1.Controls.Add(this.label1);
+            flow1.Controls.Add(this.txtTempLowerRange);
             flow1.Controls.Add(this.txtDensityUpperRange);
             flow1.Controls.Add(this.txtDensityLowRange);
             flow1.Controls.Add(this.txtPressureUpperRange);
@@ -266,10 +330,17 @@ namespace CALREREL.Src.Parameterize
             // grpCurrentOutput
             this.grpCurrentOutput.Name = "grpCurrentOutput";
             this.grpCurrentOutput.Text = "CURRENT_OUTPUT";
-            this.grpCurrentOutput.Size = new System.Drawing.Size(460, 30);
+            this.grpCurrentOutput.Size = new System.Drawing.Size(460, 50);
             flow2.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             flow2.WrapContents = false;
             flow2.Dock = System.Windows.Forms.DockStyle.Fill;
+            DRAVEVIO.DTM500.Library.DTGLblCmbUnit cmbCurrentOutSrc = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            cmbCurrentOutSrc.Name = "cmbCurrentOutSrc";
+            cmbCurrentOutSrc.CaptionLabel = "Current output source";
+            cmbCurrentOutSrc.ObjectNameCombo = "currentOutSrc";
+            cmbCurrentOutSrc.LeftCombo = 200;
+            cmbCurrentOutSrc.Size = new System.Drawing.Size(420, 22);
+            flow2.Controls.Add(cmbCurrentOutSrc);
             this.grpCurrentOutput.Controls.Add(flow2);
             // grpDigitalOutput
             this.grpDigitalOutput.Name = "grpDigitalOutput";
@@ -306,30 +377,44 @@ namespace CALREREL.Src.Parameterize
             // grpFieldInput
             this.grpFieldInput.Name = "grpFieldInput";
             this.grpFieldInput.Text = "FIELD_INPUT";
-            this.grpFieldInput.Size = new System.Drawing.Size(460, 30);
+            this.grpFieldInput.Size = new System.Drawing.Size(460, 50);
             flow7.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             flow7.WrapContents = false;
             flow7.Dock = System.Windows.Forms.DockStyle.Fill;
+            DRAVEVIO.DTM500.Library.DTGLblCmbUnit cmbRtdSelection = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            cmbRtdSelection.Name = "cmbRtdSelection";
+            cmbRtdSelection.CaptionLabel = "Internal RTD type";
+            cmbRtdSelection.ObjectNameCombo = "int_Rtd_Selection";
+            cmbRtdSelection.LeftCombo = 200;
+            cmbRtdSelection.Size = new System.Drawing.Size(420, 22);
+            flow7.Controls.Add(cmbRtdSelection);
             this.grpFieldInput.Controls.Add(flow7);
             // txtHighAlarmValue
             this.txtHighAlarmValue.Name = "txtHighAlarmValue";
             this.txtHighAlarmValue.CaptionLabel = "High Alarm Value";
-            this.txtHighAlarmValue.ObjectNameText = "";
+            this.txtHighAlarmValue.ObjectNameText = "alarmHighValue";
             this.txtHighAlarmValue.LeftText = 200;
             this.txtHighAlarmValue.Size = new System.Drawing.Size(420, 22);
             // txtLowAlarmValue
             this.txtLowAlarmValue.Name = "txtLowAlarmValue";
             this.txtLowAlarmValue.CaptionLabel = "Low Alarm Value";
-            this.txtLowAlarmValue.ObjectNameText = "";
+            this.txtLowAlarmValue.ObjectNameText = "alarmLowValue";
             this.txtLowAlarmValue.LeftText = 200;
             this.txtLowAlarmValue.Size = new System.Drawing.Size(420, 22);
             // grpAlarmConfig
             this.grpAlarmConfig.Name = "grpAlarmConfig";
             this.grpAlarmConfig.Text = "ALARM_CONFIG";
-            this.grpAlarmConfig.Size = new System.Drawing.Size(460, 90);
+            this.grpAlarmConfig.Size = new System.Drawing.Size(460, 100);
             flow8.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             flow8.WrapContents = false;
             flow8.Dock = System.Windows.Forms.DockStyle.Fill;
+            DRAVEVIO.DTM500.Library.DTGLblCmbUnit cmbAlarmSelection = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            cmbAlarmSelection.Name = "cmbAlarmSelection";
+            cmbAlarmSelection.CaptionLabel = "Iout at alarm";
+            cmbAlarmSelection.ObjectNameCombo = "alarmSelection";
+            cmbAlarmSelection.LeftCombo = 200;
+            cmbAlarmSelection.Size = new System.Drawing.Size(420, 22);
+            flow8.Controls.Add(cmbAlarmSelection);
             flow8.Controls.Add(this.txtHighAlarmValue);
             flow8.Controls.Add(this.txtLowAlarmValue);
             this.grpAlarmConfig.Controls.Add(flow8);

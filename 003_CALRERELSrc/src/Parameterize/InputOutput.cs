@@ -89,6 +89,7 @@ namespace CALREREL.Src.Parameterize
 
                     maxLimit = this.txtTempUpperRange.Text;
                     toolTipText = "Min Limit : " + minLimit + " ... Max Limit : " + maxLimit;
+                    this.txtTempLowerRange.ToolTipText = toolTipText;
 
                     break;
                 case "dvDensityUpperRangeObj_value_1":
@@ -182,6 +183,7 @@ namespace CALREREL.Src.Parameterize
                     minLimit = valueInKpaForPressureAbsLowerRange.ToString();
 
                     valueInKpaForPressureAbsLowerRange = DTMHelper.GetFloatObjectValue("dvPressureAbsUpperRangeObj_value_1");
+                    valueInKpaForPressureAbsLowerRange = (float)CalculateUnitConversion(valueInKpaForPressureAbsLowerRange, presentUnitIDForPressureAbsLowerRange, AlwaysView.intOldPressureUnitsCodeSend);
 
                     maxLimit = valueInKpaForPressureAbsLowerRange.ToString();
                     toolTipText = "Min Limit : " + minLimit + " ... Max Limit : " + maxLimit;
@@ -243,6 +245,7 @@ namespace CALREREL.Src.Parameterize
             UpdateToolTipsAfterUnitChange("QvpUpperRangeObj.UOM_PF_value0");
             UpdateToolTipsAfterUnitChange("dvPressureAbsUpperRangeObj_value_1");
             UpdateToolTipsAfterUnitChange("dvPressureAbsLowerRangeObj_value_0");
+            UpdateToolTipsAfterUnitChange("dvContentLowerRange");
         }
 
         /// <summary>
