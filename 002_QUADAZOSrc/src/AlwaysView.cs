@@ -1909,8 +1909,8 @@ namespace QUADAZO.Src
         private void ReadStartingUnitCodes()
         {
             _intTemperatureOldSavedCode = _intTemperatureUnitCode = GetUIntObjectValue("temperature_Obj.unit", false);
-            _intPressureOldSavedCode = _intPressureUnitCode = _intPressureOldSavedCodeSend = _intPressureUnitCodeSend = GetUIntObjectValue("dvPressureObj.unit", false);
-            _intDensityOldSavedCode = _intDensityUnitCode = _intDensityOldSavedCodeSend = _intDensityUnitCodeSend = GetUIntObjectValue("dvDensityObj.unit", false);
+            intOldPressureUnitsCodeSend = _intPressureOldSavedCode = _intPressureUnitCode = _intPressureOldSavedCodeSend = _intPressureUnitCodeSend = GetUIntObjectValue("dvPressureObj.unit", false);
+            intOldDensityUnitsCodeSend = _intDensityOldSavedCode = _intDensityUnitCode = _intDensityOldSavedCodeSend = _intDensityUnitCodeSend = GetUIntObjectValue("dvDensityObj.unit", false);
             _intQVolumeOldSavedCode = _intQVolumeUnitCode = GetUIntObjectValue("QvObj.unit", false);
             _intQnOldSavedCode = _intQnCode = GetUIntObjectValue("QnObj.unit", false);
             _intQMassOldSavedCode = _intQMassUnitCode = GetUIntObjectValue("QmObj.unit", false);

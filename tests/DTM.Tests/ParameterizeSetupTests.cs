@@ -90,15 +90,12 @@ namespace DTM.Tests
         [Fact]
         public void InputOutput_LimitsOnLoadAndAfterAPressureUnitChange()
         {
-            // The always-view keeps the pressure unit the device's ranges were last sent in (kPa) in a
-            // static, which an earlier screen's unit change leaves changed.
-            QUADAZO.Src.AlwaysView.intOldPressureUnitsCodeSend = 12;
             using (ParameterizeOpened opened = Open("Input / Output"))
             {
                 // The lower ranges go up to their upper ranges, in the unit shown (bar).
                 Assert.Equal("Min Limit : -1 ... Max Limit : 39", On<DTGLabelTextUnit>(opened, "txtPressureUpperRange").ToolTipText);
                 Assert.Equal("Min Limit : 0 ... Max Limit : 17", On<DTGLabelTextUnit>(opened, "txtPressureAbsLowRange").ToolTipText);
-                Assert.Equal("Min Limit : 73.15 ... Max Limit : 423.15", On<DTGLabelTextUnit>(opened, "txtTempLowerRange").ToolTipText);
+                Assert.Equal("Min Limit : -200 ... Max Limit : 150", On<DTGLabelTextUnit>(opened, "txtTempLowerRange").ToolTipText);
                 Assert.Equal("Min Limit : 0 ... Max Limit : 100", On<DTGLabelTextUnit>(opened, "txtGasContentLowRange").ToolTipText);
 
                 Put(opened, "dvPressureObj.unit", 12);
