@@ -132,33 +132,13 @@ namespace DTM.Tests
             }
         }
 
-        /// <summary>Answers the screen's questions with Yes and records them.</summary>
-        private sealed class AnsweringDlg : IDlg
-        {
-            public readonly System.Collections.Generic.List<string> Questions = new System.Collections.Generic.List<string>();
-
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                Questions.Add(caption + ": " + text);
-                return DialogResult.Yes;
-            }
-
-            public void CleanUp() { }
-        }
 
         [Fact]
         public void ApplyWithInvalidData_AsksFirst_YesDiscardsTheChangesWithoutDownload()
         {
             using (CalibrationOpened opened = new CalibrationOpened())
             {
-                AnsweringDlg dlg = new AnsweringDlg();
-                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, dlg);
+                AnsweringDlg dlg = ScreenOpened.Answer(opened.Screen, DialogResult.Yes);
                 DTGCtrlItemHandler handler = opened.Find<DTGCtrlItemHandler>("dtgCtrlItemHandler1");
                 DTGLabelTextUnit kFactor = opened.Find<DTGLabelTextUnit>("txtBxGasKFctr1");
 

@@ -20,35 +20,16 @@ namespace DTM.Tests
         private const int FACTORS_1_TO_4_WRITE = 173;
         private const int FACTORS_5_TO_9_WRITE = 175;
 
-        /// <summary>Records the messages the gas page shows.</summary>
-        private sealed class RecordingDlg : IDlg
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                Messages.Add(text);
-                return DialogResult.OK;
-            }
-
-            public void CleanUp() { }
-        }
 
         /// <summary>
         /// Parameterize of a device measuring gas standard volume with real gas computation, on its
         /// gas page, the page's messages recorded; the screen's own questions (save changes on
         /// closing) are answered with no.
         /// </summary>
-        private static ParameterizeOpened OpenGasPage(RecordingDlg dlg)
+        private static ParameterizeOpened OpenGasPage(AnsweringDlg dlg)
         {
             ParameterizeOpened opened = new ParameterizeOpened(device => device.Transact(131, new[] { 5, 2, 0, 0, 0, 0, 0, 0 }));
-            opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, new RecordingDlg());
+            ScreenOpened.Answer(opened.Screen, DialogResult.OK);
             opened.Click("AGA/GERG Calculations");
             Control gasPage = opened.Find<Control>("mediumGasAGA1");
             gasPage.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gasPage, dlg);
@@ -72,7 +53,7 @@ namespace DTM.Tests
         [Fact]
         public void Calculate_FillsTheTableAsVt5CalcMgrComputesIt_AndTwoCompositionsDiffer()
         {
-            RecordingDlg dlg = new RecordingDlg();
+            AnsweringDlg dlg = new AnsweringDlg(DialogResult.OK);
             using (ParameterizeOpened opened = OpenGasPage(dlg))
             {
                 Calculate(opened, "90", "6.5");
@@ -90,7 +71,7 @@ namespace DTM.Tests
                 double compFactor = 0, density = 0;
                 Assert.Equal(0, Vt5CalcMgr.AGA3Calc(opened.GetFloat("flowPressGasTable_4"), opened.GetUInt("dvPressureObj.unit"),
                     opened.GetFloat("flowTempGasTable_3"), opened.GetUInt("temperature_Obj.unit"), fractions, ref compFactor, ref density));
-                Assert.Empty(dlg.Messages);
+                Assert.Empty(dlg.Questions);
                 Assert.Equal((float)compFactor, first[4 * 7 + 3]);
                 Assert.NotEqual(1f, first[0]);
                 opened.Click("Overview");
@@ -108,13 +89,13 @@ namespace DTM.Tests
         [Fact]
         public void Calculate_ACompositionNotAddingUpTo100Percent_IsRefused_NoFactorComputed()
         {
-            RecordingDlg dlg = new RecordingDlg();
+            AnsweringDlg dlg = new AnsweringDlg(DialogResult.OK);
             using (ParameterizeOpened opened = OpenGasPage(dlg))
             {
                 // 80 + 2 + 1 + 6.5 + 0.5 = 90 %
                 Calculate(opened, "80", "6.5");
 
-                Assert.Equal(new[] { "Response code: 6\nResponse message: Gas composition out of range" }, dlg.Messages.ToArray());
+                Assert.Equal(new[] { ": Response code: 6\nResponse message: Gas composition out of range" }, dlg.Questions.ToArray());
                 for (int point = 0; point < 63; point++)
                     Assert.Equal(1f, Factor(opened, point / 7, point % 7));
             }
@@ -123,7 +104,7 @@ namespace DTM.Tests
         [Fact]
         public void Apply_DownloadsTheComputedTable()
         {
-            using (ParameterizeOpened opened = OpenGasPage(new RecordingDlg()))
+            using (ParameterizeOpened opened = OpenGasPage(new AnsweringDlg(DialogResult.OK)))
             {
                 Calculate(opened, "90", "6.5");
 

@@ -29,29 +29,13 @@ namespace DTM.Tests
             return rows.First(row => row[1] == parameter)[2];
         }
 
-        /// <summary>Answers No to every question (the screen may ask to save on closing).</summary>
-        private sealed class NoDlg : IDlg
-        {
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                return DialogResult.No;
-            }
-
-            public void CleanUp() { }
-        }
 
         [Fact]
         public void Load_ListsTheLoadedDevicesValuesWithTheirEnumerationTexts()
         {
             using (ParameterizeOpened opened = new ParameterizeOpened())
             {
-                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, new NoDlg());
+                ScreenOpened.Answer(opened.Screen, DialogResult.No);
                 Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
                 string tag = string.Empty;
                 ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");

@@ -20,7 +20,7 @@ namespace DTM.Tests
         private static ParameterizeOpened Open(string page)
         {
             ParameterizeOpened opened = new ParameterizeOpened();
-            opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, new AnsweringNo());
+            ScreenOpened.Answer(opened.Screen, DialogResult.No);
             opened.Click(page);
             return opened;
         }
@@ -122,21 +122,5 @@ namespace DTM.Tests
             }
         }
 
-        /// <summary>Answers every question of the screen with No.</summary>
-        private sealed class AnsweringNo : IDlg
-        {
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                return DialogResult.No;
-            }
-
-            public void CleanUp() { }
-        }
     }
 }

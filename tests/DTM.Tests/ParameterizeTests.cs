@@ -133,39 +133,13 @@ namespace DTM.Tests
             }
         }
 
-        /// <summary>Answers the screen's questions with the answer and records them.</summary>
-        private sealed class AnsweringDlg : IDlg
-        {
-            private readonly DialogResult _answer;
-            public readonly System.Collections.Generic.List<string> Questions = new System.Collections.Generic.List<string>();
-
-            public AnsweringDlg(DialogResult answer)
-            {
-                _answer = answer;
-            }
-
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                Questions.Add(caption + ": " + text);
-                return _answer;
-            }
-
-            public void CleanUp() { }
-        }
 
         [Fact]
         public void Ok_DownloadsTheChangedValuesAndCloses()
         {
             using (ParameterizeOpened opened = new ParameterizeOpened())
             {
-                AnsweringDlg dlg = new AnsweringDlg(DialogResult.No);
-                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, dlg);
+                AnsweringDlg dlg = ScreenOpened.Answer(opened.Screen, DialogResult.No);
                 opened.Click("Device Setup");
                 EditQmaxDN(opened, "1300");
 

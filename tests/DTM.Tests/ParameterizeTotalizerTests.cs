@@ -62,26 +62,10 @@ namespace DTM.Tests
         private static ParameterizeOpened OpenedOnTheTotalizerPage()
         {
             ParameterizeOpened opened = new ParameterizeOpened();
-            opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, new AnsweringDlg());
+            ScreenOpened.Answer(opened.Screen, DialogResult.No);
             opened.Click("Totalizer");
             return opened;
         }
 
-        /// <summary>Answers each question of the screen with No.</summary>
-        private sealed class AnsweringDlg : IDlg
-        {
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                return DialogResult.No;
-            }
-
-            public void CleanUp() { }
-        }
     }
 }

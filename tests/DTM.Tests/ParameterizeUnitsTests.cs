@@ -13,30 +13,10 @@ namespace DTM.Tests
     [Collection("Screens")]
     public class ParameterizeUnitsTests
     {
-        /// <summary>Answers the screen's questions with No and records them.</summary>
-        private sealed class RecordingDlg : IDlg
-        {
-            public readonly List<string> Questions = new List<string>();
-
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                Questions.Add(caption + ": " + text);
-                return DialogResult.No;
-            }
-
-            public void CleanUp() { }
-        }
-
         [Fact]
         public void FromDevice_ShowsTheDevicesTemperatureInDegreesCelsius_AndLeavesNothingModified()
         {
-            RecordingDlg dlg = new RecordingDlg();
+            AnsweringDlg dlg = null;
             // The device's reference temperature 21.5 (its unit code 32, °C).
             using (ParameterizeOpened opened = new ParameterizeOpened(device =>
             {
@@ -47,7 +27,7 @@ namespace DTM.Tests
                 device.Transact(135, data);
             }))
             {
-                opened.Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(opened.Screen, dlg);
+                dlg = ScreenOpened.Answer(opened.Screen, DialogResult.No);
                 opened.Click("Device Setup");
                 opened.ClickHeader("From device");
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -138,6 +139,16 @@ namespace DTM.Tests
         }
 
         /// <summary>
+        /// Has the control's questions and messages answered with the answer, not by a message box.
+        /// </summary>
+        public static AnsweringDlg Answer(Control control, DialogResult answer)
+        {
+            AnsweringDlg dlg = new AnsweringDlg(answer);
+            control.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, dlg);
+            return dlg;
+        }
+
+        /// <summary>
         /// Waits for the condition, letting the window handle what the screen posted to it.
         /// </summary>
         public static void WaitFor(Func<bool> condition, string what)
@@ -162,6 +173,34 @@ namespace DTM.Tests
             ((IDtm)Dtm).PrepareToRelease();
             File.Delete(_datasetFile);
         }
+    }
+
+    /// <summary>
+    /// Answers a screen's questions and messages with one answer and records them ("caption: text").
+    /// </summary>
+    public sealed class AnsweringDlg : IDlg
+    {
+        private readonly DialogResult _answer;
+        public readonly System.Collections.Generic.List<string> Questions = new System.Collections.Generic.List<string>();
+
+        public AnsweringDlg(DialogResult answer)
+        {
+            _answer = answer;
+        }
+
+        public IAppletItemManager AppletItemMngRef { get; set; }
+
+        public string GetInstallationRoot { get { return string.Empty; } }
+
+        public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
+
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
+        {
+            Questions.Add(caption + ": " + text);
+            return _answer;
+        }
+
+        public void CleanUp() { }
     }
 
     /// <summary>

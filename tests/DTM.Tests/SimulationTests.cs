@@ -21,7 +21,7 @@ namespace DTM.Tests
         /// <summary>The Simulation screen as the frame opens it, once its upload has shown.</summary>
         private sealed class SimulationOpened : ScreenOpened
         {
-            public readonly AnsweringDlg Dlg = new AnsweringDlg();
+            public readonly AnsweringDlg Dlg;
 
             public SimulationOpened(int[] modeData = null, int operatingMode = 2)
                 : base("Simulation", "simulation-1", SV4USER.USER_LEVEL_EXPERT, prepareDevice: opened =>
@@ -33,7 +33,7 @@ namespace DTM.Tests
             {
                 WaitFor(() => Math.Abs(GetFloat("aiSimulationData") - 12f) < 1e-6, "the simulation upload");
                 WaitFor(() => Mode.SelectedIndex == GetUInt("simulationMode"), "the simulation mode shown");
-                Screen.GetType().GetField("_objDlg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Screen, Dlg);
+                Dlg = Answer(Screen, DialogResult.OK);
             }
 
             public DTGLblCmbUnit Mode
@@ -42,25 +42,6 @@ namespace DTM.Tests
             }
         }
 
-        /// <summary>Answers the screen's messages with OK and records them.</summary>
-        private sealed class AnsweringDlg : IDlg
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public IAppletItemManager AppletItemMngRef { get; set; }
-
-            public string GetInstallationRoot { get { return string.Empty; } }
-
-            public void DTGErrorMsg(string source, SeverityLevel severity, string message) { }
-
-            public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId)
-            {
-                Messages.Add(caption + ": " + text);
-                return DialogResult.OK;
-            }
-
-            public void CleanUp() { }
-        }
 
         /// <summary>Simulation mode 1 (Qv in units) with a simulated Qv of 250.</summary>
         private static readonly int[] QV_SIMULATED = { 1, 67, 122, 0, 0, 0, 0, 0, 0 };
@@ -132,7 +113,7 @@ namespace DTM.Tests
                 Assert.NotNull(opened.Device.LastWrite(WRITE_VALUES));
                 // The device's primary variable (Qv) follows the simulated value.
                 Assert.Equal(123.5f, opened.DeviceFloat(3, 5));
-                Assert.Empty(opened.Dlg.Messages);
+                Assert.Empty(opened.Dlg.Questions);
                 Assert.Empty(opened.Frame.CloseRequests);
             }
         }
@@ -146,7 +127,7 @@ namespace DTM.Tests
 
                 opened.RowButton(1).PerformClick();
 
-                Assert.Equal(new[] { "Information: The simulation is ended when this window closes." }, opened.Dlg.Messages.ToArray());
+                Assert.Equal(new[] { "Information: The simulation is ended when this window closes." }, opened.Dlg.Questions.ToArray());
                 ScreenOpened.WaitFor(() => opened.Device.LastWrite(WRITE_MODE)[0] == 0, "the simulation terminated");
                 Assert.Null(opened.Device.LastWrite(WRITE_VALUES));
                 Assert.NotEqual(250f, opened.DeviceFloat(3, 5));
