@@ -124,9 +124,9 @@ namespace DRAVEVIO.DTM500.Library
         SV4USER_OPERATOR = 0, Operator = 0, SV4_Operator = 0, V_USER_OPERATOR = 0, DTGOperator = 0, USER_LEVEL_BEGINNER = 0,
         SV4_END_USER = 0, MONTR = 0, Basic = 0,
         // A level below the operator: screens that switch on it and on the operator give it no actions.
-        SV4_GUEST = -1, SV4_Client = -1,
+        SV4_GUEST = -1, SV4_Client = -1, DTGEngineer = -1,
         USER_LEVEL_MAINTENANCE = 1, Maintenance = 1, DTGMaintenance = 1, SV4_MAINTENANCELEVEL = 1, SV4USER_CURRENTLOOPCONTROL = 1,
-        USER_LEVEL_EXPERT = 2, SV4USER_SERVICE = 2, SV4USER_SERVICE_EXPERT = 2, V_USER_SERVICE = 2, DTGExpert = 2, DTGEngineer = 2,
+        USER_LEVEL_EXPERT = 2, SV4USER_SERVICE = 2, SV4USER_SERVICE_EXPERT = 2, V_USER_SERVICE = 2, DTGExpert = 2,
         SV4_CONFIGLEVEL = 2, COMMIS = 2, SV4USER_EDIT_FREELY_UNPROTECTED = 2, SV4USER_CALIBRATE_MASTERCODE_OPEN = 2,
         USER_LEVEL_OEM = 3, SV4USER_OEM = 3, SV4USER_EDIT_FREELY_OEM = 3,
     }

@@ -1608,6 +1608,8 @@ namespace QUADAZO.Src
             _objSequenceManager.RegisterSequence("EasySetup_Download", 0);
             _objSequenceManager.RegisterSequence("Parameterize_DownLoad", 0);
             _objSequenceManager.RegisterSequence("StartingSensorSelfCheck", 0);
+            _objSequenceManager.RegisterSequence("ReadingDiagnosis", 0);
+            _objSequenceManager.RegisterSequence("SEQ_READ_CALIBRATIONSTATUS", 0);
             _objSequenceManager.RegisterSequence("StartUserAdjust", 0);
             _objSequenceManager.RegisterSequence("ManualSetvaluePoint", 0);
             _objSequenceManager.RegisterSequence("SEQ_READ_ALLVALUESSP", 0);

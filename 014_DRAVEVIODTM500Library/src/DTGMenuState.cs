@@ -111,16 +111,17 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Spelling of the screens: the HART device is not connected.
         /// </summary>
-        HARTDEVICE_OFFLINE = NotConnected, Offline = NotConnected,
+        HARTDEVICE_OFFLINE = NotConnected,
+
+        /// <summary>
+        /// Spellings of the Diagnostics page: it shows its trend and allows the sensor self-check in
+        /// the state it calls Offline (the device connected) and hides them when Disconnected.
+        /// </summary>
+        Offline = Connected, Disconnected = NotConnected,
 
         /// <summary>
         /// Spellings of the screens: the HART device is connected.
         /// </summary>
-        Online = Connected, Connect = Connected,
-
-        /// <summary>
-        /// Spelling of the screens: the connection is being taken down, a case apart from offline.
-        /// </summary>
-        Disconnected = Disconnecting
+        Online = Connected, Connect = Connected
     }
 }

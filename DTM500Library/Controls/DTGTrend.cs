@@ -50,6 +50,14 @@ namespace DRAVEVIO.DTM500.Library
             this.Size = new Size(400, 200);
         }
 
+        /// <summary>
+        /// The trend holds no child controls to size to: auto-sized, it keeps its own size.
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return this.Size;
+        }
+
         #region Properties
 
         [Category("DTG-Trend")]
@@ -151,7 +159,8 @@ namespace DRAVEVIO.DTM500.Library
                 string display;
                 obj.objDictObserveObjects.TryGetValue("ObjectNameDisplay", out display);
                 channel.Caption = this.TextFromResource(string.IsNullOrEmpty(display) ? valueName : display);
-                result |= clsAppletItemManager.fncRegisterViewAtAppletItem(channel.ItemName, false, this.intViewHandle, ref channel.Handle, 0, this.SampleInterval);
+                // The device's value (the shadow), read again every sample interval (given in tenths of a second).
+                result |= clsAppletItemManager.fncRegisterViewAtAppletItem(channel.ItemName, true, this.intViewHandle, ref channel.Handle, 0, Math.Max(1, this.SampleInterval / 100));
                 if (!string.IsNullOrEmpty(channel.UnitItemName))
                     clsAppletItemManager.fncRegisterViewAtAppletItem(channel.UnitItemName, false, this.intViewHandle, ref channel.UnitHandle, 0, 0);
                 this.channels.Add(channel);
@@ -215,7 +224,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ReadChannel(Channel channel)
         {
             double value = 0;
-            if (this.objAppletItemManager.GetDouble(channel.Handle, ref value, false) == GeneralCodes.OK)
+            if (this.objAppletItemManager.GetDouble(channel.Handle, ref value, true) == GeneralCodes.OK)
                 channel.Value = value;
             if (channel.UnitHandle != 0)
             {

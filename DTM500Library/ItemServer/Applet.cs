@@ -587,8 +587,9 @@ namespace DRAVEVIO.DTM500.Library
                     data = new int[0];
                     error = write ? RecordState.CommunicationMismatch : RecordState.CommunicationError;
                 }
-                else if (!IsSuccess(responseCode))
+                else if (!IsSuccess(responseCode) || write && deviceStatus != 0)
                 {
+                    // A write answered with the status byte set goes to the response code inspection too.
                     error = write ? RecordState.ResponseCodeMismatch : RecordState.ResponseCodeError;
                 }
                 else if (!write && data.Length < record.DataLength)

@@ -86,10 +86,12 @@ namespace CALREREL.Src.Parameterize
             this.txtPassword.ObjectNameText = "ServiceCode";
             this.txtPassword.LeftText = 200;
             this.txtPassword.Size = new System.Drawing.Size(420, 22);
+            this.txtPassword.Enabled = false;
             // btnValidatePassword
             this.btnValidatePassword.Name = "btnValidatePassword";
             this.btnValidatePassword.Text = "Validate password";
             this.btnValidatePassword.AutoSize = true;
+            this.btnValidatePassword.Enabled = false;
             this.btnValidatePassword.Click += new System.EventHandler(this.btnValidatePassword_Click);
             // groupBox1
             this.groupBox1.Name = "groupBox1";
@@ -109,16 +111,17 @@ namespace CALREREL.Src.Parameterize
             this.txtQmaxDN.ObjectNameText = "QvMaxDN";
             this.txtQmaxDN.LeftText = 200;
             this.txtQmaxDN.Size = new System.Drawing.Size(420, 22);
+            this.txtQmaxDN.Enabled = false;
             // btnDownloadQmax
             this.btnDownloadQmax.Name = "btnDownloadQmax";
             this.btnDownloadQmax.Text = "Download Qmax DN";
             this.btnDownloadQmax.AutoSize = true;
+            this.btnDownloadQmax.Enabled = false;
             this.btnDownloadQmax.Click += new System.EventHandler(this.btnDownloadQmax_Click);
             // groupBox2
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "Qmax DN";
             this.groupBox2.Size = new System.Drawing.Size(460, 90);
-            this.groupBox2.Enabled = false;
             flow2.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             flow2.WrapContents = false;
             flow2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -134,13 +137,13 @@ namespace CALREREL.Src.Parameterize
             // cboMeterSizeVortex
             this.cboMeterSizeVortex.Name = "cboMeterSizeVortex";
             this.cboMeterSizeVortex.CaptionLabel = "Meter size (vortex)";
-            this.cboMeterSizeVortex.ObjectNameCombo = "";
+            this.cboMeterSizeVortex.ObjectNameCombo = "vortexmeterSize";
             this.cboMeterSizeVortex.LeftCombo = 200;
             this.cboMeterSizeVortex.Size = new System.Drawing.Size(420, 22);
             // cboMeterSizeSwirl
             this.cboMeterSizeSwirl.Name = "cboMeterSizeSwirl";
             this.cboMeterSizeSwirl.CaptionLabel = "Meter size (swirl)";
-            this.cboMeterSizeSwirl.ObjectNameCombo = "";
+            this.cboMeterSizeSwirl.ObjectNameCombo = "SwirlMeterSize";
             this.cboMeterSizeSwirl.LeftCombo = 200;
             this.cboMeterSizeSwirl.Size = new System.Drawing.Size(420, 22);
             // txtChangeSensor
@@ -171,31 +174,31 @@ namespace CALREREL.Src.Parameterize
             // txtSensorID
             this.txtSensorID.Name = "txtSensorID";
             this.txtSensorID.CaptionLabel = "Sensor ID";
-            this.txtSensorID.ObjectNameText = "";
+            this.txtSensorID.ObjectNameText = "sensorID";
             this.txtSensorID.LeftText = 200;
             this.txtSensorID.Size = new System.Drawing.Size(420, 22);
             // txtCalCertNo
             this.txtCalCertNo.Name = "txtCalCertNo";
             this.txtCalCertNo.CaptionLabel = "Cal. cert. no.";
-            this.txtCalCertNo.ObjectNameText = "";
+            this.txtCalCertNo.ObjectNameText = "sensorCalCertNo";
             this.txtCalCertNo.LeftText = 200;
             this.txtCalCertNo.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit9
             this.dtgLabelTextUnit9.Name = "dtgLabelTextUnit9";
             this.dtgLabelTextUnit9.CaptionLabel = "SAP/ERP no.";
-            this.dtgLabelTextUnit9.ObjectNameText = "";
+            this.dtgLabelTextUnit9.ObjectNameText = "sensorSapErpNo";
             this.dtgLabelTextUnit9.LeftText = 200;
             this.dtgLabelTextUnit9.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit11
             this.dtgLabelTextUnit11.Name = "dtgLabelTextUnit11";
             this.dtgLabelTextUnit11.CaptionLabel = "First cal. date";
-            this.dtgLabelTextUnit11.ObjectNameText = "";
+            this.dtgLabelTextUnit11.ObjectNameText = "sensorCalDate";
             this.dtgLabelTextUnit11.LeftText = 200;
             this.dtgLabelTextUnit11.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit12
             this.dtgLabelTextUnit12.Name = "dtgLabelTextUnit12";
             this.dtgLabelTextUnit12.CaptionLabel = "First cal. location";
-            this.dtgLabelTextUnit12.ObjectNameText = "";
+            this.dtgLabelTextUnit12.ObjectNameText = "sensorCalLocation";
             this.dtgLabelTextUnit12.LeftText = 200;
             this.dtgLabelTextUnit12.Size = new System.Drawing.Size(420, 22);
             // groupBox11
@@ -215,31 +218,31 @@ namespace CALREREL.Src.Parameterize
             // txtTransmitterID
             this.txtTransmitterID.Name = "txtTransmitterID";
             this.txtTransmitterID.CaptionLabel = "Transmitter ID";
-            this.txtTransmitterID.ObjectNameText = "";
+            this.txtTransmitterID.ObjectNameText = "tranID";
             this.txtTransmitterID.LeftText = 200;
             this.txtTransmitterID.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit1
             this.dtgLabelTextUnit1.Name = "dtgLabelTextUnit1";
             this.dtgLabelTextUnit1.CaptionLabel = "SAP/ERP no.";
-            this.dtgLabelTextUnit1.ObjectNameText = "";
+            this.dtgLabelTextUnit1.ObjectNameText = "tranSapErpNo";
             this.dtgLabelTextUnit1.LeftText = 200;
             this.dtgLabelTextUnit1.Size = new System.Drawing.Size(420, 22);
             // txtFirstCalDate
             this.txtFirstCalDate.Name = "txtFirstCalDate";
             this.txtFirstCalDate.CaptionLabel = "First cal. date";
-            this.txtFirstCalDate.ObjectNameText = "";
+            this.txtFirstCalDate.ObjectNameText = "TranCalDate";
             this.txtFirstCalDate.LeftText = 200;
             this.txtFirstCalDate.Size = new System.Drawing.Size(420, 22);
             // txtFirstCalLocation
             this.txtFirstCalLocation.Name = "txtFirstCalLocation";
             this.txtFirstCalLocation.CaptionLabel = "First cal. location";
-            this.txtFirstCalLocation.ObjectNameText = "";
+            this.txtFirstCalLocation.ObjectNameText = "TranCalLocation";
             this.txtFirstCalLocation.LeftText = 200;
             this.txtFirstCalLocation.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit10
             this.dtgLabelTextUnit10.Name = "dtgLabelTextUnit10";
             this.dtgLabelTextUnit10.CaptionLabel = "Cal. cert. no.";
-            this.dtgLabelTextUnit10.ObjectNameText = "";
+            this.dtgLabelTextUnit10.ObjectNameText = "TranCalCertNo";
             this.dtgLabelTextUnit10.LeftText = 200;
             this.dtgLabelTextUnit10.Size = new System.Drawing.Size(420, 22);
             // button1
@@ -264,25 +267,25 @@ namespace CALREREL.Src.Parameterize
             // dtgLabelTextUnit5
             this.dtgLabelTextUnit5.Name = "dtgLabelTextUnit5";
             this.dtgLabelTextUnit5.CaptionLabel = "Manufacturer";
-            this.dtgLabelTextUnit5.ObjectNameText = "";
+            this.dtgLabelTextUnit5.ObjectNameText = "contactDetails_1";
             this.dtgLabelTextUnit5.LeftText = 200;
             this.dtgLabelTextUnit5.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit6
             this.dtgLabelTextUnit6.Name = "dtgLabelTextUnit6";
             this.dtgLabelTextUnit6.CaptionLabel = "Address 1";
-            this.dtgLabelTextUnit6.ObjectNameText = "";
+            this.dtgLabelTextUnit6.ObjectNameText = "contactDetails_2";
             this.dtgLabelTextUnit6.LeftText = 200;
             this.dtgLabelTextUnit6.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit7
             this.dtgLabelTextUnit7.Name = "dtgLabelTextUnit7";
             this.dtgLabelTextUnit7.CaptionLabel = "Address 2";
-            this.dtgLabelTextUnit7.ObjectNameText = "";
+            this.dtgLabelTextUnit7.ObjectNameText = "contactDetails_3";
             this.dtgLabelTextUnit7.LeftText = 200;
             this.dtgLabelTextUnit7.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit8
             this.dtgLabelTextUnit8.Name = "dtgLabelTextUnit8";
             this.dtgLabelTextUnit8.CaptionLabel = "Phone";
-            this.dtgLabelTextUnit8.ObjectNameText = "";
+            this.dtgLabelTextUnit8.ObjectNameText = "contactDetails_4";
             this.dtgLabelTextUnit8.LeftText = 200;
             this.dtgLabelTextUnit8.Size = new System.Drawing.Size(420, 22);
             // btnUpdateContactDetails
@@ -307,7 +310,7 @@ namespace CALREREL.Src.Parameterize
             // dtgLblCmbUnit2
             this.dtgLblCmbUnit2.Name = "dtgLblCmbUnit2";
             this.dtgLblCmbUnit2.CaptionLabel = "Calibration status";
-            this.dtgLblCmbUnit2.ObjectNameCombo = "";
+            this.dtgLblCmbUnit2.ObjectNameCombo = "calibrationStatus";
             this.dtgLblCmbUnit2.LeftCombo = 200;
             this.dtgLblCmbUnit2.Size = new System.Drawing.Size(420, 22);
             // btnReadCalibrationStatus
@@ -329,7 +332,7 @@ namespace CALREREL.Src.Parameterize
             // cboSelectForceReplacement
             this.cboSelectForceReplacement.Name = "cboSelectForceReplacement";
             this.cboSelectForceReplacement.CaptionLabel = "Replace";
-            this.cboSelectForceReplacement.ObjectNameCombo = "";
+            this.cboSelectForceReplacement.ObjectNameCombo = "forceReplacement";
             this.cboSelectForceReplacement.LeftCombo = 200;
             this.cboSelectForceReplacement.Size = new System.Drawing.Size(420, 22);
             // btnForceReplacement
@@ -352,7 +355,7 @@ namespace CALREREL.Src.Parameterize
             // cboInternalRTDType
             this.cboInternalRTDType.Name = "cboInternalRTDType";
             this.cboInternalRTDType.CaptionLabel = "Internal RTD type";
-            this.cboInternalRTDType.ObjectNameCombo = "";
+            this.cboInternalRTDType.ObjectNameCombo = "internalRTDType";
             this.cboInternalRTDType.LeftCombo = 200;
             this.cboInternalRTDType.Size = new System.Drawing.Size(420, 22);
             // dtgLblCmbUnit1
@@ -387,7 +390,7 @@ namespace CALREREL.Src.Parameterize
             // txtAnalogInput
             this.txtAnalogInput.Name = "txtAnalogInput";
             this.txtAnalogInput.CaptionLabel = "Password";
-            this.txtAnalogInput.ObjectNameText = "";
+            this.txtAnalogInput.ObjectNameText = "analogInputPassword";
             this.txtAnalogInput.LeftText = 200;
             this.txtAnalogInput.Size = new System.Drawing.Size(420, 22);
             // btnAnalogInput
@@ -408,7 +411,7 @@ namespace CALREREL.Src.Parameterize
             // txtEnergyRow
             this.txtEnergyRow.Name = "txtEnergyRow";
             this.txtEnergyRow.CaptionLabel = "Password";
-            this.txtEnergyRow.ObjectNameText = "";
+            this.txtEnergyRow.ObjectNameText = "energyFlowPassword";
             this.txtEnergyRow.LeftText = 200;
             this.txtEnergyRow.Size = new System.Drawing.Size(420, 22);
             // btnEnergyFlow

@@ -97,6 +97,8 @@ namespace HartDevice
                     return true;
                 if (this.TotalizerCommand(command, request, out responseCode, out responseData))
                     return true;
+                if (this.PasswordCommand(command, request, ref deviceStatus, out responseCode))
+                    return true;
 
                 int target;
                 int[] stored;

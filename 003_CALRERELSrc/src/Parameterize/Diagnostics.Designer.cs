@@ -324,6 +324,7 @@ namespace CALREREL.Src.Parameterize
                     isHooked = false;
                 }
 
+                _dtgItems.Register(DataTypeId.STRING, "TREND_FILTER_DUMMY", false, DTGSVItemType.PARAMETER);
                 UpdateToolTipsOnLoad();
                 _objAlwaysView.OnValuesUpdatedAfterUnitIsChanged += _objAlwaysView_OnValuesUpdatedAfterUnitIsChanged;
                 _objAlwaysView.SensorSelfCheckCompleted += ObjAlwaysViewOnSensorSelfCheckCompleted;
