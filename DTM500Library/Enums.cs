@@ -68,7 +68,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum FormatId
     {
         NoLogic = 0, NO_CONVERSION = 0, FMT_DEFAULT = 0,
-        NumericalLogic = 1, TextualIntegralLogic = 1, TextualRealLogic = 1,
+        NumericalLogic = 1,
         TextualEnumLogic = 2, ENUM = 2, ENUM2 = 2, edfEnum = 2, EnumStr = 2, FMT_ENUMERATED = 2,
         TextualDateLogic = 3, DATE_AND_TIME = 3, TIME = 3,
         BINARY = 4, BIN = 4,
@@ -76,6 +76,8 @@ namespace DRAVEVIO.DTM500.Library
         TextualLogic = 6, FMT_ASCII = 6,
         INVALID_FORMAT = 7,
         FORMAT = 8,
+        TextualIntegralLogic = 9,
+        TextualRealLogic = 10,
     }
 
     /// <summary>

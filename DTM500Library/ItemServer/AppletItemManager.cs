@@ -578,6 +578,11 @@ namespace DRAVEVIO.DTM500.Library
                 text = AppletItem.Normalize(item.DDObject.DataType, text, this.CountryCulture());
             else if (item != null && item.Current is double)
                 text = AppletItem.ToDouble(text, this.CountryCulture());
+            // Text that is no number is refused for an object holding one.
+            double number;
+            if (text is double && item.DDObject != null && item.DDObject.DataType != DataTypeId.BOOLEAN
+                && !double.TryParse((value ?? string.Empty).Trim(), NumberStyles.Any, this.CountryCulture(), out number))
+                return GeneralCodes.E_FAIL;
             return this.Put(itemHandle, text, false);
         }
         #endregion
@@ -749,12 +754,12 @@ namespace DRAVEVIO.DTM500.Library
                 case "CURRENTLIMITMIN":
                     target = this.ddManager.FindObject(item.Target);
                     item.Kind = AppletItemKind.CurrentLimitMin;
-                    item.Current = target != null && target.Min.HasValue ? target.Min.Value : 0.0;
+                    item.Current = target != null && target.Min.HasValue ? (object)target.Min.Value : null;
                     return true;
                 case "CURRENTLIMITMAX":
                     target = this.ddManager.FindObject(item.Target);
                     item.Kind = AppletItemKind.CurrentLimitMax;
-                    item.Current = target != null && target.Max.HasValue ? target.Max.Value : 0.0;
+                    item.Current = target != null && target.Max.HasValue ? (object)target.Max.Value : null;
                     return true;
                 default:
                     return false;
@@ -952,7 +957,35 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.ItemNotRegistered;
             if (item.Kind == AppletItemKind.DeviceObject && !shadow && (item.DDObject.Flags & Flags.READ_ONLY) != 0)
                 return GeneralCodes.InvalidState;
+            if (item.Kind == AppletItemKind.DeviceObject && !shadow && this.OutOfCurrentLimits(item, value))
+                return GeneralCodes.E_FAIL;
             return this.Change(item, value, shadow, AppletItemState.State_ValueChanged);
+        }
+
+        /// <summary>
+        /// True when a number put for a device object lies outside its current limits: those its
+        /// &amp;&amp;CurrentLimitMin&amp;&amp; and &amp;&amp;CurrentLimitMax&amp;&amp; items hold, else the
+        /// description's Min and Max.
+        /// </summary>
+        private bool OutOfCurrentLimits(AppletItem item, object value)
+        {
+            object number = AppletItem.Normalize(item.DDObject.DataType, value);
+            if (!(number is double))
+                return false;
+            double? min = this.CurrentLimit("&&CurrentLimitMin&&" + item.Target) ?? item.DDObject.Min;
+            double? max = this.CurrentLimit("&&CurrentLimitMax&&" + item.Target) ?? item.DDObject.Max;
+            // The limits are taken as the object holds a value, a FLOAT's as 4-byte floats.
+            return (min.HasValue && (double)number < (double)AppletItem.Normalize(item.DDObject.DataType, min.Value))
+                || (max.HasValue && (double)number > (double)AppletItem.Normalize(item.DDObject.DataType, max.Value));
+        }
+
+        private double? CurrentLimit(string itemName)
+        {
+            lock (this.sync)
+            {
+                AppletItem limit;
+                return this.itemsByName.TryGetValue(itemName, out limit) && limit.Current is double ? (double)limit.Current : (double?)null;
+            }
         }
 
         /// <summary>

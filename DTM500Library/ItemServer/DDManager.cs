@@ -177,7 +177,10 @@ namespace DRAVEVIO.DTM500.Library
 
             typeName = ddObject.TypeName;
             dataType = ddObject.DataType;
-            length = ddObject.Length;
+            // A text gives its length in characters, any other type its length in bits, as the
+            // controls' typing checks take it.
+            bool text = dataType == DataTypeId.STRING || dataType == DataTypeId.PascalString || dataType == DataTypeId.AsciiString || dataType == DataTypeId.PCA;
+            length = text ? ddObject.Length : ddObject.Length * 8;
             format = ddObject.Format;
             formatData = ddObject.FormatData;
             return GeneralCodes.OK;

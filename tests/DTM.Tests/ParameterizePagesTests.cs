@@ -125,6 +125,25 @@ namespace DTM.Tests
 
         }
 
+        [Fact]
+        public void Display_ContrastCanBeTyped_ApplyWritesIt()
+        {
+            using (ParameterizeOpened opened = Opened())
+            {
+                opened.Click("Display");
+                DTGLabelTextUnit contrast = opened.FindOn<DTGLabelTextUnit>("display1", "txtContrast");
+                Assert.False(ControlsInput.Part<TextBox>(contrast).ReadOnly);
+
+                ControlsInput.Type(contrast, "60");
+                Assert.Equal(ParameterIcon.ShadowRed, contrast.SetIcon);
+                ControlsInput.Raise(ControlsInput.Part<TextBox>(contrast), "OnLeave", System.EventArgs.Empty);
+                opened.RowButton(3).PerformClick();
+
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(255) != null && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the display settings written");
+                Assert.Equal(60, opened.Device.LastWrite(255)[20]);
+            }
+        }
+
         private static void EnterPassword(ParameterizeOpened opened, string password)
         {
             opened.FindOn<Button>("extras1", "btnEnterServiceMode").PerformClick();

@@ -232,6 +232,7 @@ namespace DTM.Tests
         {
             using (ParameterizeOpened opened = new ParameterizeOpened())
             {
+                ScreenOpened.Answer(opened.Screen, DialogResult.No);
                 opened.Click("Device Setup");
                 // The database as the data source, as the header's database button sets it once the
                 // data set is loaded.

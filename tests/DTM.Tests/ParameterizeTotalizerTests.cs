@@ -59,6 +59,21 @@ namespace DTM.Tests
             }
         }
 
+        [Fact]
+        public void PresetText_ThatIsNoNumber_IsRefused_TheTypedPresetStays()
+        {
+            using (ParameterizeOpened opened = OpenedOnTheTotalizerPage())
+            {
+                DTGLabelTextUnit box = opened.FindOn<DTGLabelTextUnit>("totalizer1", "txtTotalizerActualVolume");
+                ControlsInput.TypeAndLeave(box, "5000");
+
+                ControlsInput.TypeAndLeave(box, "abc");
+
+                Assert.Equal(5000, double.Parse(box.DigitalText));
+                Assert.Equal(5000f, opened.GetFloat(box.ObjectNameText));
+            }
+        }
+
         private static ParameterizeOpened OpenedOnTheTotalizerPage()
         {
             ParameterizeOpened opened = new ParameterizeOpened();

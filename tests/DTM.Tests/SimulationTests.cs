@@ -118,6 +118,28 @@ namespace DTM.Tests
             }
         }
 
+        /// <summary>A medium temperature outside its limits (-200...450 °C) is refused and the field goes back.</summary>
+        [Fact]
+        public void Apply_AMediumTemperatureOutsideItsLimits_IsRefused_OneWithinGoesOut()
+        {
+            using (SimulationOpened opened = new SimulationOpened())
+            {
+                opened.Mode.SelectedIndex = 5;
+                DTGLabelTextUnit temperature = opened.Find<DTGLabelTextUnit>("txtTempMedium");
+                ScreenOpened.WaitFor(() => temperature.Enabled, "the medium temperature field enabled");
+                string shown = temperature.DigitalText;
+
+                ControlsInput.TypeAndLeave(temperature, "500");
+
+                Assert.Equal(shown, temperature.DigitalText);
+                Assert.NotEqual(500f, opened.GetFloat("temperatureSim_Obj.UOM_PF_value0"));
+                ControlsInput.TypeAndLeave(temperature, "85.5");
+                opened.RowButton(3).PerformClick();
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(WRITE_VALUES) != null, "the simulation download");
+                Assert.Equal(85.5f, ScreenOpened.FloatOf(opened.Device.LastWrite(WRITE_VALUES), 8));
+            }
+        }
+
         [Fact]
         public void Ok_WithAModeOn_Tells_EndsTheSimulation_AndCloses()
         {
