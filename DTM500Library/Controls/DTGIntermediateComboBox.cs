@@ -207,10 +207,13 @@ namespace DRAVEVIO.DTM500.Library
             set { this.cboCombo.IntegralHeight = value; }
         }
 
+        /// <summary>
+        /// Applies to owner-drawn lists only; a normal list's rows keep the height of its font.
+        /// </summary>
         public int ItemHeight
         {
             get { return this.cboCombo.ItemHeight; }
-            set { this.cboCombo.ItemHeight = value; }
+            set { if (this.cboCombo.DrawMode != DrawMode.Normal) this.cboCombo.ItemHeight = value; }
         }
 
         public int MaxDropDownItems

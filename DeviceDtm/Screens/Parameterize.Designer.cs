@@ -73,6 +73,9 @@ namespace CALREREL.Src.Parameterize
             this.dtgHeaderBar1.VisibleButtonDevice = true;
             this.dtgHeaderBar1.VisibleButtonFromDevice = true;
             this.dtgHeaderBar1.VisibleButtonToDevice = true;
+            this.dtgHeaderBar1.VisibleButtonNew = false;
+            this.dtgHeaderBar1.VisibleButtonLoadFromDatabase = false;
+            this.dtgHeaderBar1.VisibleButtonSaveToDatabase = false;
             this.dtgHeaderBar1.ToolTipFromDevice = "DTM_Tooltip_FromDevice";
             this.dtgHeaderBar1.ToolTipToDevice = "DTM_Tooltip_ToDevice";
             this.dtgHeaderBar1.HideNavClick += new System.EventHandler(this.DtgHeaderBar1NavigationClick);

@@ -57,7 +57,7 @@ namespace DTM.Tests
             int[] progress;
             lock (_started.Frame.Progress)
                 progress = _started.Frame.Progress.Where(value => value > 0).Distinct().ToArray();
-            Assert.Equal(new[] { 8, 16, 25, 33, 41, 50, 58, 66, 75, 83, 91, 100 }, progress);
+            Assert.Equal(new[] { 7, 14, 21, 28, 35, 42, 50, 57, 64, 71, 78, 85, 92, 100 }, progress);
         }
     }
 

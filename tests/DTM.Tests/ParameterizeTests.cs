@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -182,6 +183,22 @@ namespace DTM.Tests
             }
         }
 
+        [Fact]
+        public void ToDevice_AtTheOperatorLevel_StaysDisabledAfterAConnect()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened(userLevel: SV4USER.Operator))
+            {
+                DTGHeaderBar header = opened.Find<DTGHeaderBar>("dtgHeaderBar1");
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "Disconnect"));
+                ScreenOpened.WaitFor(() => !header.EnableFromDeviceButton, "the disconnect");
+
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "Connect"));
+                ScreenOpened.WaitFor(() => header.EnableFromDeviceButton, "the connect");
+
+                Assert.False(header.EnableToDeviceButton);
+            }
+        }
+
         /// <summary>Records the help the screen asks for.</summary>
         private sealed class RecordingHelp : IDlgHelp
         {
@@ -228,6 +245,18 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void LoadFromDevice_FillsTheInformationPages()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
+                opened.Click("Sensor");
+
+                ScreenOpened.WaitFor(() => opened.FindOn<DTGLabelTextUnit>("devInfo_Sensor1", "txtSensorID").DigitalText.Trim() == "SN-4711-0815", "the sensor id");
+            }
+        }
+
+        [Fact]
         public void DataSource_TheDatabaseKeepsApplyFromTheDevice()
         {
             using (ParameterizeOpened opened = new ParameterizeOpened())
@@ -264,6 +293,19 @@ namespace DTM.Tests
                 ScreenOpened.WaitFor(() => !root.Nodes[4].Enabled, "the gas calculation node disabled");
 
                 Assert.True(root.Nodes[5].Enabled);
+            }
+        }
+
+        [Fact]
+        public void Tree_InLiquidMass_InputOutputIsEnabled()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                opened.ClickHeader("From device");
+                // The device's operating mode: 2, Liquid Mass.
+                ScreenOpened.WaitFor(() => opened.GetUInt("operatingMode") == 2 && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the operating mode loaded");
+
+                Assert.True(opened.Node("Input / Output").Enabled);
             }
         }
     }

@@ -516,7 +516,7 @@ namespace CALREREL.Src.Parameterize
         }
 
         /// <summary>
-        /// Enables tree nodes 4 and 5 under the root only for operating modes 5, 6 and 9. An empty
+        /// Enables tree node 4 under the root and its child only for operating modes 5, 6 and 9. An empty
         /// tree is skipped because the indexing assumes that layout.
         /// </summary>
         void DisableAgagergNodes()
@@ -529,9 +529,9 @@ namespace CALREREL.Src.Parameterize
                 radTreeView1.Nodes[0].Nodes[4].Enabled = true;
                 radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = true;
                 int gascomputetype = DTMHelper.GetUIntObjectValue("GasComputeType", false);
-                // In those modes, node 5 is enabled only for GasComputeType 1 or 2.
+                // GasComputeType 1 or 2 enables the compressibility factors node as well.
                 if ((gascomputetype == 1) || (gascomputetype == 2))
-                    radTreeView1.Nodes[0].Nodes[5].Enabled = true;
+                    radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = true;
             }
             else
             {
@@ -539,7 +539,7 @@ namespace CALREREL.Src.Parameterize
                 radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = false;
                 int gascomputetype = DTMHelper.GetUIntObjectValue("GasComputeType", false);
                 if ((gascomputetype != 1) && (gascomputetype != 2))
-                    radTreeView1.Nodes[0].Nodes[5].Enabled = false;
+                    radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = false;
             }
         }
 

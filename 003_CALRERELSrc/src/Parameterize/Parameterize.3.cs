@@ -27,6 +27,7 @@ namespace CALREREL.Src.Parameterize
                 {
                     HideShowControlsBaseOnConnectState();
                     DTMHelper.EnableDisableHeaderButton(_blnConnected, dtgHeaderBar1);
+                    ApplyUserAccess();
                 }
 
                 switch (objItem.ItemName)
@@ -129,8 +130,8 @@ namespace CALREREL.Src.Parameterize
                         
                         if (!blnAgaDisableNodes)
                         {
-                            // Compute types 1 and 2 enable the sixth child page under the first
-                            // root node, type 0 disables it, and other types leave it as it is.
+                            // Compute types 1 and 2 enable the compressibility factors page under the gas
+                            // calculations node, type 0 disables it, and other types leave it as it is.
                             switch (iDevAppType)
                             {
                             case 1:
@@ -139,13 +140,13 @@ namespace CALREREL.Src.Parameterize
                                     // The tree may still be empty before it is built, so the child
                                     // index is only touched when a root node exists.
                                     if (radTreeView1.Nodes.Count != 0)
-                                        radTreeView1.Nodes[0].Nodes[5].Enabled = true;
+                                        radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = true;
                                     break;
                                 }
                             case 0:
                                 {
                                     if (radTreeView1.Nodes.Count != 0)
-                                        radTreeView1.Nodes[0].Nodes[5].Enabled = false;
+                                        radTreeView1.Nodes[0].Nodes[4].Nodes[0].Enabled = false;
                                     break;
                                 }
                             }
