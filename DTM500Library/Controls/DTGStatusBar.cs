@@ -208,6 +208,18 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        private string UserLevelText(SV4USER level)
+        {
+            switch (level)
+            {
+                case SV4USER.USER_LEVEL_BEGINNER: return this.TextOf("DTM_USERLEVEL_OPERATOR", "Operator");
+                case SV4USER.USER_LEVEL_MAINTENANCE: return this.TextOf("DTM_USERLEVEL_MAINTENANCE", "Maintenance");
+                case SV4USER.USER_LEVEL_EXPERT: return this.TextOf("DTM_USERLEVEL_EXPERT", "Expert");
+                case SV4USER.USER_LEVEL_OEM: return this.TextOf("DTM_USERLEVEL_OEM", "OEM");
+                default: return string.Empty;
+            }
+        }
+
         private Image DiagnosisImage()
         {
             int value = (int)this.enmDiagnosis;
@@ -244,7 +256,7 @@ namespace DRAVEVIO.DTM500.Library
             else if (itemName == ITEM_DIAGNOSIS)
                 this.enmDiagnosis = (DeviceDiagnosisStatus)value;
             else if (itemName == ITEM_USERLEVEL)
-                this.strUserRole = this.TextOf("DTM_USERLEVEL_" + ((SV4USER)value).ToString(), ((SV4USER)value).ToString());
+                this.strUserRole = this.UserLevelText((SV4USER)value);
             else if (itemName == ITEM_COMMUNICATION)
             {
                 if (!this.IsCommunicationSet)

@@ -163,6 +163,8 @@ namespace DRAVEVIO.DTM500.Library
                 result |= clsAppletItemManager.fncRegisterViewAtAppletItem(channel.ItemName, true, this.intViewHandle, ref channel.Handle, 0, Math.Max(1, this.SampleInterval / 100));
                 if (!string.IsNullOrEmpty(channel.UnitItemName))
                     clsAppletItemManager.fncRegisterViewAtAppletItem(channel.UnitItemName, false, this.intViewHandle, ref channel.UnitHandle, 0, 0);
+                else if (clsAppletItemManager.DDManagInst.GetObjectDataRest(channel.ItemName, out Flags flags, out double scaling, out double cycle, out string unit, out string[] classes, out string description) == GeneralCodes.OK)
+                    channel.Unit = unit;
                 this.channels.Add(channel);
                 this.ReadChannel(channel);
             }
@@ -231,6 +233,9 @@ namespace DRAVEVIO.DTM500.Library
                 string unit = string.Empty;
                 if (this.objAppletItemManager.fncGetAsString(channel.UnitHandle, ref unit, false) == GeneralCodes.OK)
                     channel.Unit = (unit ?? string.Empty).Trim();
+                // An enumerated unit gives the code of its unit: the legend shows the code's text.
+                if (this.objAppletItemManager.DDManagInst.GetEnumerationData(channel.UnitItemName, out string enumeration, out Dictionary<int, string> values) == GeneralCodes.OK && int.TryParse(channel.Unit, NumberStyles.Integer, CultureInfo.InvariantCulture, out int code) && values.ContainsKey(code))
+                    channel.Unit = this.TextFromResource(values[code]);
             }
         }
 

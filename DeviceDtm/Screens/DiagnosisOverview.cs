@@ -193,6 +193,7 @@ namespace CALREREL.Src.Diagnosis
             }
             _lstMessages.Clear();
             radTreeHealth.Nodes.Clear();
+            dgvRecording.Rows.Clear();
             lblCause.Text = string.Empty;
             lblAction.Text = string.Empty;
         }

@@ -71,6 +71,26 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void SimulationOnAndOff_KeepsOneRecordingRowPerMessage()
+        {
+            using (DiagnosisOpened opened = new DiagnosisOpened())
+            {
+                DataGridView recording = opened.Find<DataGridView>("dgvRecording");
+                int rows = recording.Rows.Count;
+                CheckBox simulation = opened.Find<CheckBox>("chkSimOffOn");
+                for (int round = 0; round < 2; round++)
+                {
+                    simulation.Checked = true;
+                    simulation.Checked = false;
+                    ScreenOpened.WaitFor(() => opened.Device.LastWrite(WRITE_SIMULATION) != null && DiagnosisOpened.Node(opened.Find<RadTreeView>("radTreeHealth"), FLOW_RANGE).Visible, "the measured message shown again");
+                }
+
+                ScreenOpened.WaitFor(() => recording.Rows.Count >= rows, "the recording shown again");
+                Assert.Equal(rows, recording.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void Configuration_DisablingAMessageAndApplyDownloadsTheEnables()
         {
             using (DiagnosisOpened opened = new DiagnosisOpened())
