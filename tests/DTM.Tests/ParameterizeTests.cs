@@ -279,21 +279,21 @@ namespace DTM.Tests
         }
 
         [Fact]
-        public void Tree_LeavingTheGasModes_KeepsTheNodeAfterTheGasCalculations_WhileAGasComputeTypeIsSet()
+        public void Tree_InAGasMode_TheGasComputeTypeSwitchesTheCompressibilityFactors()
         {
             // Gas standard volume (mode 5) with gas compute type 1 (ideal gas).
             using (ParameterizeOpened opened = new ParameterizeOpened(device => device.Transact(131, new[] { 5, 1, 0, 0, 0, 0, 0, 0 })))
             {
-                RadTreeNode root = opened.Find<RadTreeView>("radTreeView1").Nodes[0];
+                RadTreeNode gas = opened.Find<RadTreeView>("radTreeView1").Nodes[0].Nodes[4];
                 opened.ClickHeader("From device");
-                ScreenOpened.WaitFor(() => root.Nodes[4].Enabled && root.Nodes[5].Enabled, "the gas nodes enabled");
+                ScreenOpened.WaitFor(() => gas.Enabled && gas.Nodes[0].Enabled, "the gas nodes enabled");
 
-                // Mode 2 (not a gas mode), the gas compute type still 1.
-                opened.Transact(131, new[] { 2, 1, 0, 0, 0, 0, 0, 0 });
+                // Gas compute type 0 (none).
+                opened.Transact(131, new[] { 5, 0, 0, 0, 0, 0, 0, 0 });
                 opened.ClickHeader("From device");
-                ScreenOpened.WaitFor(() => !root.Nodes[4].Enabled, "the gas calculation node disabled");
+                ScreenOpened.WaitFor(() => !gas.Nodes[0].Enabled, "the compressibility factors disabled");
 
-                Assert.True(root.Nodes[5].Enabled);
+                Assert.True(gas.Enabled);
             }
         }
 
