@@ -3,6 +3,8 @@ using Xunit;
 
 namespace DTM.Tests
 {
+    // The gas calculation keeps its last result in static fields: one test at a time.
+    [Collection("MvCalcs")]
     public class Vt5CalcMgrTests
     {
         private const int Bar = 7;
