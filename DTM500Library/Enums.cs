@@ -124,12 +124,12 @@ namespace DRAVEVIO.DTM500.Library
     public enum SV4USER
     {
         SV4USER_OPERATOR = 0, Operator = 0, SV4_Operator = 0, V_USER_OPERATOR = 0, DTGOperator = 0, USER_LEVEL_BEGINNER = 0,
-        SV4_END_USER = 0, MONTR = 0, Basic = 0,
+        SV4_END_USER = 0, COMMIS = 0, Basic = 0,
         // A level below the operator: screens that switch on it and on the operator give it no actions.
-        SV4_GUEST = -1, SV4_Client = -1,
+        SV4_GUEST = -1, SV4_Client = -1, MONTR = -1,
         USER_LEVEL_MAINTENANCE = 1, Maintenance = 1, DTGMaintenance = 1, SV4_MAINTENANCELEVEL = 1, SV4USER_CURRENTLOOPCONTROL = 1,
         USER_LEVEL_EXPERT = 2, SV4USER_SERVICE = 2, SV4USER_SERVICE_EXPERT = 2, V_USER_SERVICE = 2, DTGExpert = 2, DTGEngineer = 2,
-        SV4_CONFIGLEVEL = 2, COMMIS = 2, SV4USER_EDIT_FREELY_UNPROTECTED = 2, SV4USER_CALIBRATE_MASTERCODE_OPEN = 2,
+        SV4_CONFIGLEVEL = 2, SV4USER_EDIT_FREELY_UNPROTECTED = 2, SV4USER_CALIBRATE_MASTERCODE_OPEN = 2,
         USER_LEVEL_OEM = 3, SV4USER_OEM = 3, SV4USER_EDIT_FREELY_OEM = 3,
     }
 
@@ -142,11 +142,10 @@ namespace DRAVEVIO.DTM500.Library
         None = 0, FlagNone = 0, Off = 0,
         READ_ONLY = 1,
         READ_WRITE = 2, ItemEnabled = 2,
-        OPERATOR = 4, OperatorFlag = 4, FlagOperatorAllowed = 4, FlagUserAllowed = 4, BEGINNER = 4,
-        SERVICE = 8, ServiceFlag = 8, FlagServiceAllowed = 8, FlagSCureAllowed = 8,
+        OPERATOR = 4, OperatorFlag = 4, FlagOperatorAllowed = 4, FlagUserAllowed = 4,
+        SERVICE = 8, ServiceFlag = 8, FlagServiceAllowed = 8, FlagSCureAllowed = 8, ONLY_READ_IN_RUN_MODE = 8,
         OEMFlag = 16, OEMAllowFlag = 16, FlagOEMAllowed = 16, ExpertOEMFlag = 16,
         ONLY_WRITE_TO_FILE = 32,
-        ONLY_READ_IN_RUN_MODE = 64,
         MEM_RAM = 128,
         HART_Controlled = 256,
         FlagNoSpecialCmdAccess = 512,
@@ -154,6 +153,7 @@ namespace DRAVEVIO.DTM500.Library
         FUNCTION_CHECK = 2048,
         FDT_LOCKED = 4096,
         FlagProtected = 8192,
+        BEGINNER = 16384,
     }
 
     /// <summary>

@@ -16,6 +16,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private ComboParameterIcon enmIcon = ComboParameterIcon.CyclicUpdate;
         private bool blnEditable = true;
+        private ComboBoxStyle enmDropDownStyle = ComboBoxStyle.DropDownList;
         private int intLeftCombo = 130;
         private int intComboWidth = 120;
 
@@ -128,7 +129,8 @@ namespace DRAVEVIO.DTM500.Library
         #region Combo box properties
 
         /// <summary>
-        /// False keeps the user from changing the selection; the list is shown but cannot drop down.
+        /// False keeps the user from changing the selection: the list cannot drop down, and as the
+        /// list of a control that is not editable holds no entries, its value is shown as text.
         /// </summary>
         [Category("DTM-Combo")]
         public bool Editable
@@ -138,6 +140,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 this.blnEditable = value;
                 this.cboCombo.Enabled = value;
+                this.cboCombo.DropDownStyle = value ? this.enmDropDownStyle : ComboBoxStyle.DropDown;
             }
         }
 
@@ -173,8 +176,13 @@ namespace DRAVEVIO.DTM500.Library
 
         public ComboBoxStyle DropDownStyle
         {
-            get { return this.cboCombo.DropDownStyle; }
-            set { this.cboCombo.DropDownStyle = value; }
+            get { return this.enmDropDownStyle; }
+            set
+            {
+                this.enmDropDownStyle = value;
+                if (this.blnEditable)
+                    this.cboCombo.DropDownStyle = value;
+            }
         }
 
         public int DropDownWidth

@@ -29,9 +29,9 @@ namespace DTM.Tests
         }
 
         [Fact]
-        public void Maintenance_CanTrimAndEditTheSensorData()
+        public void Expert_CanTrimAndEditTheSensorData()
         {
-            using (CalibrationOpened opened = new CalibrationOpened(SV4USER.USER_LEVEL_MAINTENANCE))
+            using (CalibrationOpened opened = new CalibrationOpened(SV4USER.USER_LEVEL_EXPERT))
             {
                 AssertTrimEnabled(opened, true);
                 AssertCanSave(opened, true);
@@ -40,14 +40,15 @@ namespace DTM.Tests
         }
 
         [Fact]
-        public void Operator_CanNeitherTrimNorEditTheSensorDataNorPrint()
+        public void Operator_CanNeitherTrimNorEditTheSensorData_ButReadsAndPrints()
         {
             using (CalibrationOpened opened = new CalibrationOpened(SV4USER.USER_LEVEL_BEGINNER))
             {
                 AssertTrimEnabled(opened, false);
                 AssertCanSave(opened, false);
                 Assert.True(opened.Find<DTGLabelTextUnit>("txtBxGasKFctr1").ReadOnly);
-                Assert.False(opened.Find<DTGHeaderBar>("dtgHeaderBar1").PrintToolStripMenuItem.Enabled);
+                Assert.True(opened.Find<DTGHeaderBar>("dtgHeaderBar1").PrintToolStripMenuItem.Enabled);
+                Assert.True(opened.Find<DTGHeaderBar>("dtgHeaderBar1").EnableButtonDevice);
             }
         }
 

@@ -20,6 +20,7 @@ namespace DTM.Tests
             screen.Texts["MODE_GAS"] = "Gas";
             screen.Texts["MODE_STEAM"] = "Steam";
             screen.Texts["TIP_CUTOFF"] = "Low flow cut-off";
+            server.SetUInt("&&private&&UserLevel", (int)SV4USER.USER_LEVEL_EXPERT);
         }
 
         public void Dispose()

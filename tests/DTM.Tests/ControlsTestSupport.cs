@@ -51,7 +51,7 @@ namespace DTM.Tests
   <OBJECT Name=""damping"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_WRITE,FlagINHIBIT_OVERWRITE"" Min=""0"" Max=""100"" Default=""2"" />
   <OBJECT Name=""flowProtected"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_WRITE,FlagProtected,OPERATOR"" Min=""0"" Max=""1000"" Default=""3"" />
   <OBJECT Name=""flowUnit"" Type=""STRING"" Length=""8"" Format=""TextualLogic"" Flags=""READ_WRITE"" Default=""m3/h"" Device=""false"" />
-  <OBJECT Name=""mode"" Type=""ENUMERATED"" Length=""1"" Format=""TextualEnumLogic"" FormatData=""enmMode"" Flags=""READ_WRITE,OPERATOR"" Default=""1"" />
+  <OBJECT Name=""mode"" Type=""ENUMERATED"" Length=""1"" Format=""TextualEnumLogic"" FormatData=""enmMode"" Flags=""READ_WRITE,OPERATOR,SERVICE"" Default=""1"" />
   <OBJECT Name=""lowFlowCutOff"" Type=""BOOLEAN"" Length=""1"" Flags=""READ_WRITE,HART_Controlled,OPERATOR"" Default=""0"" Device=""false"" />
   <OBJECT Name=""alarmBit"" Type=""UNSIGNED"" Length=""1"" Flags=""READ_WRITE,HART_Controlled,OPERATOR"" Default=""0"" Device=""false"" />
   <OBJECT Name=""flow"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_ONLY"" Unit=""m3/h"" Default=""50"" />

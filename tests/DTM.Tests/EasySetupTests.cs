@@ -18,9 +18,9 @@ namespace DTM.Tests
         private const int SETTINGS_WRITE = 201;
         private const int RANGES_WRITE = 203;
 
-        private static ScreenOpened Open()
+        private static ScreenOpened Open(SV4USER userLevel = SV4USER.USER_LEVEL_MAINTENANCE)
         {
-            ScreenOpened opened = new ScreenOpened("EasySetUp", "invoke-1");
+            ScreenOpened opened = new ScreenOpened("EasySetUp", "invoke-1", userLevel);
             ScreenOpened.WaitFor(() => opened.Find<DTGLabelTextUnit>("txtFlowCutOffLevel").DigitalText.StartsWith("2.0"), "the Easy Setup upload shown");
             return opened;
         }
@@ -43,6 +43,20 @@ namespace DTM.Tests
                 Assert.Equal("150.000", opened.Find<DTGLabelTextUnit>("txtTempUpperRange").DigitalText);
                 Assert.True(opened.Find<DTGLabelTextUnit>("txtPulseWidth").Visible);
                 Assert.False(opened.Find<DTGLabelTextUnit>("txtUpperFrequency").Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData(SV4USER.USER_LEVEL_BEGINNER, false)]
+        [InlineData(SV4USER.USER_LEVEL_EXPERT, true)]
+        public void Lists_AreEditableAtTheLevelsItsTextFieldsAre(SV4USER userLevel, bool editable)
+        {
+            using (ScreenOpened opened = Open(userLevel))
+            {
+                Assert.Equal(!editable, ControlsInput.Part<TextBox>(opened.Find<DTGLabelTextUnit>("txtFlowCutOffLevel")).ReadOnly);
+                Assert.Equal(editable, opened.Find<DTGLblCmbUnit>("cboProcessMode").Editable);
+                Assert.Equal("Liquid Mass", opened.Find<DTGLblCmbUnit>("cboProcessMode").Text);
+                Assert.Equal(editable, opened.Find<DTGLblCmbUnit>("cboUnitTemperature").Editable);
             }
         }
 
