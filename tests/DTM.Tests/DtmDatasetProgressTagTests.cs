@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using HartDevice;
+using Jigfdt.Fdt100;
 using Xunit;
 
 namespace DTM.Tests
@@ -57,7 +58,32 @@ namespace DTM.Tests
             int[] progress;
             lock (_started.Frame.Progress)
                 progress = _started.Frame.Progress.Where(value => value > 0).Distinct().ToArray();
-            Assert.Equal(new[] { 7, 14, 21, 28, 35, 42, 50, 57, 64, 71, 78, 85, 92, 100 }, progress);
+            Assert.Equal(Enumerable.Range(1, 28).Select(record => 100 * record / 28).ToArray(), progress);
+        }
+    }
+
+    /// <summary>
+    /// Load from and save to the device move the device's whole configuration.
+    /// </summary>
+    [Collection("Screens")]
+    public class DtmDeviceTransferTests
+    {
+        [Fact]
+        public void LoadFromDevice_ReadsTheCalibration_SaveToDevice_WritesTheDisplaySettings()
+        {
+            using (ScreenOpened opened = new ScreenOpened("Simulation", "invoke-1"))
+            {
+                IDtm dtm = opened.Dtm;
+                ScreenOpened.WaitFor(() => !opened.Dtm.ObjAlwaysView.CommunicationActive, "the screen's upload");
+                Assert.True(dtm.InvokeFunctionRequest("load", "LoadFromDevice"));
+                ScreenOpened.WaitFor(() => opened.GetFloat("KAverageGas") == 10010f && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the K-factor from the device");
+                Assert.Equal(GeneralCodes.OK, opened.Server.fncPutValueAsString(opened.Handle("contrast"), "70"));
+
+                Assert.True(dtm.InvokeFunctionRequest("save", "SaveToDevice"));
+
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(255) != null, "the display settings written");
+                Assert.Equal(70, opened.Device.LastWrite(255)[20]);
+            }
         }
     }
 
