@@ -16,12 +16,14 @@ namespace CALREREL.Src.Operate
         private const string STR_COMPONENT_NAME = "CALREREL - Operate";
         private readonly DTGDebuggerHelper _objDebugger = DTGDebuggerHelper.GetInstance;
         private readonly OperateTotalizer _objTotalizer = new OperateTotalizer();
+        private readonly DTGCtrlItemHandler _objItemHandler = new DTGCtrlItemHandler { Visible = false };
         private IAppletItemManager _objAppletItemManager;
 
         public Operate()
         {
             _objTotalizer.Dock = DockStyle.Fill;
             Controls.Add(_objTotalizer);
+            _objTotalizer.Controls.Add(_objItemHandler);
         }
 
         /// <summary>
@@ -44,6 +46,8 @@ namespace CALREREL.Src.Operate
             if (_objAppletItemManager.fncStartFormbyRef(ref objIView, "CALREREL.Src.Operate.OperateTotalizer") != GeneralCodes.OK)
                 return false;
             _objTotalizer.RefreshUI(objAlwaysView);
+            // The totals' fields show their units from the unit objects they are bound to.
+            _objItemHandler.Register(_objAppletItemManager, _objTotalizer);
             GeneralCodes result = objAlwaysView.StartSequence("SEQ_OPERATEUPLOAD");
             if (result != GeneralCodes.OK)
                 _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, "Failed to start SEQ_OPERATEUPLOAD: " + result);
@@ -55,6 +59,7 @@ namespace CALREREL.Src.Operate
         /// </summary>
         bool IDtmActiveXControl.PrepareToRelease()
         {
+            _objItemHandler.UnRegister();
             if (_objAppletItemManager != null)
                 _objAppletItemManager.fncUnRegisterView(_objTotalizer);
             _objAppletItemManager = null;

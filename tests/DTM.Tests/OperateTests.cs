@@ -26,6 +26,7 @@ namespace DTM.Tests
 
                 ScreenOpened.WaitFor(() => Total(actualVolume) >= 10234.5 && Total(mass) >= 12281.5, "the uploaded totals");
                 Assert.InRange(Total(actualVolume), 10234.5, 10235.5);
+                Assert.Equal("m3 Nm3 kg", actualVolume.CaptionUnit + " " + opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol").CaptionUnit + " " + mass.CaptionUnit);
                 Assert.InRange(Total(opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol")), 9200.25, 9201.25);
                 Assert.InRange(opened.GetFloat("Dummy_totDispQm.simpleValue"), 12281.5, 12282.5);
                 Assert.True(actualVolume.Visible && mass.Visible && opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol").Visible);
