@@ -118,13 +118,15 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Commits the change of every registered control; true when all succeeded.
+        /// Commits the change of every registered control that holds one (a control's commit writes
+        /// its shown text, so an unchanged one would write its value rounded); true when all succeeded.
         /// </summary>
         public bool CommitDataChanges()
         {
             bool ok = true;
             foreach (IRegUnregister item in this.registered)
-                ok &= item.CommitParameterChange();
+                if (item.ControlDataChanged() != DataState.Unchanged)
+                    ok &= item.CommitParameterChange();
             return ok;
         }
 

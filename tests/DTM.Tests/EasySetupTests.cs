@@ -17,6 +17,7 @@ namespace DTM.Tests
         /// output source, output mode, language, ext. cutoff trigger.</summary>
         private const int SETTINGS_WRITE = 201;
         private const int RANGES_WRITE = 203;
+        private const int PRESETS_WRITE = 135;
 
         private static ScreenOpened Open()
         {
@@ -115,6 +116,8 @@ namespace DTM.Tests
                 Assert.Equal(3.5f, ScreenOpened.FloatOf(opened.Device.LastWrite(RANGES_WRITE), 8));
                 Assert.Equal(new[] { 0, 0, 0, 2, 0, 0 }, opened.Device.LastWrite(SETTINGS_WRITE));
                 Assert.Equal(3.5f, opened.GetFloat("QvLowCutOff"));
+                // A field nobody changed goes out as the device holds it, not as shown (1.013).
+                Assert.Equal(1.01325f, ScreenOpened.FloatOf(opened.Device.LastWrite(PRESETS_WRITE), 20));
             }
         }
     }
