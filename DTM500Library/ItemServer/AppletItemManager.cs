@@ -965,13 +965,15 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// True when a number put for a device object lies outside its current limits: those its
         /// &amp;&amp;CurrentLimitMin&amp;&amp; and &amp;&amp;CurrentLimitMax&amp;&amp; items hold, else the
-        /// description's Min and Max.
+        /// description's Min and Max; a number with a fraction lies outside an integral object's values.
         /// </summary>
         private bool OutOfCurrentLimits(AppletItem item, object value)
         {
             object number = AppletItem.Normalize(item.DDObject.DataType, value);
             if (!(number is double))
                 return false;
+            if ((item.DDObject.DataType == DataTypeId.UNSIGNED || item.DDObject.DataType == DataTypeId.INTEGER) && (double)number % 1 != 0)
+                return true;
             double? min = this.CurrentLimit("&&CurrentLimitMin&&" + item.Target) ?? item.DDObject.Min;
             double? max = this.CurrentLimit("&&CurrentLimitMax&&" + item.Target) ?? item.DDObject.Max;
             // The limits are taken as the object holds a value, a FLOAT's as 4-byte floats.

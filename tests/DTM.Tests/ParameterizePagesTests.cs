@@ -126,14 +126,18 @@ namespace DTM.Tests
         }
 
         [Fact]
-        public void Display_ContrastCanBeTyped_ApplyWritesIt()
+        public void Display_ContrastCanBeTyped_AFractionGoesBack_ApplyWritesIt()
         {
             using (ParameterizeOpened opened = Opened())
             {
                 opened.Click("Display");
                 DTGLabelTextUnit contrast = opened.FindOn<DTGLabelTextUnit>("display1", "txtContrast");
                 Assert.False(ControlsInput.Part<TextBox>(contrast).ReadOnly);
+                string shown = contrast.DigitalText;
 
+                // The whole-number contrast takes no fraction: the field goes back.
+                ControlsInput.TypeAndLeave(contrast, "6.5");
+                Assert.Equal(shown, contrast.DigitalText);
                 ControlsInput.Type(contrast, "60");
                 Assert.Equal(ParameterIcon.ShadowRed, contrast.SetIcon);
                 ControlsInput.Raise(ControlsInput.Part<TextBox>(contrast), "OnLeave", System.EventArgs.Empty);
