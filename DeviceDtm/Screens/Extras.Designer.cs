@@ -383,7 +383,6 @@ namespace CALREREL.Src.Parameterize
             flow9.WrapContents = false;
             flow9.Dock = System.Windows.Forms.DockStyle.Fill;
             flow9.Controls.Add(this.cboInternalRTDType);
-            flow9.Controls.Add(this.dtgLblCmbUnit1);
             flow9.Controls.Add(this.txtInternalRTD);
             flow9.Controls.Add(this.btnInternalRTD);
             this.groupBox7.Controls.Add(flow9);
