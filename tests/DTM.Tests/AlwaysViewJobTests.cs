@@ -32,10 +32,9 @@ namespace DTM.Tests
             _started.Connect();
 
             Assert.True(_started.AlwaysView.IsConnected);
-            AlwaysViewStartedDtm.WaitFor(() => _started.AlwaysView.IsCommunicationSet(), "Connect menu active");
-            Assert.True(_started.MenuActive("Disconnect"));
-            Assert.True(_started.MenuActive("LoadFromDevice"));
-            Assert.True(_started.MenuActive("Diagnosis"));
+            // The always-view sets the menus as it is told of the connection, after the item server's Connect menu.
+            AlwaysViewStartedDtm.WaitFor(() => _started.AlwaysView.IsCommunicationSet() && _started.MenuActive("Disconnect")
+                && _started.MenuActive("LoadFromDevice") && _started.MenuActive("Diagnosis"), "the connect menus active");
             Assert.True(_started.MenuActive("About"));
         }
 
