@@ -1310,9 +1310,9 @@ namespace DRAVEVIO.DTM500.Library
 		private GeneralCodes UnRegister()
 		{
 			GeneralCodes enmHRESULT = (GeneralCodes)(-2147467259);
-            // Leaving without commit or discard first discards the pending change, so an abandoned
+            // Leaving without commit or discard first discards a pending change, so an abandoned
             // edit is never kept.
-            if (!blnDataCommited && !blnDataDiscarded && myClass != null)
+            if (!blnDataCommited && !blnDataDiscarded && myClass != null && ControlDataChange() != DataState.Unchanged)
                 myClass.Change(true);
 			if (myClass != null) {
 				enmHRESULT = myClass.UnRegisterControlItem();

@@ -1028,12 +1028,12 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (myControl != null)
                 {
-                    // After an in-device open, discard shows the item's current value instead of
-                    // the view text captured at setup. This is done once.
+                    // After an in-device open, discard shows the text the change is measured from
+                    // instead of the view text captured at setup. This is done once.
                     if (this.blnInDeviceBeforeDataset)
                     {
                         blnInDeviceBeforeDataset = false;
-                        myControl.Text_ = strNewValue;
+                        myControl.Text_ = strOriginalShadowText;
                         myControl.CaptionUnit = strUnitText;
                     }
                     else

@@ -131,13 +131,15 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Discards the change of every registered control; true when all succeeded.
+        /// Discards the change of every registered control that holds one (a control's discard puts
+        /// back its shown text, so an unchanged one would put its value rounded); true when all succeeded.
         /// </summary>
         public bool DiscardDataChanges()
         {
             bool ok = true;
             foreach (IRegUnregister item in this.registered)
-                ok &= item.DiscardParameterChange();
+                if (item.ControlDataChanged() != DataState.Unchanged)
+                    ok &= item.DiscardParameterChange();
             return ok;
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 using Xunit;
 
 namespace DTM.Tests
@@ -114,6 +115,17 @@ namespace DTM.Tests
 
                 Put(opened, "aiSelection", 6);
                 ScreenOpened.WaitFor(() => !opened.Find<GroupBox>("grpRanges").Visible, "the ranges hidden");
+            }
+        }
+
+        [Fact]
+        public void Closing_LeavesTheUntouchedValuesAsTheDeviceHoldsThem()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                ((IDtmActiveXControl)opened.Screen).PrepareToRelease();
+                // Not the shown 1.013.
+                Assert.Equal(1.01325f, opened.GetFloat("dvPressurePresetObj.UOM_PF_value0"));
             }
         }
 

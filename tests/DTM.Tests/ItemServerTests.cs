@@ -371,8 +371,11 @@ namespace DTM.Tests
             upload.SequenceStateChanged += (s, e) => { if (e.SeqState == Sequence.Idle) idle = true; };
             upload.Start();
             Assert.True(SpinWait.SpinUntil(() => idle, TIMEOUT_MS));
+            idle = false;
             upload.Adjust();
-            Assert.True(SpinWait.SpinUntil(() => 1500f.Equals(view.Items.GetItemCurrentValue("QvMaxDN")), TIMEOUT_MS));
+            // The Adjust has copied every object read once its sequence is back to Idle.
+            Assert.True(SpinWait.SpinUntil(() => idle, TIMEOUT_MS));
+            Assert.True(1500f.Equals(view.Items.GetItemCurrentValue("QvMaxDN")));
 
             server.prpApplet.CompareDeviceAndInstanceDatasetStatus();
             Assert.Equal(0.0, view.Items.GetItemCurrentValue("&&private&&DatasetStatus"));

@@ -19,17 +19,16 @@ namespace DTM.Tests
         {
             using (ScreenOpened opened = new ScreenOpened("Operate", "invoke-1"))
             {
-                // The DTM holds operating mode 6 (Qv, Qn and Qm totals) when the totals first show.
-                Assert.Equal(GeneralCodes.OK, opened.Server.PutUIntValue(opened.Handle("operatingMode"), 6, false));
+                // The screen's upload reads the device's operating mode, Liquid Mass: Qv and Qm totals.
                 DTGLabelTextUnit actualVolume = opened.Find<DTGLabelTextUnit>("txtTotalalizerActualVolume");
                 DTGLabelTextUnit mass = opened.Find<DTGLabelTextUnit>("txtTotalMassFlow");
 
                 ScreenOpened.WaitFor(() => Total(actualVolume) >= 10234.5 && Total(mass) >= 12281.5, "the uploaded totals");
                 Assert.InRange(Total(actualVolume), 10234.5, 10235.5);
-                Assert.Equal("m3 Nm3 kg", actualVolume.CaptionUnit + " " + opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol").CaptionUnit + " " + mass.CaptionUnit);
-                Assert.InRange(Total(opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol")), 9200.25, 9201.25);
+                Assert.Equal("m3 kg", actualVolume.CaptionUnit + " " + mass.CaptionUnit);
                 Assert.InRange(opened.GetFloat("Dummy_totDispQm.simpleValue"), 12281.5, 12282.5);
-                Assert.True(actualVolume.Visible && mass.Visible && opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol").Visible);
+                Assert.True(actualVolume.Visible && mass.Visible);
+                Assert.False(opened.Find<DTGLabelTextUnit>("txtTotalalizerStdVol").Visible);
                 Assert.False(opened.Find<DTGLabelTextUnit>("txtTotalEnergy").Visible);
                 Assert.False(opened.Find<DTGLabelTextUnit>("txtTotalNetActVol").Visible);
                 Assert.False(opened.Find<DTGLabelTextUnit>("txtTotalNetStd").Visible);

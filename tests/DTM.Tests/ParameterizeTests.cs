@@ -165,6 +165,9 @@ namespace DTM.Tests
 
                 Assert.Equal(new[] { ParameterizeOpened.INVOKE_ID }, opened.Frame.CloseRequests.ToArray());
                 Assert.Null(opened.Device.LastWrite(135));
+                // The changed value goes back; an untouched one stays as held, not as shown (1.013).
+                Assert.Equal(1200f, opened.GetFloat("QvMaxDN"));
+                Assert.Equal(1.01325f, opened.GetFloat("dvPressurePresetObj.UOM_PF_value0"));
             }
         }
 
