@@ -42,12 +42,12 @@ namespace CALREREL.Src.Parameterize
 			dt.Rows.Add("", "Device",DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref SV_Syntensis, DTMHelper.GetUIntObjectValue("DevType", false))));
 			
             dt.Rows.Add("", "Device ID", DTMHelper.GetUIntObjectValue("mfrDeviceType", false));
-            dt.Rows.Add("", "Device Serial no.", DTMHelper.GetUIntObjectValue("transducerSerialNumber", false));
+            dt.Rows.Add("", "Device Serial no.", DTMHelper.GetUIntObjectValue("sensorSerialNumber", false));
 			SV_Syntensis = DTMHelper.objSvItems.FncEnumFromDdm2String("enmDevType");
             dt.Rows.Add("", "Device revision", DTMHelper.GetUIntObjectValue("transSpecRev", false));
             dt.Rows.Add("", "HART revision", DTMHelper.GetUIntObjectValue("univCmdRev", false));
-            dt.Rows.Add("", "Hardware Revision", DTMHelper.GetStringObjectValue("hardwareRevision", false));
-            dt.Rows.Add("", "Software Revision", DTMHelper.GetStringObjectValue("softwareRevision", false));
+            dt.Rows.Add("", "Hardware Revision", DTMHelper.GetStringObjectValue("hardwareRevisionHART", false));
+            dt.Rows.Add("", "Software Revision", DTMHelper.GetStringObjectValue("softwareRevisionHART", false));
             dt.Rows.Add("", "Address", DTMHelper.GetUIntObjectValue("pollAddr", false));
             dt.Rows.Add("", "Tag", DTMHelper.GetPCAObjectValue("TAG", false));
 
@@ -635,7 +635,7 @@ namespace CALREREL.Src.Parameterize
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7", false) + " %");
 					
 					SV_Syntensis = DTMHelper.objSvItems.FncEnumFromDdm2String("ENM_REF_TEMP");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_CALORIFIC_REF_CONDITION"), DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref SV_Syntensis, DTMHelper.GetUIntObjectValue("flowCalorificTempRef", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_CALORIFIC_REF_CONDITION"), DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref SV_Syntensis, DTMHelper.GetUIntObjectValue("refCond", false))));
 					
 					SV_Syntensis = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_DENSITY_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_STD_DENSITY"), DTMHelper.GetFloatObjectValue("flowGasDensityStd", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref SV_Syntensis, DTMHelper.GetUIntObjectValue("dvDensityObj.unit", false))));

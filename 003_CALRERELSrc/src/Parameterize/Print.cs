@@ -250,15 +250,15 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", "Device", DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("DevType"))));
 
             table.Rows.Add("", "Device ID", DTMHelper.GetUIntObjectValue("mfrDeviceType"));
-            table.Rows.Add("", "Device Serial no.", DTMHelper.GetUIntObjectValue("transducerSerialNumber"));
+            table.Rows.Add("", "Device Serial no.", DTMHelper.GetUIntObjectValue("sensorSerialNumber"));
 
             // This reload of enmDevType is not used by the next rows, which read plain numbers
             // with no lookup.
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("enmDevType");
             table.Rows.Add("", "Device revision", DTMHelper.GetUIntObjectValue("transSpecRev"));
             table.Rows.Add("", "HART revision", DTMHelper.GetUIntObjectValue("univCmdRev"));
-            table.Rows.Add("", "Hardware Revision", DTMHelper.GetStringObjectValue("hardwareRevision"));
-            table.Rows.Add("", "Software Revision", DTMHelper.GetStringObjectValue("softwareRevision"));
+            table.Rows.Add("", "Hardware Revision", DTMHelper.GetStringObjectValue("hardwareRevisionHART"));
+            table.Rows.Add("", "Software Revision", DTMHelper.GetStringObjectValue("softwareRevisionHART"));
 
             table.Rows.Add("", "Address", DTMHelper.GetUIntObjectValue("pollAddr"));
             table.Rows.Add("", "Tag", DTMHelper.GetStringObjectValue("TAG"));
@@ -717,7 +717,7 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CARBON_DIOXIDEE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_2"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7"));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENM_REF_TEMP");
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CALORIFIC_REF_CONDITION"), DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("flowCalorificTempRef"))));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CALORIFIC_REF_CONDITION"), DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("refCond"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_DENSITY_UNITCODE");
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_STD_DENSITY"), DTMHelper.GetFloatObjectValue("flowGasDensityStd") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("dvDensityObj.unit"))));
 
