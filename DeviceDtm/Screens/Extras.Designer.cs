@@ -267,25 +267,25 @@ namespace CALREREL.Src.Parameterize
             // dtgLabelTextUnit5
             this.dtgLabelTextUnit5.Name = "dtgLabelTextUnit5";
             this.dtgLabelTextUnit5.CaptionLabel = "Manufacturer";
-            this.dtgLabelTextUnit5.ObjectNameText = "contactDetails_1";
+            this.dtgLabelTextUnit5.ObjectNameText = "manufacturer";
             this.dtgLabelTextUnit5.LeftText = 200;
             this.dtgLabelTextUnit5.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit6
             this.dtgLabelTextUnit6.Name = "dtgLabelTextUnit6";
             this.dtgLabelTextUnit6.CaptionLabel = "Address 1";
-            this.dtgLabelTextUnit6.ObjectNameText = "contactDetails_2";
+            this.dtgLabelTextUnit6.ObjectNameText = "street";
             this.dtgLabelTextUnit6.LeftText = 200;
             this.dtgLabelTextUnit6.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit7
             this.dtgLabelTextUnit7.Name = "dtgLabelTextUnit7";
             this.dtgLabelTextUnit7.CaptionLabel = "Address 2";
-            this.dtgLabelTextUnit7.ObjectNameText = "contactDetails_3";
+            this.dtgLabelTextUnit7.ObjectNameText = "city";
             this.dtgLabelTextUnit7.LeftText = 200;
             this.dtgLabelTextUnit7.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit8
             this.dtgLabelTextUnit8.Name = "dtgLabelTextUnit8";
             this.dtgLabelTextUnit8.CaptionLabel = "Phone";
-            this.dtgLabelTextUnit8.ObjectNameText = "contactDetails_4";
+            this.dtgLabelTextUnit8.ObjectNameText = "phone";
             this.dtgLabelTextUnit8.LeftText = 200;
             this.dtgLabelTextUnit8.Size = new System.Drawing.Size(420, 22);
             // btnUpdateContactDetails
