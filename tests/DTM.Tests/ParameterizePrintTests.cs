@@ -51,6 +51,35 @@ namespace DTM.Tests
         }
 
         /// <summary>
+        /// The identity, contact, current output, display and internal RTD rows read the objects the
+        /// device's records and the pages hold, and show the display's codes as the Display page does.
+        /// </summary>
+        [Fact]
+        public void Load_ListsTheRevisionsSerialNumberContactAlarmDisplayAndRtdRows()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                ScreenOpened.Answer(opened.Screen, DialogResult.No);
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
+                string tag = string.Empty;
+                ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");
+                // The manufacturer as typed on the Factory Settings page, in the object its field binds.
+                string manufacturer = opened.FindOn<DTGLabelTextUnit>("extras1", "dtgLabelTextUnit5").ObjectNameText;
+                Assert.Equal(GeneralCodes.OK, opened.Server.fncPutStringValue(opened.Handle(manufacturer), "Flow Works"));
+
+                string[][] rows = LoadGrid(opened);
+
+                Assert.Equal(new[] { "4711", "1", "1", "Flow Works" },
+                    new[] { "Device Serial no.", "Hardware Revision", "Software Revision", "Manufacturer Name" }.Select(name => Value(rows, name).Trim()));
+                Assert.Equal("High alarm", Value(rows, "Iout at Alarm"));
+                // Page 1 of the display: 1 line, volume flow; the flow rate with three decimals.
+                Assert.Equal(new[] { "Off", "X.XXX", "DD-MM-YYYY", "1 line", "Volume flow", "Volume flow" },
+                    new[] { "Autoscroll", "Flowrate Format", "Date/Time Format", "Display Mode", "1st Line", "Bargraph" }.Select(name => Value(rows, name)));
+                Assert.Equal("Pt100", Value(rows, "Internal RTD Type"));
+            }
+        }
+
+        /// <summary>
         /// The print handler draws each row of the grid, page by page, and ends after its last row
         /// (a row the user could add would have no values to print).
         /// </summary>
