@@ -29,16 +29,23 @@ namespace DTM.Tests
             return rows.First(row => row[1] == parameter)[2];
         }
 
+        /// <summary>The screen, after a load from the device has ended.</summary>
+        private static ParameterizeOpened OpenLoadedFromDevice()
+        {
+            ParameterizeOpened opened = new ParameterizeOpened();
+            ScreenOpened.Answer(opened.Screen, DialogResult.No);
+            Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
+            string tag = string.Empty;
+            ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");
+            return opened;
+        }
+
 
         [Fact]
         public void Load_ListsTheLoadedDevicesValuesWithTheirEnumerationTexts()
         {
-            using (ParameterizeOpened opened = new ParameterizeOpened())
+            using (ParameterizeOpened opened = OpenLoadedFromDevice())
             {
-                ScreenOpened.Answer(opened.Screen, DialogResult.No);
-                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
-                string tag = string.Empty;
-                ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");
 
                 string[][] rows = LoadGrid(opened);
 
@@ -57,12 +64,8 @@ namespace DTM.Tests
         [Fact]
         public void Load_ListsTheRevisionsSerialNumberContactAlarmDisplayAndRtdRows()
         {
-            using (ParameterizeOpened opened = new ParameterizeOpened())
+            using (ParameterizeOpened opened = OpenLoadedFromDevice())
             {
-                ScreenOpened.Answer(opened.Screen, DialogResult.No);
-                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
-                string tag = string.Empty;
-                ScreenOpened.WaitFor(() => opened.Server.fncGetAsString(opened.Handle("tag"), ref tag) == GeneralCodes.OK && tag.Trim() == "FT-101" && !opened.Dtm.ObjAlwaysView.CommunicationActive, "the device loaded");
                 // The manufacturer as typed on the Factory Settings page, in the object its field binds.
                 string manufacturer = opened.FindOn<DTGLabelTextUnit>("extras1", "dtgLabelTextUnit5").ObjectNameText;
                 Assert.Equal(GeneralCodes.OK, opened.Server.fncPutStringValue(opened.Handle(manufacturer), "Flow Works"));
