@@ -203,10 +203,10 @@ namespace QUADAZO.Src
                     result = ((IAlwaysView)_objAlwaysView).StartSequence("Download");
                     break;
                 case "LoadFromDataBase":
-                    result = objApplet.LoadFromDatabase(_strSystemTag);
+                    result = objApplet.LoadFromDatabase(string.Empty);
                     break;
                 case "SaveToDataBase":
-                    result = objApplet.SaveToDatabase(_strSystemTag);
+                    result = objApplet.SaveToDatabase(string.Empty);
                     break;
                 case "Print":
                     // The device report: page selection, preview and print, as the screens' Print button.

@@ -282,6 +282,22 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void DataSource_TheDatabaseButtonLoadsTheDatasetTheDtmSaved()
+        {
+            using (ParameterizeOpened opened = new ParameterizeOpened())
+            {
+                ScreenOpened.Answer(opened.Screen, DialogResult.No);
+                Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "SaveToDataBase"));
+                opened.Server.fncPutFloatValue(opened.Handle("QvMaxDN"), 1400f);
+
+                opened.ClickHeader("Database");
+
+                ScreenOpened.WaitFor(() => opened.Caption.EndsWith("Offline"), "the database source: " + opened.Caption);
+                Assert.Equal(1200f, opened.GetFloat("QvMaxDN"));
+            }
+        }
+
+        [Fact]
         public void Tree_InAGasMode_TheGasComputeTypeSwitchesTheCompressibilityFactors()
         {
             // Gas standard volume (mode 5) with gas compute type 1 (ideal gas).
