@@ -64,6 +64,7 @@ namespace CALREREL.Src.EasySetup
             txtDensityExtCoefficients = NewText("txtDensityExtCoefficients", "DENSITY_EXPANSION", "densityExpandBeta2", "");
             txtVolExtCoEfficients.SetPrecision = 6;
             txtDensityExtCoefficients.SetPrecision = 6;
+            txtActualPressureValue.SetPrecision = 5;
 
             cboHartInValue = NewCombo("cboHartInValue", "HART_IN_VALUE", "burstUpTxSelection");
             cboAnalogInValue = NewCombo("cboAnalogInValue", "ANALOG_IN_VALUE", "aiSelection");

@@ -160,6 +160,9 @@ namespace CALREREL.Src.Parameterize
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Visible = false;
             this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.RowHeadersVisible = false;
+            this.dataGridView1.Size = new System.Drawing.Size(685, 274);
+            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             //
             // grpOverview: a button leading to each page
             //

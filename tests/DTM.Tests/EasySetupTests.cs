@@ -130,6 +130,25 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void PressurePreset_LeftUntyped_KeepsTheDevicesValue_TypedIsDownloaded()
+        {
+            using (ScreenOpened opened = Open())
+            {
+                Put(opened, "operatingMode", 5);
+                DTGLabelTextUnit pressure = opened.Find<DTGLabelTextUnit>("txtActualPressureValue");
+                ScreenOpened.WaitFor(() => pressure.Visible, "gas standard volume shown");
+
+                ControlsInput.Raise(ControlsInput.Part<TextBox>(pressure), "OnLeave", EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal(1.01325f, opened.GetFloat("dvPressurePresetObj.UOM_PF_value0"));
+
+                ControlsInput.TypeAndLeave(pressure, "1.5");
+                ScreenOpened.WaitFor(() => opened.Device.LastWrite(PRESETS_WRITE) != null, "the Easy Setup download");
+                Assert.Equal(1.5f, ScreenOpened.FloatOf(opened.Device.LastWrite(PRESETS_WRITE), 20));
+            }
+        }
+
+        [Fact]
         public void ChangedValue_IsDownloadedWithTheEasySetupDownload()
         {
             using (ScreenOpened opened = Open())

@@ -83,6 +83,32 @@ namespace DTM.Tests
         }
 
         /// <summary>
+        /// Every print draws each name and value whole, in the widths the grid gives its columns,
+        /// and the table stays on the page.
+        /// </summary>
+        [Fact]
+        public void Load_EachPrintGivesTheNamesAndValuesTheirWholeWidth()
+        {
+            using (ParameterizeOpened opened = OpenLoadedFromDevice())
+            {
+                DataGridView grid = opened.Find<DataGridView>("dataGridView1");
+                using (Bitmap page = new Bitmap(850, 1100))
+                using (Graphics graphics = Graphics.FromImage(page))
+                {
+                    for (int print = 0; print < 2; print++)
+                    {
+                        string[][] rows = LoadGrid(opened);
+                        // The print draws the first two columns in the first one's width.
+                        int[] widths = { grid.Columns[0].Width, grid.Columns[0].Width, grid.Columns[1].Width };
+                        Assert.All(rows, row => Assert.All(Enumerable.Range(0, 3), column =>
+                            Assert.True(graphics.MeasureString(row[column], grid.Font).Width <= widths[column], row[column] + " in " + widths[column])));
+                        Assert.True(100 + widths.Sum() <= page.Width);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// The print handler draws each row of the grid, page by page, and ends after its last row
         /// (a row the user could add would have no values to print).
         /// </summary>
