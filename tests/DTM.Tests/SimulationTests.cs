@@ -40,6 +40,15 @@ namespace DTM.Tests
             {
                 get { return Find<DTGLblCmbUnit>("cboSimulationMode"); }
             }
+
+            /// <summary>Chooses the simulation mode and returns the field, once it is enabled.</summary>
+            public DTGLabelTextUnit Choose(int mode, string fieldName)
+            {
+                Mode.SelectedIndex = mode;
+                DTGLabelTextUnit field = Find<DTGLabelTextUnit>(fieldName);
+                WaitFor(() => field.Enabled, fieldName + " enabled");
+                return field;
+            }
         }
 
 
@@ -98,9 +107,7 @@ namespace DTM.Tests
         {
             using (SimulationOpened opened = new SimulationOpened())
             {
-                opened.Mode.SelectedIndex = 1;
-                DTGLabelTextUnit qv = opened.Find<DTGLabelTextUnit>("txtVolumeFlowUnits");
-                ScreenOpened.WaitFor(() => qv.Enabled, "the Qv field enabled");
+                DTGLabelTextUnit qv = opened.Choose(1, "txtVolumeFlowUnits");
                 Assert.False(ControlsInput.Part<TextBox>(qv).ReadOnly);
                 ControlsInput.TypeAndLeave(qv, "123.5");
 
@@ -124,9 +131,7 @@ namespace DTM.Tests
         {
             using (SimulationOpened opened = new SimulationOpened())
             {
-                opened.Mode.SelectedIndex = 5;
-                DTGLabelTextUnit temperature = opened.Find<DTGLabelTextUnit>("txtTempMedium");
-                ScreenOpened.WaitFor(() => temperature.Enabled, "the medium temperature field enabled");
+                DTGLabelTextUnit temperature = opened.Choose(5, "txtTempMedium");
                 string shown = temperature.DigitalText;
 
                 ControlsInput.TypeAndLeave(temperature, "500");
