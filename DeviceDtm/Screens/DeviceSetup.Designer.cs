@@ -295,19 +295,22 @@ namespace CALREREL.Src.Parameterize
             this.cboGasRef.Name = "cboGasRef";
             this.cboGasRef.CaptionLabel = "Gas Ref";
             this.cboGasRef.ObjectNameCombo = "gasRef";
-            this.cboGasRef.LeftCombo = 200;
+            this.cboGasRef.WidthLabel = 215;
+            this.cboGasRef.LeftCombo = 235;
             this.cboGasRef.Size = new System.Drawing.Size(420, 22);
             // cboGasCalculation
             this.cboGasCalculation.Name = "cboGasCalculation";
             this.cboGasCalculation.CaptionLabel = "Gas Calculation";
             this.cboGasCalculation.ObjectNameCombo = "GasComputeType";
-            this.cboGasCalculation.LeftCombo = 200;
+            this.cboGasCalculation.WidthLabel = 215;
+            this.cboGasCalculation.LeftCombo = 235;
             this.cboGasCalculation.Size = new System.Drawing.Size(420, 22);
             // cboWaterSteamType
             this.cboWaterSteamType.Name = "cboWaterSteamType";
             this.cboWaterSteamType.CaptionLabel = "Water Steam Type";
             this.cboWaterSteamType.ObjectNameCombo = "steamType";
-            this.cboWaterSteamType.LeftCombo = 200;
+            this.cboWaterSteamType.WidthLabel = 215;
+            this.cboWaterSteamType.LeftCombo = 235;
             this.cboWaterSteamType.Size = new System.Drawing.Size(420, 22);
             // grpOperatingMode
             this.grpOperatingMode.Name = "grpOperatingMode";
@@ -320,7 +323,8 @@ namespace CALREREL.Src.Parameterize
             cboOperatingMode.Name = "cboOperatingMode";
             cboOperatingMode.CaptionLabel = "Operating mode";
             cboOperatingMode.ObjectNameCombo = "operatingMode";
-            cboOperatingMode.LeftCombo = 200;
+            cboOperatingMode.WidthLabel = 215;
+            cboOperatingMode.LeftCombo = 235;
             cboOperatingMode.Size = new System.Drawing.Size(420, 22);
             flow1.Controls.Add(cboOperatingMode);
             flow1.Controls.Add(this.cboGasRef);
@@ -331,7 +335,8 @@ namespace CALREREL.Src.Parameterize
             this.txtQmaxDN.Name = "txtQmaxDN";
             this.txtQmaxDN.CaptionLabel = "Qmax DN";
             this.txtQmaxDN.ObjectNameText = "QvMaxDN";
-            this.txtQmaxDN.LeftText = 200;
+            this.txtQmaxDN.WidthLabel = 215;
+            this.txtQmaxDN.LeftText = 235;
             this.txtQmaxDN.Size = new System.Drawing.Size(420, 22);
             // grpSensor
             this.grpSensor.Name = "grpSensor";
@@ -346,115 +351,134 @@ namespace CALREREL.Src.Parameterize
             this.txtQmaxQV.Name = "txtQmaxQV";
             this.txtQmaxQV.CaptionLabel = "Qmax Qv";
             this.txtQmaxQV.ObjectNameText = "QvUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQV.LeftText = 200;
+            this.txtQmaxQV.WidthLabel = 215;
+            this.txtQmaxQV.LeftText = 235;
             this.txtQmaxQV.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQvp
             this.txtQmaxQvp.Name = "txtQmaxQvp";
             this.txtQmaxQvp.CaptionLabel = "Qmax Qv partial";
             this.txtQmaxQvp.ObjectNameText = "QvpUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQvp.LeftText = 200;
+            this.txtQmaxQvp.WidthLabel = 215;
+            this.txtQmaxQvp.LeftText = 235;
             this.txtQmaxQvp.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQn
             this.txtQmaxQn.Name = "txtQmaxQn";
             this.txtQmaxQn.CaptionLabel = "Qmax Qn";
             this.txtQmaxQn.ObjectNameText = "QnUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQn.LeftText = 200;
+            this.txtQmaxQn.WidthLabel = 215;
+            this.txtQmaxQn.LeftText = 235;
             this.txtQmaxQn.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQnp
             this.txtQmaxQnp.Name = "txtQmaxQnp";
             this.txtQmaxQnp.CaptionLabel = "Qmax Qn partial";
             this.txtQmaxQnp.ObjectNameText = "QnpUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQnp.LeftText = 200;
+            this.txtQmaxQnp.WidthLabel = 215;
+            this.txtQmaxQnp.LeftText = 235;
             this.txtQmaxQnp.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQm
             this.txtQmaxQm.Name = "txtQmaxQm";
             this.txtQmaxQm.CaptionLabel = "Qmax Qm";
             this.txtQmaxQm.ObjectNameText = "QmUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQm.LeftText = 200;
+            this.txtQmaxQm.WidthLabel = 215;
+            this.txtQmaxQm.LeftText = 235;
             this.txtQmaxQm.Size = new System.Drawing.Size(420, 22);
             // cboUnitQn
             this.cboUnitQn.Name = "cboUnitQn";
             this.cboUnitQn.CaptionLabel = "Unit Qn";
             this.cboUnitQn.ObjectNameCombo = "QnObj.unit";
-            this.cboUnitQn.LeftCombo = 200;
+            this.cboUnitQn.WidthLabel = 215;
+            this.cboUnitQn.LeftCombo = 235;
             this.cboUnitQn.Size = new System.Drawing.Size(420, 22);
             // cboUnitQm
             this.cboUnitQm.Name = "cboUnitQm";
             this.cboUnitQm.CaptionLabel = "Unit Qm";
             this.cboUnitQm.ObjectNameCombo = "QmObj.unit";
-            this.cboUnitQm.LeftCombo = 200;
+            this.cboUnitQm.WidthLabel = 215;
+            this.cboUnitQm.LeftCombo = 235;
             this.cboUnitQm.Size = new System.Drawing.Size(420, 22);
             // cboUnitPressure
             this.cboUnitPressure.Name = "cboUnitPressure";
             this.cboUnitPressure.CaptionLabel = "Unit Pressure";
             this.cboUnitPressure.ObjectNameCombo = "dvPressureObj.unit";
-            this.cboUnitPressure.LeftCombo = 200;
+            this.cboUnitPressure.WidthLabel = 215;
+            this.cboUnitPressure.LeftCombo = 235;
             this.cboUnitPressure.Size = new System.Drawing.Size(420, 22);
             // cboUnitDensity
             this.cboUnitDensity.Name = "cboUnitDensity";
             this.cboUnitDensity.CaptionLabel = "Unit Density";
             this.cboUnitDensity.ObjectNameCombo = "dvDensityObj.unit";
-            this.cboUnitDensity.LeftCombo = 200;
+            this.cboUnitDensity.WidthLabel = 215;
+            this.cboUnitDensity.LeftCombo = 235;
             this.cboUnitDensity.Size = new System.Drawing.Size(420, 22);
             // cboUnitEnergy
             this.cboUnitEnergy.Name = "cboUnitEnergy";
             this.cboUnitEnergy.CaptionLabel = "Unit Energy";
             this.cboUnitEnergy.ObjectNameCombo = "totEnergyUnit.TOTDISPUNITS_code";
-            this.cboUnitEnergy.LeftCombo = 200;
+            this.cboUnitEnergy.WidthLabel = 215;
+            this.cboUnitEnergy.LeftCombo = 235;
             this.cboUnitEnergy.Size = new System.Drawing.Size(420, 22);
             // cboEnergyFlow
             this.cboEnergyFlow.Name = "cboEnergyFlow";
             this.cboEnergyFlow.CaptionLabel = "Energy Flow";
             this.cboEnergyFlow.ObjectNameCombo = "QpObj.unit";
-            this.cboEnergyFlow.LeftCombo = 200;
+            this.cboEnergyFlow.WidthLabel = 215;
+            this.cboEnergyFlow.LeftCombo = 235;
             this.cboEnergyFlow.Size = new System.Drawing.Size(420, 22);
             // cboNormTotalizer
             this.cboNormTotalizer.Name = "cboNormTotalizer";
             this.cboNormTotalizer.CaptionLabel = "Norm Totalizer";
             this.cboNormTotalizer.ObjectNameCombo = "totQnUnit.TOTDISPUNITS_code";
-            this.cboNormTotalizer.LeftCombo = 200;
+            this.cboNormTotalizer.WidthLabel = 215;
+            this.cboNormTotalizer.LeftCombo = 235;
             this.cboNormTotalizer.Size = new System.Drawing.Size(420, 22);
             // cboUnitMassTotalizer
             this.cboUnitMassTotalizer.Name = "cboUnitMassTotalizer";
             this.cboUnitMassTotalizer.CaptionLabel = "Unit Mass Totalizer";
             this.cboUnitMassTotalizer.ObjectNameCombo = "totQmUnit.TOTDISPUNITS_code";
-            this.cboUnitMassTotalizer.LeftCombo = 200;
+            this.cboUnitMassTotalizer.WidthLabel = 215;
+            this.cboUnitMassTotalizer.LeftCombo = 235;
             this.cboUnitMassTotalizer.Size = new System.Drawing.Size(420, 22);
             // txtDampingQv
             this.txtDampingQv.Name = "txtDampingQv";
             this.txtDampingQv.CaptionLabel = "Damping Qv";
             this.txtDampingQv.ObjectNameText = "QvDampingTime";
-            this.txtDampingQv.LeftText = 200;
+            this.txtDampingQv.WidthLabel = 215;
+            this.txtDampingQv.LeftText = 235;
             this.txtDampingQv.Size = new System.Drawing.Size(420, 22);
             // txtDampingQvPartial
             this.txtDampingQvPartial.Name = "txtDampingQvPartial";
             this.txtDampingQvPartial.CaptionLabel = "Damping Qv Partial";
             this.txtDampingQvPartial.ObjectNameText = "QvPartialDampingTime";
-            this.txtDampingQvPartial.LeftText = 200;
+            this.txtDampingQvPartial.WidthLabel = 215;
+            this.txtDampingQvPartial.LeftText = 235;
             this.txtDampingQvPartial.Size = new System.Drawing.Size(420, 22);
             // txtDampingQnPartial
             this.txtDampingQnPartial.Name = "txtDampingQnPartial";
             this.txtDampingQnPartial.CaptionLabel = "Damping Qn Partial";
             this.txtDampingQnPartial.ObjectNameText = "QnPartialDampingTime";
-            this.txtDampingQnPartial.LeftText = 200;
+            this.txtDampingQnPartial.WidthLabel = 215;
+            this.txtDampingQnPartial.LeftText = 235;
             this.txtDampingQnPartial.Size = new System.Drawing.Size(420, 22);
             // txtDampingQm
             this.txtDampingQm.Name = "txtDampingQm";
             this.txtDampingQm.CaptionLabel = "Damping Qm";
             this.txtDampingQm.ObjectNameText = "QmDampingTime";
-            this.txtDampingQm.LeftText = 200;
+            this.txtDampingQm.WidthLabel = 215;
+            this.txtDampingQm.LeftText = 235;
             this.txtDampingQm.Size = new System.Drawing.Size(420, 22);
             // txtDampingQp
             this.txtDampingQp.Name = "txtDampingQp";
             this.txtDampingQp.CaptionLabel = "Damping Qp";
             this.txtDampingQp.ObjectNameText = "QpDampingTime";
-            this.txtDampingQp.LeftText = 200;
+            this.txtDampingQp.WidthLabel = 215;
+            this.txtDampingQp.LeftText = 235;
             this.txtDampingQp.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQpower
             this.txtQmaxQpower.Name = "txtQmaxQpower";
             this.txtQmaxQpower.CaptionLabel = "Qmax Qpower";
             this.txtQmaxQpower.ObjectNameText = "QpUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQpower.LeftText = 200;
+            this.txtQmaxQpower.WidthLabel = 215;
+            this.txtQmaxQpower.LeftText = 235;
             this.txtQmaxQpower.Size = new System.Drawing.Size(420, 22);
             this.txtQmaxQpower.Load += new System.EventHandler(this.txtQmaxQpower_Load);
             // grpTransmitterUnits
@@ -488,61 +512,71 @@ namespace CALREREL.Src.Parameterize
             this.txtActualTemperatureValue.Name = "txtActualTemperatureValue";
             this.txtActualTemperatureValue.CaptionLabel = "Actual temperature";
             this.txtActualTemperatureValue.ObjectNameText = "temperaturePreset_Obj.UOM_PF_value0";
-            this.txtActualTemperatureValue.LeftText = 200;
+            this.txtActualTemperatureValue.WidthLabel = 215;
+            this.txtActualTemperatureValue.LeftText = 235;
             this.txtActualTemperatureValue.Size = new System.Drawing.Size(420, 22);
             // txtActualPressureValue
             this.txtActualPressureValue.Name = "txtActualPressureValue";
             this.txtActualPressureValue.CaptionLabel = "Actual pressure";
             this.txtActualPressureValue.ObjectNameText = "dvPressurePresetObj.UOM_PF_value0";
-            this.txtActualPressureValue.LeftText = 200;
+            this.txtActualPressureValue.WidthLabel = 215;
+            this.txtActualPressureValue.LeftText = 235;
             this.txtActualPressureValue.Size = new System.Drawing.Size(420, 22);
             // txtActualDensityValue
             this.txtActualDensityValue.Name = "txtActualDensityValue";
             this.txtActualDensityValue.CaptionLabel = "Actual density";
             this.txtActualDensityValue.ObjectNameText = "dvDensityPresetObj.UOM_PF_value0";
-            this.txtActualDensityValue.LeftText = 200;
+            this.txtActualDensityValue.WidthLabel = 215;
+            this.txtActualDensityValue.LeftText = 235;
             this.txtActualDensityValue.Size = new System.Drawing.Size(420, 22);
             // cboActualDensitySelection
             this.cboActualDensitySelection.Name = "cboActualDensitySelection";
             this.cboActualDensitySelection.CaptionLabel = "Actual Density Selection";
             this.cboActualDensitySelection.ObjectNameCombo = "actualDensitySelection";
-            this.cboActualDensitySelection.LeftCombo = 200;
+            this.cboActualDensitySelection.WidthLabel = 215;
+            this.cboActualDensitySelection.LeftCombo = 235;
             this.cboActualDensitySelection.Size = new System.Drawing.Size(420, 22);
             // txtRefDensityValue
             this.txtRefDensityValue.Name = "txtRefDensityValue";
             this.txtRefDensityValue.CaptionLabel = "Reference density";
             this.txtRefDensityValue.ObjectNameText = "densityRef";
-            this.txtRefDensityValue.LeftText = 200;
+            this.txtRefDensityValue.WidthLabel = 215;
+            this.txtRefDensityValue.LeftText = 235;
             this.txtRefDensityValue.Size = new System.Drawing.Size(420, 22);
             // txtRefTemperatureValue
             this.txtRefTemperatureValue.Name = "txtRefTemperatureValue";
             this.txtRefTemperatureValue.CaptionLabel = "Reference temperature";
             this.txtRefTemperatureValue.ObjectNameText = "refTemperatureObj.UOM_PF_value0";
-            this.txtRefTemperatureValue.LeftText = 200;
+            this.txtRefTemperatureValue.WidthLabel = 215;
+            this.txtRefTemperatureValue.LeftText = 235;
             this.txtRefTemperatureValue.Size = new System.Drawing.Size(420, 22);
             // txtActExtTempValue
             this.txtActExtTempValue.Name = "txtActExtTempValue";
             this.txtActExtTempValue.CaptionLabel = "Actual external temperature";
             this.txtActExtTempValue.ObjectNameText = "dvTExtPresetObj.UOM_PF_value0";
-            this.txtActExtTempValue.LeftText = 200;
+            this.txtActExtTempValue.WidthLabel = 215;
+            this.txtActExtTempValue.LeftText = 235;
             this.txtActExtTempValue.Size = new System.Drawing.Size(420, 22);
             // txtActualGasContentValue
             this.txtActualGasContentValue.Name = "txtActualGasContentValue";
             this.txtActualGasContentValue.CaptionLabel = "Actual gas content";
             this.txtActualGasContentValue.ObjectNameText = "dvContentPreset";
-            this.txtActualGasContentValue.LeftText = 200;
+            this.txtActualGasContentValue.WidthLabel = 215;
+            this.txtActualGasContentValue.LeftText = 235;
             this.txtActualGasContentValue.Size = new System.Drawing.Size(420, 22);
             // txtCalorificEnergy
             this.txtCalorificEnergy.Name = "txtCalorificEnergy";
             this.txtCalorificEnergy.CaptionLabel = "Calorific Energy";
             this.txtCalorificEnergy.ObjectNameText = "calorificEnergy";
-            this.txtCalorificEnergy.LeftText = 200;
+            this.txtCalorificEnergy.WidthLabel = 215;
+            this.txtCalorificEnergy.LeftText = 235;
             this.txtCalorificEnergy.Size = new System.Drawing.Size(420, 22);
             // cboEnergyCalcMethod
             this.cboEnergyCalcMethod.Name = "cboEnergyCalcMethod";
             this.cboEnergyCalcMethod.CaptionLabel = "Energy Calc Method";
             this.cboEnergyCalcMethod.ObjectNameCombo = "steamPwrrFR";
-            this.cboEnergyCalcMethod.LeftCombo = 200;
+            this.cboEnergyCalcMethod.WidthLabel = 215;
+            this.cboEnergyCalcMethod.LeftCombo = 235;
             this.cboEnergyCalcMethod.Size = new System.Drawing.Size(420, 22);
             // grpCompensationSetting
             this.grpCompensationSetting.Name = "grpCompensationSetting";
@@ -574,7 +608,8 @@ namespace CALREREL.Src.Parameterize
             this.txtTempoffsetcorrection.Name = "txtTempoffsetcorrection";
             this.txtTempoffsetcorrection.CaptionLabel = "Temperature offset correction";
             this.txtTempoffsetcorrection.ObjectNameText = "temperatureOffsetCorrect_Obj.UOM_PF_value_0";
-            this.txtTempoffsetcorrection.LeftText = 200;
+            this.txtTempoffsetcorrection.WidthLabel = 215;
+            this.txtTempoffsetcorrection.LeftText = 235;
             this.txtTempoffsetcorrection.Size = new System.Drawing.Size(420, 22);
             // grpFieldOptimization
             this.grpFieldOptimization.Name = "grpFieldOptimization";

@@ -616,7 +616,6 @@ namespace CALREREL.Src.Diagnosis
             }
 
             this.Controls.Add(this.tlpOverview);
-            this.Dock = DockStyle.Fill;
             this.Name = "DiagnosisOverview";
             this.Size = new Size(581, 551);
         }

@@ -84,7 +84,8 @@ namespace CALREREL.Src.Parameterize
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.CaptionLabel = "Password";
             this.txtPassword.ObjectNameText = "ServiceCode";
-            this.txtPassword.LeftText = 200;
+            this.txtPassword.WidthLabel = 215;
+            this.txtPassword.LeftText = 235;
             this.txtPassword.Size = new System.Drawing.Size(420, 22);
             this.txtPassword.Enabled = false;
             // btnValidatePassword
@@ -109,7 +110,8 @@ namespace CALREREL.Src.Parameterize
             this.txtQmaxDN.Name = "txtQmaxDN";
             this.txtQmaxDN.CaptionLabel = "Qmax DN";
             this.txtQmaxDN.ObjectNameText = "QvMaxDN";
-            this.txtQmaxDN.LeftText = 200;
+            this.txtQmaxDN.WidthLabel = 215;
+            this.txtQmaxDN.LeftText = 235;
             this.txtQmaxDN.Size = new System.Drawing.Size(420, 22);
             this.txtQmaxDN.Enabled = false;
             // btnDownloadQmax
@@ -132,25 +134,29 @@ namespace CALREREL.Src.Parameterize
             this.cboSensorType.Name = "cboSensorType";
             this.cboSensorType.CaptionLabel = "Sensor type";
             this.cboSensorType.ObjectNameCombo = "ConverterType_SP";
-            this.cboSensorType.LeftCombo = 200;
+            this.cboSensorType.WidthLabel = 215;
+            this.cboSensorType.LeftCombo = 235;
             this.cboSensorType.Size = new System.Drawing.Size(420, 22);
             // cboMeterSizeVortex
             this.cboMeterSizeVortex.Name = "cboMeterSizeVortex";
             this.cboMeterSizeVortex.CaptionLabel = "Meter size (vortex)";
             this.cboMeterSizeVortex.ObjectNameCombo = "vortexmeterSize";
-            this.cboMeterSizeVortex.LeftCombo = 200;
+            this.cboMeterSizeVortex.WidthLabel = 215;
+            this.cboMeterSizeVortex.LeftCombo = 235;
             this.cboMeterSizeVortex.Size = new System.Drawing.Size(420, 22);
             // cboMeterSizeSwirl
             this.cboMeterSizeSwirl.Name = "cboMeterSizeSwirl";
             this.cboMeterSizeSwirl.CaptionLabel = "Meter size (swirl)";
             this.cboMeterSizeSwirl.ObjectNameCombo = "SwirlMeterSize";
-            this.cboMeterSizeSwirl.LeftCombo = 200;
+            this.cboMeterSizeSwirl.WidthLabel = 215;
+            this.cboMeterSizeSwirl.LeftCombo = 235;
             this.cboMeterSizeSwirl.Size = new System.Drawing.Size(420, 22);
             // txtChangeSensor
             this.txtChangeSensor.Name = "txtChangeSensor";
             this.txtChangeSensor.CaptionLabel = "Password";
             this.txtChangeSensor.ObjectNameText = "";
-            this.txtChangeSensor.LeftText = 200;
+            this.txtChangeSensor.WidthLabel = 215;
+            this.txtChangeSensor.LeftText = 235;
             this.txtChangeSensor.Size = new System.Drawing.Size(420, 22);
             // btnChangeSensorType
             this.btnChangeSensorType.Name = "btnChangeSensorType";
@@ -175,31 +181,36 @@ namespace CALREREL.Src.Parameterize
             this.txtSensorID.Name = "txtSensorID";
             this.txtSensorID.CaptionLabel = "Sensor ID";
             this.txtSensorID.ObjectNameText = "sensorID";
-            this.txtSensorID.LeftText = 200;
+            this.txtSensorID.WidthLabel = 215;
+            this.txtSensorID.LeftText = 235;
             this.txtSensorID.Size = new System.Drawing.Size(420, 22);
             // txtCalCertNo
             this.txtCalCertNo.Name = "txtCalCertNo";
             this.txtCalCertNo.CaptionLabel = "Cal. cert. no.";
             this.txtCalCertNo.ObjectNameText = "sensorCalCertNo";
-            this.txtCalCertNo.LeftText = 200;
+            this.txtCalCertNo.WidthLabel = 215;
+            this.txtCalCertNo.LeftText = 235;
             this.txtCalCertNo.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit9
             this.dtgLabelTextUnit9.Name = "dtgLabelTextUnit9";
             this.dtgLabelTextUnit9.CaptionLabel = "SAP/ERP no.";
             this.dtgLabelTextUnit9.ObjectNameText = "sensorSapErpNo";
-            this.dtgLabelTextUnit9.LeftText = 200;
+            this.dtgLabelTextUnit9.WidthLabel = 215;
+            this.dtgLabelTextUnit9.LeftText = 235;
             this.dtgLabelTextUnit9.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit11
             this.dtgLabelTextUnit11.Name = "dtgLabelTextUnit11";
             this.dtgLabelTextUnit11.CaptionLabel = "First cal. date";
             this.dtgLabelTextUnit11.ObjectNameText = "sensorCalDate";
-            this.dtgLabelTextUnit11.LeftText = 200;
+            this.dtgLabelTextUnit11.WidthLabel = 215;
+            this.dtgLabelTextUnit11.LeftText = 235;
             this.dtgLabelTextUnit11.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit12
             this.dtgLabelTextUnit12.Name = "dtgLabelTextUnit12";
             this.dtgLabelTextUnit12.CaptionLabel = "First cal. location";
             this.dtgLabelTextUnit12.ObjectNameText = "sensorCalLocation";
-            this.dtgLabelTextUnit12.LeftText = 200;
+            this.dtgLabelTextUnit12.WidthLabel = 215;
+            this.dtgLabelTextUnit12.LeftText = 235;
             this.dtgLabelTextUnit12.Size = new System.Drawing.Size(420, 22);
             // groupBox11
             this.groupBox11.Name = "groupBox11";
@@ -219,31 +230,36 @@ namespace CALREREL.Src.Parameterize
             this.txtTransmitterID.Name = "txtTransmitterID";
             this.txtTransmitterID.CaptionLabel = "Transmitter ID";
             this.txtTransmitterID.ObjectNameText = "tranID";
-            this.txtTransmitterID.LeftText = 200;
+            this.txtTransmitterID.WidthLabel = 215;
+            this.txtTransmitterID.LeftText = 235;
             this.txtTransmitterID.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit1
             this.dtgLabelTextUnit1.Name = "dtgLabelTextUnit1";
             this.dtgLabelTextUnit1.CaptionLabel = "SAP/ERP no.";
             this.dtgLabelTextUnit1.ObjectNameText = "tranSapErpNo";
-            this.dtgLabelTextUnit1.LeftText = 200;
+            this.dtgLabelTextUnit1.WidthLabel = 215;
+            this.dtgLabelTextUnit1.LeftText = 235;
             this.dtgLabelTextUnit1.Size = new System.Drawing.Size(420, 22);
             // txtFirstCalDate
             this.txtFirstCalDate.Name = "txtFirstCalDate";
             this.txtFirstCalDate.CaptionLabel = "First cal. date";
             this.txtFirstCalDate.ObjectNameText = "TranCalDate";
-            this.txtFirstCalDate.LeftText = 200;
+            this.txtFirstCalDate.WidthLabel = 215;
+            this.txtFirstCalDate.LeftText = 235;
             this.txtFirstCalDate.Size = new System.Drawing.Size(420, 22);
             // txtFirstCalLocation
             this.txtFirstCalLocation.Name = "txtFirstCalLocation";
             this.txtFirstCalLocation.CaptionLabel = "First cal. location";
             this.txtFirstCalLocation.ObjectNameText = "TranCalLocation";
-            this.txtFirstCalLocation.LeftText = 200;
+            this.txtFirstCalLocation.WidthLabel = 215;
+            this.txtFirstCalLocation.LeftText = 235;
             this.txtFirstCalLocation.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit10
             this.dtgLabelTextUnit10.Name = "dtgLabelTextUnit10";
             this.dtgLabelTextUnit10.CaptionLabel = "Cal. cert. no.";
             this.dtgLabelTextUnit10.ObjectNameText = "TranCalCertNo";
-            this.dtgLabelTextUnit10.LeftText = 200;
+            this.dtgLabelTextUnit10.WidthLabel = 215;
+            this.dtgLabelTextUnit10.LeftText = 235;
             this.dtgLabelTextUnit10.Size = new System.Drawing.Size(420, 22);
             // button1
             this.button1.Name = "button1";
@@ -268,25 +284,29 @@ namespace CALREREL.Src.Parameterize
             this.dtgLabelTextUnit5.Name = "dtgLabelTextUnit5";
             this.dtgLabelTextUnit5.CaptionLabel = "Manufacturer";
             this.dtgLabelTextUnit5.ObjectNameText = "manufacturer";
-            this.dtgLabelTextUnit5.LeftText = 200;
+            this.dtgLabelTextUnit5.WidthLabel = 215;
+            this.dtgLabelTextUnit5.LeftText = 235;
             this.dtgLabelTextUnit5.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit6
             this.dtgLabelTextUnit6.Name = "dtgLabelTextUnit6";
             this.dtgLabelTextUnit6.CaptionLabel = "Address 1";
             this.dtgLabelTextUnit6.ObjectNameText = "street";
-            this.dtgLabelTextUnit6.LeftText = 200;
+            this.dtgLabelTextUnit6.WidthLabel = 215;
+            this.dtgLabelTextUnit6.LeftText = 235;
             this.dtgLabelTextUnit6.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit7
             this.dtgLabelTextUnit7.Name = "dtgLabelTextUnit7";
             this.dtgLabelTextUnit7.CaptionLabel = "Address 2";
             this.dtgLabelTextUnit7.ObjectNameText = "city";
-            this.dtgLabelTextUnit7.LeftText = 200;
+            this.dtgLabelTextUnit7.WidthLabel = 215;
+            this.dtgLabelTextUnit7.LeftText = 235;
             this.dtgLabelTextUnit7.Size = new System.Drawing.Size(420, 22);
             // dtgLabelTextUnit8
             this.dtgLabelTextUnit8.Name = "dtgLabelTextUnit8";
             this.dtgLabelTextUnit8.CaptionLabel = "Phone";
             this.dtgLabelTextUnit8.ObjectNameText = "phone";
-            this.dtgLabelTextUnit8.LeftText = 200;
+            this.dtgLabelTextUnit8.WidthLabel = 215;
+            this.dtgLabelTextUnit8.LeftText = 235;
             this.dtgLabelTextUnit8.Size = new System.Drawing.Size(420, 22);
             // btnUpdateContactDetails
             this.btnUpdateContactDetails.Name = "btnUpdateContactDetails";
@@ -311,7 +331,8 @@ namespace CALREREL.Src.Parameterize
             this.dtgLblCmbUnit2.Name = "dtgLblCmbUnit2";
             this.dtgLblCmbUnit2.CaptionLabel = "Calibration status";
             this.dtgLblCmbUnit2.ObjectNameCombo = "calibrationStatus";
-            this.dtgLblCmbUnit2.LeftCombo = 200;
+            this.dtgLblCmbUnit2.WidthLabel = 215;
+            this.dtgLblCmbUnit2.LeftCombo = 235;
             this.dtgLblCmbUnit2.Size = new System.Drawing.Size(420, 22);
             // btnReadCalibrationStatus
             this.btnReadCalibrationStatus.Name = "btnReadCalibrationStatus";
@@ -333,7 +354,8 @@ namespace CALREREL.Src.Parameterize
             this.cboSelectForceReplacement.Name = "cboSelectForceReplacement";
             this.cboSelectForceReplacement.CaptionLabel = "Replace";
             this.cboSelectForceReplacement.ObjectNameCombo = "forceReplacement";
-            this.cboSelectForceReplacement.LeftCombo = 200;
+            this.cboSelectForceReplacement.WidthLabel = 215;
+            this.cboSelectForceReplacement.LeftCombo = 235;
             this.cboSelectForceReplacement.Size = new System.Drawing.Size(420, 22);
             // btnForceReplacement
             this.btnForceReplacement.Name = "btnForceReplacement";
@@ -356,19 +378,22 @@ namespace CALREREL.Src.Parameterize
             this.cboInternalRTDType.Name = "cboInternalRTDType";
             this.cboInternalRTDType.CaptionLabel = "Internal RTD type";
             this.cboInternalRTDType.ObjectNameCombo = "internalRTDType";
-            this.cboInternalRTDType.LeftCombo = 200;
+            this.cboInternalRTDType.WidthLabel = 215;
+            this.cboInternalRTDType.LeftCombo = 235;
             this.cboInternalRTDType.Size = new System.Drawing.Size(420, 22);
             // dtgLblCmbUnit1
             this.dtgLblCmbUnit1.Name = "dtgLblCmbUnit1";
             this.dtgLblCmbUnit1.CaptionLabel = "RTD";
             this.dtgLblCmbUnit1.ObjectNameCombo = "";
-            this.dtgLblCmbUnit1.LeftCombo = 200;
+            this.dtgLblCmbUnit1.WidthLabel = 215;
+            this.dtgLblCmbUnit1.LeftCombo = 235;
             this.dtgLblCmbUnit1.Size = new System.Drawing.Size(420, 22);
             // txtInternalRTD
             this.txtInternalRTD.Name = "txtInternalRTD";
             this.txtInternalRTD.CaptionLabel = "Password";
             this.txtInternalRTD.ObjectNameText = "internalRTDPassword";
-            this.txtInternalRTD.LeftText = 200;
+            this.txtInternalRTD.WidthLabel = 215;
+            this.txtInternalRTD.LeftText = 235;
             this.txtInternalRTD.Size = new System.Drawing.Size(420, 22);
             // btnInternalRTD
             this.btnInternalRTD.Name = "btnInternalRTD";
@@ -390,7 +415,8 @@ namespace CALREREL.Src.Parameterize
             this.txtAnalogInput.Name = "txtAnalogInput";
             this.txtAnalogInput.CaptionLabel = "Password";
             this.txtAnalogInput.ObjectNameText = "analogInputPassword";
-            this.txtAnalogInput.LeftText = 200;
+            this.txtAnalogInput.WidthLabel = 215;
+            this.txtAnalogInput.LeftText = 235;
             this.txtAnalogInput.Size = new System.Drawing.Size(420, 22);
             // btnAnalogInput
             this.btnAnalogInput.Name = "btnAnalogInput";
@@ -411,7 +437,8 @@ namespace CALREREL.Src.Parameterize
             this.txtEnergyRow.Name = "txtEnergyRow";
             this.txtEnergyRow.CaptionLabel = "Password";
             this.txtEnergyRow.ObjectNameText = "energyFlowPassword";
-            this.txtEnergyRow.LeftText = 200;
+            this.txtEnergyRow.WidthLabel = 215;
+            this.txtEnergyRow.LeftText = 235;
             this.txtEnergyRow.Size = new System.Drawing.Size(420, 22);
             // btnEnergyFlow
             this.btnEnergyFlow.Name = "btnEnergyFlow";

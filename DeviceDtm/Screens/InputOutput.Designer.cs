@@ -192,68 +192,79 @@ namespace CALREREL.Src.Parameterize
             this.txtQmaxQV.Name = "txtQmaxQV";
             this.txtQmaxQV.CaptionLabel = "Qmax Qv";
             this.txtQmaxQV.ObjectNameText = "QvUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQV.LeftText = 200;
+            this.txtQmaxQV.WidthLabel = 215;
+            this.txtQmaxQV.LeftText = 235;
             this.txtQmaxQV.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQvp
             this.txtQmaxQvp.Name = "txtQmaxQvp";
             this.txtQmaxQvp.CaptionLabel = "Qmax Qv partial";
             this.txtQmaxQvp.ObjectNameText = "QvpUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQvp.LeftText = 200;
+            this.txtQmaxQvp.WidthLabel = 215;
+            this.txtQmaxQvp.LeftText = 235;
             this.txtQmaxQvp.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQn
             this.txtQmaxQn.Name = "txtQmaxQn";
             this.txtQmaxQn.CaptionLabel = "Qmax Qn";
             this.txtQmaxQn.ObjectNameText = "QnUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQn.LeftText = 200;
+            this.txtQmaxQn.WidthLabel = 215;
+            this.txtQmaxQn.LeftText = 235;
             this.txtQmaxQn.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQnp
             this.txtQmaxQnp.Name = "txtQmaxQnp";
             this.txtQmaxQnp.CaptionLabel = "Qmax Qn partial";
             this.txtQmaxQnp.ObjectNameText = "QnpUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQnp.LeftText = 200;
+            this.txtQmaxQnp.WidthLabel = 215;
+            this.txtQmaxQnp.LeftText = 235;
             this.txtQmaxQnp.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQm
             this.txtQmaxQm.Name = "txtQmaxQm";
             this.txtQmaxQm.CaptionLabel = "Qmax Qm";
             this.txtQmaxQm.ObjectNameText = "QmUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQm.LeftText = 200;
+            this.txtQmaxQm.WidthLabel = 215;
+            this.txtQmaxQm.LeftText = 235;
             this.txtQmaxQm.Size = new System.Drawing.Size(420, 22);
             // txtQmaxQpower
             this.txtQmaxQpower.Name = "txtQmaxQpower";
             this.txtQmaxQpower.CaptionLabel = "Qmax Qpower";
             this.txtQmaxQpower.ObjectNameText = "QpUpperRangeObj.UOM_PF_value0";
-            this.txtQmaxQpower.LeftText = 200;
+            this.txtQmaxQpower.WidthLabel = 215;
+            this.txtQmaxQpower.LeftText = 235;
             this.txtQmaxQpower.Size = new System.Drawing.Size(420, 22);
             // cmbQVAssignment
             this.cmbQVAssignment.Name = "cmbQVAssignment";
             this.cmbQVAssignment.CaptionLabel = "Qv assignment";
             this.cmbQVAssignment.ObjectNameCombo = "qvAssignment";
-            this.cmbQVAssignment.LeftCombo = 200;
+            this.cmbQVAssignment.WidthLabel = 215;
+            this.cmbQVAssignment.LeftCombo = 235;
             this.cmbQVAssignment.Size = new System.Drawing.Size(420, 22);
             // txtTempHundred
             this.txtTempHundred.Name = "txtTempHundred";
             this.txtTempHundred.CaptionLabel = "Temperature 100 %";
             this.txtTempHundred.ObjectNameText = "temperature_UpperRange_Obj.UOM_PF_value_0";
-            this.txtTempHundred.LeftText = 200;
+            this.txtTempHundred.WidthLabel = 215;
+            this.txtTempHundred.LeftText = 235;
             this.txtTempHundred.Size = new System.Drawing.Size(420, 22);
             // txtTempZero
             this.txtTempZero.Name = "txtTempZero";
             this.txtTempZero.CaptionLabel = "Temperature 0 %";
             this.txtTempZero.ObjectNameText = "temperature_LowerRange_Obj.UOM_PF_value_0";
-            this.txtTempZero.LeftText = 200;
+            this.txtTempZero.WidthLabel = 215;
+            this.txtTempZero.LeftText = 235;
             this.txtTempZero.Size = new System.Drawing.Size(420, 22);
             // txtTempUpperRange
             this.txtTempUpperRange.Name = "txtTempUpperRange";
             this.txtTempUpperRange.CaptionLabel = "External temperature upper range";
             this.txtTempUpperRange.ObjectNameText = "dvTExtUpperRangeObj_value_0";
-            this.txtTempUpperRange.LeftText = 200;
+            this.txtTempUpperRange.WidthLabel = 215;
+            this.txtTempUpperRange.LeftText = 235;
             this.txtTempUpperRange.Size = new System.Drawing.Size(420, 22);
             // label1
             // txtTempLowerRange
             this.txtTempLowerRange.Name = "txtTempLowerRange";
             this.txtTempLowerRange.CaptionLabel = "Ext. temperature lower range";
             this.txtTempLowerRange.ObjectNameText = "dvTExtLowerRangeObj_value_0";
-            this.txtTempLowerRange.LeftText = 200;
+            this.txtTempLowerRange.WidthLabel = 215;
+            this.txtTempLowerRange.LeftText = 235;
             this.txtTempLowerRange.Size = new System.Drawing.Size(420, 22);
             this.label1.Name = "label1";
             this.label1.Text = "";
@@ -262,43 +273,50 @@ namespace CALREREL.Src.Parameterize
             this.txtDensityUpperRange.Name = "txtDensityUpperRange";
             this.txtDensityUpperRange.CaptionLabel = "Density upper range";
             this.txtDensityUpperRange.ObjectNameText = "dvDensityUpperRangeObj_value_1";
-            this.txtDensityUpperRange.LeftText = 200;
+            this.txtDensityUpperRange.WidthLabel = 215;
+            this.txtDensityUpperRange.LeftText = 235;
             this.txtDensityUpperRange.Size = new System.Drawing.Size(420, 22);
             // txtDensityLowRange
             this.txtDensityLowRange.Name = "txtDensityLowRange";
             this.txtDensityLowRange.CaptionLabel = "Density lower range";
             this.txtDensityLowRange.ObjectNameText = "dvDensityLowerRangeObj_value_0";
-            this.txtDensityLowRange.LeftText = 200;
+            this.txtDensityLowRange.WidthLabel = 215;
+            this.txtDensityLowRange.LeftText = 235;
             this.txtDensityLowRange.Size = new System.Drawing.Size(420, 22);
             // txtPressureUpperRange
             this.txtPressureUpperRange.Name = "txtPressureUpperRange";
             this.txtPressureUpperRange.CaptionLabel = "Pressure upper range";
             this.txtPressureUpperRange.ObjectNameText = "dvPressureUpperRangeObj_value_1";
-            this.txtPressureUpperRange.LeftText = 200;
+            this.txtPressureUpperRange.WidthLabel = 215;
+            this.txtPressureUpperRange.LeftText = 235;
             this.txtPressureUpperRange.Size = new System.Drawing.Size(420, 22);
             // txtPressureLowRange
             this.txtPressureLowRange.Name = "txtPressureLowRange";
             this.txtPressureLowRange.CaptionLabel = "Pressure lower range";
             this.txtPressureLowRange.ObjectNameText = "dvPressureLowerRangeObj_value_0";
-            this.txtPressureLowRange.LeftText = 200;
+            this.txtPressureLowRange.WidthLabel = 215;
+            this.txtPressureLowRange.LeftText = 235;
             this.txtPressureLowRange.Size = new System.Drawing.Size(420, 22);
             // txtPressureAbsUpperRange
             this.txtPressureAbsUpperRange.Name = "txtPressureAbsUpperRange";
             this.txtPressureAbsUpperRange.CaptionLabel = "Absolute pressure upper range";
             this.txtPressureAbsUpperRange.ObjectNameText = "dvPressureAbsUpperRangeObj_value_1";
-            this.txtPressureAbsUpperRange.LeftText = 200;
+            this.txtPressureAbsUpperRange.WidthLabel = 215;
+            this.txtPressureAbsUpperRange.LeftText = 235;
             this.txtPressureAbsUpperRange.Size = new System.Drawing.Size(420, 22);
             // txtPressureAbsLowRange
             this.txtPressureAbsLowRange.Name = "txtPressureAbsLowRange";
             this.txtPressureAbsLowRange.CaptionLabel = "Absolute pressure lower range";
             this.txtPressureAbsLowRange.ObjectNameText = "dvPressureAbsLowerRangeObj_value_0";
-            this.txtPressureAbsLowRange.LeftText = 200;
+            this.txtPressureAbsLowRange.WidthLabel = 215;
+            this.txtPressureAbsLowRange.LeftText = 235;
             this.txtPressureAbsLowRange.Size = new System.Drawing.Size(420, 22);
             // txtGasContentLowRange
             this.txtGasContentLowRange.Name = "txtGasContentLowRange";
             this.txtGasContentLowRange.CaptionLabel = "Gas content lower range";
             this.txtGasContentLowRange.ObjectNameText = "dvContentLowerRange";
-            this.txtGasContentLowRange.LeftText = 200;
+            this.txtGasContentLowRange.WidthLabel = 215;
+            this.txtGasContentLowRange.LeftText = 235;
             this.txtGasContentLowRange.Size = new System.Drawing.Size(420, 22);
             // grpRanges
             this.grpRanges.Name = "grpRanges";
@@ -338,7 +356,8 @@ namespace CALREREL.Src.Parameterize
             cmbCurrentOutSrc.Name = "cmbCurrentOutSrc";
             cmbCurrentOutSrc.CaptionLabel = "Current output source";
             cmbCurrentOutSrc.ObjectNameCombo = "currentOutSrc";
-            cmbCurrentOutSrc.LeftCombo = 200;
+            cmbCurrentOutSrc.WidthLabel = 215;
+            cmbCurrentOutSrc.LeftCombo = 235;
             cmbCurrentOutSrc.Size = new System.Drawing.Size(420, 22);
             flow2.Controls.Add(cmbCurrentOutSrc);
             this.grpCurrentOutput.Controls.Add(flow2);
@@ -385,7 +404,8 @@ namespace CALREREL.Src.Parameterize
             cmbRtdSelection.Name = "cmbRtdSelection";
             cmbRtdSelection.CaptionLabel = "Internal RTD type";
             cmbRtdSelection.ObjectNameCombo = "int_Rtd_Selection";
-            cmbRtdSelection.LeftCombo = 200;
+            cmbRtdSelection.WidthLabel = 215;
+            cmbRtdSelection.LeftCombo = 235;
             cmbRtdSelection.Size = new System.Drawing.Size(420, 22);
             flow7.Controls.Add(cmbRtdSelection);
             this.grpFieldInput.Controls.Add(flow7);
@@ -393,13 +413,15 @@ namespace CALREREL.Src.Parameterize
             this.txtHighAlarmValue.Name = "txtHighAlarmValue";
             this.txtHighAlarmValue.CaptionLabel = "High Alarm Value";
             this.txtHighAlarmValue.ObjectNameText = "alarmHighValue";
-            this.txtHighAlarmValue.LeftText = 200;
+            this.txtHighAlarmValue.WidthLabel = 215;
+            this.txtHighAlarmValue.LeftText = 235;
             this.txtHighAlarmValue.Size = new System.Drawing.Size(420, 22);
             // txtLowAlarmValue
             this.txtLowAlarmValue.Name = "txtLowAlarmValue";
             this.txtLowAlarmValue.CaptionLabel = "Low Alarm Value";
             this.txtLowAlarmValue.ObjectNameText = "alarmLowValue";
-            this.txtLowAlarmValue.LeftText = 200;
+            this.txtLowAlarmValue.WidthLabel = 215;
+            this.txtLowAlarmValue.LeftText = 235;
             this.txtLowAlarmValue.Size = new System.Drawing.Size(420, 22);
             // grpAlarmConfig
             this.grpAlarmConfig.Name = "grpAlarmConfig";
@@ -412,7 +434,8 @@ namespace CALREREL.Src.Parameterize
             cmbAlarmSelection.Name = "cmbAlarmSelection";
             cmbAlarmSelection.CaptionLabel = "Iout at alarm";
             cmbAlarmSelection.ObjectNameCombo = "alarmSelection";
-            cmbAlarmSelection.LeftCombo = 200;
+            cmbAlarmSelection.WidthLabel = 215;
+            cmbAlarmSelection.LeftCombo = 235;
             cmbAlarmSelection.Size = new System.Drawing.Size(420, 22);
             flow8.Controls.Add(cmbAlarmSelection);
             flow8.Controls.Add(this.txtHighAlarmValue);

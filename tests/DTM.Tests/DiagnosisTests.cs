@@ -113,13 +113,16 @@ namespace DTM.Tests
         }
 
         [Fact]
-        public void ClearHistory_ResetsTheAlarmCounter()
+        public void ClearHistory_LiesWithinTheScrolledPage_AndResetsTheAlarmCounter()
         {
             using (DiagnosisOpened opened = new DiagnosisOpened())
             {
                 Assert.Equal("3", opened.RecordingOf(FLOW_RANGE).Cells[2].Value);
+                Button clearHistory = opened.Find<Button>("btnClearHistory");
+                Panel page = opened.Find<Panel>("panel3");
+                Assert.True(page.DisplayRectangle.Contains(page.RectangleToClient(clearHistory.RectangleToScreen(clearHistory.ClientRectangle))));
 
-                opened.Find<Button>("btnClearHistory").PerformClick();
+                clearHistory.PerformClick();
 
                 ScreenOpened.WaitFor(() => opened.Device.LastWrite(CLEAR_HISTORY) != null, "the clear history command");
                 ScreenOpened.WaitFor(() => opened.RecordingOf(FLOW_RANGE) != null && "0".Equals(opened.RecordingOf(FLOW_RANGE).Cells[2].Value), "the cleared counter read");

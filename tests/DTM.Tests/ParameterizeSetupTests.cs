@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -122,5 +124,24 @@ namespace DTM.Tests
             }
         }
 
+        [Fact]
+        public void Captions_OfTheSetupInputOutputAndFactoryPages_ReadWholeBeforeTheirStatusIcon()
+        {
+            using (ParameterizeOpened opened = Open("Device Setup"))
+            {
+                foreach (string page in new[] { "deviceSetup1", "input_Output1", "extras1" })
+                    foreach (DTGIntermediateLabelBase field in Fields(opened.Find<Control>(page)))
+                    {
+                        Label caption = (Label)field.Controls["lblLabel"];
+                        Assert.True(TextRenderer.MeasureText(caption.Text, caption.Font).Width <= caption.Width, page + ": " + caption.Text);
+                        Assert.True(caption.Right <= ControlsInput.Part<PictureBox>(field).Left, page + ": " + caption.Text);
+                    }
+            }
+        }
+
+        private static IEnumerable<DTGIntermediateLabelBase> Fields(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => child is DTGIntermediateLabelBase ? new[] { (DTGIntermediateLabelBase)child } : Fields(child));
+        }
     }
 }
