@@ -151,6 +151,17 @@ namespace DTM.Tests
             return null;
         }
 
+        /// <summary>Every descendant of the control, each before its own children.</summary>
+        public static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                    yield return grandChild;
+            }
+        }
+
         public static void Raise(Control control, string method, EventArgs e)
         {
             MethodInfo raiser = typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic);

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -130,18 +129,13 @@ namespace DTM.Tests
             using (ParameterizeOpened opened = Open("Device Setup"))
             {
                 foreach (string page in new[] { "deviceSetup1", "input_Output1", "extras1" })
-                    foreach (DTGIntermediateLabelBase field in Fields(opened.Find<Control>(page)))
+                    foreach (DTGIntermediateLabelBase field in ControlsInput.AllControls(opened.Find<Control>(page)).OfType<DTGIntermediateLabelBase>())
                     {
                         Label caption = (Label)field.Controls["lblLabel"];
                         Assert.True(TextRenderer.MeasureText(caption.Text, caption.Font).Width <= caption.Width, page + ": " + caption.Text);
                         Assert.True(caption.Right <= ControlsInput.Part<PictureBox>(field).Left, page + ": " + caption.Text);
                     }
             }
-        }
-
-        private static IEnumerable<DTGIntermediateLabelBase> Fields(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(child => child is DTGIntermediateLabelBase ? new[] { (DTGIntermediateLabelBase)child } : Fields(child));
         }
     }
 }

@@ -39,7 +39,7 @@ namespace DTM.Tests
                     return;
                 joined = view.StringPrint;
                 shown.Add(view.docString);
-                Button forward = AllControls(view).OfType<Button>().First(button => button.Text == ">>");
+                Button forward = ControlsInput.AllControls(view).OfType<Button>().First(button => button.Text == ">>");
                 if (forward.Enabled)
                     forward.PerformClick();
                 else
@@ -53,16 +53,6 @@ namespace DTM.Tests
             preview.Dispose();
             printed = joined;
             return shown;
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in AllControls(child))
-                    yield return grandChild;
-            }
         }
 
         [Fact]
