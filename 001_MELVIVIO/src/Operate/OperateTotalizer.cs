@@ -148,6 +148,8 @@ namespace MELVIVIO.Src.Operate
                             // control to this object. Renaming only one side separates the control
                             // from the total.
                             DTMHelper.UpdateFloatSVDObject("Dummy_totDispQv.simpleValue", totalQvSimpleValue);
+                            MethodInvoker showQvTotal = delegate
+                            {
                             txtTotalalizerActualVolume.ResetText();
                             // float.ToString() gives at most seven significant digits, so a total
                             // of 3001234.5 is shown without its fraction. The Dummy object written
@@ -156,6 +158,13 @@ namespace MELVIVIO.Src.Operate
                             // Update repaints the invalidated area at once rather than waiting for
                             // the next paint message.
                             txtTotalalizerActualVolume.Update();
+                            };
+                            // Notifications can arrive off the UI thread, so the control is
+                            // updated on the UI thread.
+                            if (this.InvokeRequired)
+                                this.BeginInvoke(showQvTotal);
+                            else
+                                showQvTotal();
                      
                         
                         break;
