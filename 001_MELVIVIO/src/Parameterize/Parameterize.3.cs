@@ -514,6 +514,7 @@ namespace MELVIVIO.Src.Parameterize
                 case 12:
                     valueLabel = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_STEAMTYPE");
                     table.Rows.Add("", "Water/Steam Type", DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref valueLabel, (long)DTMHelper.GetUIntObjectValue("steamType"))));
+                    valueLabel = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
                     table.Rows.Add("", "Actual ext. temperature value", DTMHelper.GetFloatObjectValue("dvTExtPresetObj.UOM_PF_value0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref valueLabel, (long)DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
                     valueLabel = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
                     table.Rows.Add("", "Preset Int. Temp", DTMHelper.GetFloatObjectValue("temperaturePreset_Obj.UOM_PF_value0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref valueLabel, (long)DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
