@@ -452,7 +452,7 @@ namespace QUADAZO.Src
 			{
 				return false;
 			}
-			else if(arrBase != null && arrCmp.Length != arrBase.Length)
+			else if(arrBase == null || arrCmp == null || arrCmp.Length != arrBase.Length)
 			{
 				return false;
 			}
