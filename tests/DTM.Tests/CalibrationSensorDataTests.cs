@@ -154,5 +154,20 @@ namespace DTM.Tests
                 Assert.Empty(opened.Frame.CloseRequests);
             }
         }
+
+        [Fact]
+        public void OkWithInvalidData_NoKeepsTheScreenOpenWithTheEdit()
+        {
+            using (CalibrationOpened opened = new CalibrationOpened())
+            {
+                ScreenOpened.Answer(opened.Screen, DialogResult.No);
+                ControlsInput.Type(opened.Find<DTGLabelTextUnit>("txtBxGasKFctr1"), "1x");
+
+                opened.RowButton(1).PerformClick();
+
+                Assert.Empty(opened.Frame.CloseRequests);
+                Assert.Equal(DataState.INVALIDDATA, opened.Find<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+            }
+        }
     }
 }

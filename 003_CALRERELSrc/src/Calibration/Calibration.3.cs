@@ -192,9 +192,10 @@ namespace CALREREL.Src.Calibration
 			{
 				// With modified data SaveChanges does not close the applet itself, so OK closes it
 				// here after the download sequence was started.
+				DataState state = dtgCtrlItemHandler1.ControlDataModifiedStatus();
 				SaveChanges(Parameterize.EnumCaller.OK);
 				
-				if(_objSvItems != null)
+				if(state == DataState.MODIFIED && _objSvItems != null)
 					_objSvItems.CloseActivex(_strInvokeID);
 			}
 			catch (NullReferenceException ex)
