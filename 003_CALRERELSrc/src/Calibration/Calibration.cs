@@ -439,8 +439,12 @@ namespace CALREREL.Src.Calibration
         {
             DTMHelper.MakeTree(ref tvwCalibrationTree, STR_COMPONENT_NAME);
             dtgHeaderBar1.EnableNavigationButton = false;
-            // An empty tree returns early, which leaves the control hidden.
-            if (tvwCalibrationTree.Nodes.Count == 0) return;
+            // An empty tree returns early, after making the control visible.
+            if (tvwCalibrationTree.Nodes.Count == 0)
+            {
+                Visible = true;
+                return;
+            }
             if (tvwCalibrationTree.Nodes[0].Nodes.Count > 0)
             {
                 tvwCalibrationTree.Nodes[0].Font = new Font(Font, FontStyle.Bold);
