@@ -565,9 +565,8 @@ namespace CALREREL.Src
                 retVal = svItems.ForceSequence("Parameterize_DownLoad");
             }
 
-            // OK is returned in both branches, whatever code the sequence call gave back in
-            // retVal.
-            return GeneralCodes.OK;
+            // The code that the sequence call gave back in retVal is returned in both branches.
+            return retVal;
         }
 
         /// <summary>
