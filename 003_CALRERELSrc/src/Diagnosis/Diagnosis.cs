@@ -981,10 +981,10 @@ namespace CALREREL.Src.Diagnosis
             {
                 // check whether the call has from frame or dtm itself
                 if (!BlnokClicked) XMLHelper.BReleaseOrderedFromFrame = true;
-                // When the helper is posted with BeginInvoke it runs after the Cleanup call below
-                // has already finished.
+                // When the helper is run with Invoke it finishes before the Cleanup call below
+                // starts.
                 if (InvokeRequired)
-                    BeginInvoke(new MethodInvoker(CloseControlHelper));
+                    Invoke(new MethodInvoker(CloseControlHelper));
                 else
                     CloseControlHelper();
             }
