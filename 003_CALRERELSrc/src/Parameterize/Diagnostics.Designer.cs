@@ -466,14 +466,14 @@ namespace CALREREL.Src.Parameterize
                     MethodInvoker mi = () =>
                     {
                         this.dtgTrend1.Visible = true;
-                        this.btnStartSensorSelfCheck.Enabled = true;
+                        this.UpdateGuiForUserLevel();
                     };
                     BeginInvoke(mi);
                 }
                 else
                 {
                     this.dtgTrend1.Visible = true;
-                    this.btnStartSensorSelfCheck.Enabled = true;
+                    this.UpdateGuiForUserLevel();
                 }
             }
             else if (conState == ConnectState.Disconnected)
