@@ -389,6 +389,7 @@ namespace CALREREL.Src.Parameterize
         /// </summary>
         private void btnValidatePassword_Click(object sender, EventArgs e)
         {
+            ((IRegUnregister)txtPassword).CommitParameterChange();
             _objAlwaysView.ForceSequence("WRITEHARTACCESSLEVEL");
         }
 
