@@ -125,6 +125,12 @@ namespace CALREREL.Src.Parameterize
             outVal1 = BitConverter.ToDouble(tempBytes1, 0);
             return outVal1;
         }
+
+        private static bool IsNumber(DTGLabelTextUnit obj)
+        {
+            double value;
+            return double.TryParse(obj.Text, out value);
+        }
         /// <summary>
         /// Registers the items this view reads. Each failure is logged and recorded in blStatus,
         /// but registration goes on, so every item is still tried; the result is NOTOK if any step
@@ -328,6 +334,7 @@ namespace CALREREL.Src.Parameterize
         private void BtnPresetTotNetStdVolFlowClick(object sender, EventArgs e)
         {
 
+            if (!IsNumber(txtTotalizerStdVolFlow)) return;
             revval5 = CalDouble("DummyTotQnPartialPresetValue",txtTotalizerStdVolFlow);
             DTMHelper.UpdateDoubleSVDObject("TotQnPartialPresetValue", revval5);
             _objAlwaysView.ForceSequence("TOTPRESETQNPARTIALTOTALIZER");
@@ -347,6 +354,7 @@ namespace CALREREL.Src.Parameterize
 
         private void BtnPresetTotNetActVolFlowClick(object sender, EventArgs e)
         {
+            if (!IsNumber(txtTotalizerActVolFlow)) return;
             revval4 = CalDouble("DummyTotQvPartialPresetValue", txtTotalizerActVolFlow);
             DTMHelper.UpdateDoubleSVDObject("TotQvPartialPresetValue", revval4);
             _objAlwaysView.ForceSequence("TOTPRESETQVPARTIALTOTALIZER");
@@ -355,6 +363,7 @@ namespace CALREREL.Src.Parameterize
 
         private void BtnPresetTotEnergyClick(object sender, EventArgs e)
         {
+            if (!IsNumber(txtTotalizerEnergy)) return;
             revval3 = CalDouble("DummyTotEnergyPresetValue", txtTotalizerEnergy);
             DTMHelper.UpdateDoubleSVDObject("TotEnergyPresetValue", revval3);
             _objAlwaysView.ForceSequence("TOTPRESETENERGYTOTALIZER");
@@ -363,6 +372,7 @@ namespace CALREREL.Src.Parameterize
 
         private void BtnPresetTotMassFlowClick(object sender, EventArgs e)
         {
+            if (!IsNumber(txtTotalizerMassFlow)) return;
             revval2 = CalDouble("DummyTotQmPresetValue", txtTotalizerMassFlow);
             DTMHelper.UpdateDoubleSVDObject("TotQmPresetValue", revval2);
             // The sequence name spells PPRESET with a double P, as do the standard and actual
@@ -373,6 +383,7 @@ namespace CALREREL.Src.Parameterize
 
         private void BtnPresetTotStdVolClick(object sender, EventArgs e)
         {
+            if (!IsNumber(txtTotalizerStandardVolume)) return;
             revval1 = CalDouble("DummyTotQnPresetValue", txtTotalizerStandardVolume);
             DTMHelper.UpdateDoubleSVDObject("TotQnPresetValue", revval1);
             _objAlwaysView.ForceSequence("TOTPPRESETQNTOTALIZER");
@@ -390,6 +401,7 @@ namespace CALREREL.Src.Parameterize
         {
             // The value stored here is the byte-reversed form of the typed number, not the number
             // itself.
+            if (!IsNumber(txtTotalizerActualVolume)) return;
             revval = CalDouble("DummyTotQvPresetValue", txtTotalizerActualVolume);
             DTMHelper.UpdateDoubleSVDObject("TotQvPresetValue", revval);
             _objAlwaysView.ForceSequence("TOTPPRESETQVTOTALIZER");
@@ -425,6 +437,11 @@ namespace CALREREL.Src.Parameterize
         /// </summary>
         private void ReadDoubleUpdate(string objName, string objNameDummy,DTGLabelTextUnit obj)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(() => ReadDoubleUpdate(objName, objNameDummy, obj)));
+                return;
+            }
             double outVal = DTMHelper.GetDoubleObjectValue(objName, false);
             byte[] outBytes = BitConverter.GetBytes(outVal);
             var len = outBytes.Length;
