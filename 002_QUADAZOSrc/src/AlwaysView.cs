@@ -1007,7 +1007,10 @@ namespace QUADAZO.Src
                         CalculateLimitsOfValuesWhenUnitChange("dvTExtPresetObj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("temperature_UpperRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("temperature_LowerRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
-                        CalculateLimitsOfValuesWhenUnitChange("temperatureOffsetCorrect_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
+                        // The offset and its limits are temperature differences, so they take the
+                        // difference conversion.
+                        UpdateFloatSVDObject("&&CurrentLimitMin&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", (float)CalculateUnitConversionTempOffset(GetFloatObjectValue("&&CurrentLimitMin&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", false), _intTemperatureUnitCode, intOldTemperatureUnitsCode));
+                        UpdateFloatSVDObject("&&CurrentLimitMax&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", (float)CalculateUnitConversionTempOffset(GetFloatObjectValue("&&CurrentLimitMax&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", false), _intTemperatureUnitCode, intOldTemperatureUnitsCode));
                         CalculateLimitsOfValuesWhenUnitChange("temperature_range_Obj_UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("temperature_range_Obj_UOM_PF_value_1", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("dvTExtLowerRangeObj_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
@@ -1038,7 +1041,7 @@ namespace QUADAZO.Src
                             CalculateValuesWhenUnitChange("refTemperatureObj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                             CalculateValuesWhenUnitChange("temperaturePreset_Obj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                             CalculateValuesWhenUnitChange("dvTExtPresetObj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
-                            CalculateValuesWhenUnitChange("temperatureOffsetCorrect_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
+                            UpdateFloatSVDObject("temperatureOffsetCorrect_Obj.UOM_PF_value_0", (float)CalculateUnitConversionTempOffset(GetFloatObjectValue("temperatureOffsetCorrect_Obj.UOM_PF_value_0", false), _intTemperatureUnitCode, intOldTemperatureUnitsCode));
                             CalculateValuesWhenUnitChange("temperature_UpperRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                             CalculateValuesWhenUnitChange("temperature_LowerRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                             CalculateValuesWhenUnitChange("dvTExtLowerRangeObj_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
@@ -2935,8 +2938,8 @@ namespace QUADAZO.Src
         private void CalculateLimitsOfQmaxQpowerForLiquidPower()
         {
             // Applies only in operating mode 3. The limit is density times heat capacity times
-            // QvMaxDN times 80. QvMaxDN is used raw here, without the unit conversion the other
-            // modes apply.
+            // QvMaxDN times 80. QvMaxDN is converted from the QvObj unit into unit code 19, as
+            // the other modes do.
             if (_intOperateMode == 3)
             {
                 double heatCapacityValue = GetFloatObjectValue("heatCapacity", false);
@@ -2945,6 +2948,7 @@ namespace QUADAZO.Src
                 int densityUnitCode = GetUIntObjectValue("dvDensityObj.unit", false);
 
                 denstityPresetValue = CalculateBaseValueForUnits(denstityPresetValue, densityUnitCode);
+                qmMaxDnValue = CalculateUnitConversion((float)qmMaxDnValue, 19, GetUIntObjectValue("QvObj.unit", false));
 
                 double minLimit = 0.15 * denstityPresetValue * heatCapacityValue * qmMaxDnValue * 80; 
                 double maxLimit = denstityPresetValue * heatCapacityValue * qmMaxDnValue * 80;
@@ -3295,8 +3299,10 @@ namespace QUADAZO.Src
                 maxLimit = CalculateValueForLimits(maxLimit, qnUnitCode);
                 
                 // /100 because is in % and here we need fraction
-                UpdateFloatSVDObject("&&CurrentLimitMin&&QnpUpperRangeObj.UOM_PF_value0", (float)minLimit/100);
-                UpdateFloatSVDObject("&&CurrentLimitMax&&QnpUpperRangeObj.UOM_PF_value0", (float)maxLimit/100);
+                minLimit = (float)minLimit/100;
+                maxLimit = (float)maxLimit/100;
+                UpdateFloatSVDObject("&&CurrentLimitMin&&QnpUpperRangeObj.UOM_PF_value0", (float)minLimit);
+                UpdateFloatSVDObject("&&CurrentLimitMax&&QnpUpperRangeObj.UOM_PF_value0", (float)maxLimit);
                 if (OnValuesUpdatedAfterUnitIsChanged != null)
                 OnValuesUpdatedAfterUnitIsChanged(this, new UnitsChangeEventArgs("QnpUpperRangeObj.UOM_PF_value0"));
                 
@@ -3420,8 +3426,10 @@ namespace QUADAZO.Src
 
                 // *1300 for Nm3/h is the reference for Velocity calculation on the standard. To convert m3/h to m/s it needs to be
  
-                UpdateFloatSVDObject("&&CurrentLimitMin&&QvpUpperRangeObj.UOM_PF_value0", (float)minLimit/1300);
-                UpdateFloatSVDObject("&&CurrentLimitMax&&QvpUpperRangeObj.UOM_PF_value0", (float)maxLimit/1300);
+                minLimit = (float)minLimit/1300;
+                maxLimit = (float)maxLimit/1300;
+                UpdateFloatSVDObject("&&CurrentLimitMin&&QvpUpperRangeObj.UOM_PF_value0", (float)minLimit);
+                UpdateFloatSVDObject("&&CurrentLimitMax&&QvpUpperRangeObj.UOM_PF_value0", (float)maxLimit);
                 if (OnValuesUpdatedAfterUnitIsChanged != null)
                 OnValuesUpdatedAfterUnitIsChanged(this, new UnitsChangeEventArgs("QvpUpperRangeObj.UOM_PF_value0"));
                 
@@ -3545,8 +3553,7 @@ namespace QUADAZO.Src
                     case RecordState.ResponseCodeError:
                     case RecordState.ResponseCodeMismatch:
                         // For the password writes, the response byte is passed to listeners and
-                        // the record is acknowledged. For the access-level write, nothing further
-                        // happens.
+                        // the record is acknowledged, and nothing further happens.
                         if (Helper.CurrentRecordName == "HARTACCESSLEVEL_WRITE")
                         {
                             if (ServicePasswordStatus != null)
@@ -3559,6 +3566,7 @@ namespace QUADAZO.Src
                             if (RTDPasswordStatus != null)
                                 RTDPasswordStatus(this, new CustomEventArgs(intRespCode[1]));
                             objRecord.DoAction(RecordState.ResponseCodeInspectionCompleted);
+                            break;
                         }
                         // Response bytes 0 and 0 in this error state, or 255, end the record with
                         // an error without aborting the sequence.

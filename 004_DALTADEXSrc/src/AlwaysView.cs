@@ -420,11 +420,11 @@ namespace DALTADEX.Src
         {
             add
             {
-                OnCultureChanged += CultureChanged;
+                OnCultureChanged += value;
             }
             remove
             {
-                OnCultureChanged -= CultureChanged;
+                OnCultureChanged -= value;
             }
         }
 
@@ -901,7 +901,7 @@ namespace DALTADEX.Src
                 _objCurrentCulture = new CultureInfo(_intCountrycode);
                 if (OnCultureChanged != null)
                 {
-                    OnCultureChanged += CultureChanged;
+                    OnCultureChanged(this, new CultureArgsEventArgs());
                 }
             }
         }
@@ -2634,10 +2634,12 @@ namespace DALTADEX.Src
 
                 dDensityPreset = CalculateBaseValueForUnits(dDensityPreset, intDensityObjUnit);
 
+                int intQvObjUnit = this.GetUIntObjectValue("QvObj.unit", false);
+                dQvMaxDN = CalculateUnitConversion((float)dQvMaxDN, 19, intQvObjUnit);  /* value in maxu  */
+
                 double dMinQp, dMaxQp;
                 // Power limit = density × heatCapacity × QvMaxDN × 80, and the minimum is 15 % of
-                // that. QvMaxDN here is the raw stored value, not the value converted into unit
-                // code 19.
+                // that. QvMaxDN here is the value converted into unit code 19.
                 dMinQp = 0.15 * dDensityPreset * dHeatCapacity * dQvMaxDN * 80;
                 dMaxQp = dDensityPreset * dHeatCapacity * dQvMaxDN * 80;
 
@@ -2959,10 +2961,11 @@ namespace DALTADEX.Src
                 dMinQn = this.CalculateValueForLimits(dMinQn, val1);
                 dMaxQn = this.CalculateValueForLimits(dMaxQn, val1);
 
-                // The clamp below compares the stored value with the limits before this division
-                // by 100, not with the limits just written.
-                UpdateFloatSVDObject("&&CurrentLimitMin&&QnpUpperRangeObj.UOM_PF_value0", (float)dMinQn / 100f);
-                UpdateFloatSVDObject("&&CurrentLimitMax&&QnpUpperRangeObj.UOM_PF_value0", (float)dMaxQn / 100f);
+                // The clamp below compares the stored value with the limits just written.
+                dMinQn = (float)dMinQn / 100f;
+                dMaxQn = (float)dMaxQn / 100f;
+                UpdateFloatSVDObject("&&CurrentLimitMin&&QnpUpperRangeObj.UOM_PF_value0", (float)dMinQn);
+                UpdateFloatSVDObject("&&CurrentLimitMax&&QnpUpperRangeObj.UOM_PF_value0", (float)dMaxQn);
                 if (OnValuesUpdatedAfterUnitIsChanged != null)
                     OnValuesUpdatedAfterUnitIsChanged(this, new UnitsChangeEventArgs("QnpUpperRangeObj.UOM_PF_value0"));
                 double upperRngVal = GetFloatObjectValue("QnpUpperRangeObj.UOM_PF_value0");
@@ -3063,8 +3066,10 @@ namespace DALTADEX.Src
                 dMinQn = this.CalculateValueForLimits(dMinQn, val1);
                 dMaxQn = this.CalculateValueForLimits(dMaxQn, val1);
 
-                UpdateFloatSVDObject("&&CurrentLimitMin&&QvpUpperRangeObj.UOM_PF_value0", (float)dMinQn / 1300f);
-                UpdateFloatSVDObject("&&CurrentLimitMax&&QvpUpperRangeObj.UOM_PF_value0", (float)dMaxQn / 1300f);
+                dMinQn = (float)dMinQn / 1300f;
+                dMaxQn = (float)dMaxQn / 1300f;
+                UpdateFloatSVDObject("&&CurrentLimitMin&&QvpUpperRangeObj.UOM_PF_value0", (float)dMinQn);
+                UpdateFloatSVDObject("&&CurrentLimitMax&&QvpUpperRangeObj.UOM_PF_value0", (float)dMaxQn);
                 if (OnValuesUpdatedAfterUnitIsChanged != null)
                     OnValuesUpdatedAfterUnitIsChanged(this, new UnitsChangeEventArgs("QvpUpperRangeObj.UOM_PF_value0"));
                 double upperRngVal = GetFloatObjectValue("QvpUpperRangeObj.UOM_PF_value0");
@@ -3205,6 +3210,7 @@ namespace DALTADEX.Src
                                 RTDPasswordStatus(this, new CustomEventArgs(dwResponseCodes[1]));
 
                             objRecord.DoAction(RecordState.DTM_RECORD_PARAMETERISED);
+                            return;
                         }
 
                         // Response codes 0 with 0, or 255 in index 1, stop the record without a
@@ -3476,7 +3482,8 @@ namespace DALTADEX.Src
                         CalculateLimitsOfValuesWhenUnitChange("dvTExtPresetObj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("temperature_UpperRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("temperature_LowerRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
-                        CalculateLimitsOfValuesWhenUnitChange("temperatureOffsetCorrect_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
+                        UpdateFloatSVDObject("&&CurrentLimitMin&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", (float)CalculateUnitConversionTempOffset(GetFloatObjectValue("&&CurrentLimitMin&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", false), _intTemperatureUnitCode, intOldTemperatureUnitsCode));
+                        UpdateFloatSVDObject("&&CurrentLimitMax&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", (float)CalculateUnitConversionTempOffset(GetFloatObjectValue("&&CurrentLimitMax&&temperatureOffsetCorrect_Obj.UOM_PF_value_0", false), _intTemperatureUnitCode, intOldTemperatureUnitsCode));
                         CalculateLimitsOfValuesWhenUnitChange("temperature_range_Obj_UOM_PF_value_1", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("temperature_range_Obj_UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                         CalculateLimitsOfValuesWhenUnitChange("dvTExtLowerRangeObj_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
@@ -3509,7 +3516,7 @@ namespace DALTADEX.Src
                             CalculateValuesWhenUnitChange("temperaturePreset_Obj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                             CalculateValuesWhenUnitChange("dvTExtPresetObj.UOM_PF_value0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                            
-                            CalculateValuesWhenUnitChange("temperatureOffsetCorrect_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
+                            UpdateFloatSVDObject("temperatureOffsetCorrect_Obj.UOM_PF_value_0", (float)CalculateUnitConversionTempOffset(GetFloatObjectValue("temperatureOffsetCorrect_Obj.UOM_PF_value_0", false), _intTemperatureUnitCode, intOldTemperatureUnitsCode));
                             CalculateValuesWhenUnitChange("temperature_UpperRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                             CalculateValuesWhenUnitChange("temperature_LowerRange_Obj.UOM_PF_value_0", _intTemperatureUnitCode, intOldTemperatureUnitsCode);
                            

@@ -54,10 +54,12 @@ namespace DTM.Tests
         public void TemperatureUnitChange_RecalculatesValuesAndLimits_AndTellsTheScreens()
         {
             const string preset = "temperaturePreset_Obj.UOM_PF_value0";
+            const string offset = "temperatureOffsetCorrect_Obj.UOM_PF_value_0";
             List<string> updated = new List<string>();
             _started.AlwaysView.OnValuesUpdatedAfterUnitIsChanged += (sender, e) => updated.Add(e.AffectedObjectName);
             Assert.Equal(GeneralCodes.Success, _started.Put("temperature_Obj.unit", "35"));
             Assert.Equal(GeneralCodes.Success, _started.Put(preset, "293.15"));
+            Assert.Equal(GeneralCodes.Success, _started.Put(offset, "1.5"));
             float maxInKelvin = _started.GetFloat("&&CurrentLimitMax&&" + preset);
             updated.Clear();
 
@@ -65,6 +67,9 @@ namespace DTM.Tests
 
             Assert.Equal(20f, _started.GetFloat(preset), 2);
             Assert.Equal(maxInKelvin - 273.15f, _started.GetFloat("&&CurrentLimitMax&&" + preset), 2);
+            // An offset is a difference: 1.5 K is 1.5 °C, within the same ±50 limits.
+            Assert.Equal(1.5f, _started.GetFloat(offset), 2);
+            Assert.Equal(50f, _started.GetFloat("&&CurrentLimitMax&&" + offset), 2);
             Assert.Contains(preset, updated);
         }
 
