@@ -205,10 +205,19 @@ namespace DALTADEX.Src
         {
             // The table starts at the low limit (index 0) and ends at the high limit (the last
             // index).
-            double maxPressure = GetFloatObjectValue("flowMaxMinSPMedia_loLim", false);
-            double minPressure = GetFloatObjectValue("flowMaxMinSPMedia_hiLim", false);
-            double maxTemperature = GetFloatObjectValue("flowMaxMinTempMedia_loLim", false);
-            double minTemperature = GetFloatObjectValue("flowMaxMinTempMedia_hiLim", false);
+            float loPress, hiPress, loTemp, hiTemp;
+            if (!TryGetFloatObjectValue("flowMaxMinSPMedia_loLim", false, out loPress) ||
+                !TryGetFloatObjectValue("flowMaxMinSPMedia_hiLim", false, out hiPress) ||
+                !TryGetFloatObjectValue("flowMaxMinTempMedia_loLim", false, out loTemp) ||
+                !TryGetFloatObjectValue("flowMaxMinTempMedia_hiLim", false, out hiTemp))
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.VALUE_VERIFYING_ERRORS, "Failed to read the limits for the range tables");
+                return;
+            }
+            double maxPressure = loPress;
+            double minPressure = hiPress;
+            double maxTemperature = loTemp;
+            double minTemperature = hiTemp;
             // Pressure has 8 steps, so indices 0 to 8; e.g. limits 0 and 8 give an offset of 1,
             // and index 3 gets 3.
             double pressureOffset = (minPressure - maxPressure) / 8;
@@ -247,6 +256,29 @@ namespace DALTADEX.Src
                     UpdateFloatSVDObject("flowComprFactGasTable_" + s1 + "_" + s2,(float) 1);                    
                 }
                 
+            }
+        }
+
+        /// <summary>
+        /// Reads a float object and reports whether the handle lookup and the read succeeded.
+        /// </summary>
+        private static bool TryGetFloatObjectValue(string objectName, bool shadow, out float floatValue)
+        {
+            int i;
+            floatValue = -1;
+            try
+            {
+                if (_objAlwaysView.GetIAppletItemManager.GetItemHandle(objectName, out i) != GeneralCodes.OK)
+                {
+                    return false;
+                }
+                return _objAlwaysView.GetIAppletItemManager.GetFloat(i, ref floatValue, shadow) == GeneralCodes.OK;
+            }
+            catch (NullReferenceException nullRefEx)
+            {
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.VALUE_VERIFYING_ERRORS,
+                    nullRefEx.Message + " " + nullRefEx.StackTrace);
+                return false;
             }
         }
 
