@@ -977,9 +977,9 @@ namespace DRAVEVIO.DTM500.Library
 
 							if (enmRetState == GeneralCodes.E_OK)
 							{
-								// The text sent to the control comes from the control's own label,
-								// and it is compared with the control's Value before updating.
-								string sObjValue = objControl.GetLabelTextValue();
+								// The text sent to the control is the fetched device value, and it
+								// is compared with the control's Value before updating.
+								string sObjValue = sValue;
 								if (!sObjValue.Equals(objControl.Value))
 								{	
 									if(objControl.InvokeRequired)
