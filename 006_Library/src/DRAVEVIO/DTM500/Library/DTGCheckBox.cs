@@ -410,8 +410,9 @@ namespace DRAVEVIO.DTM500.Library
 			}
 			catch( Exception e)
 			{
-				// Only the inner exception is rethrown, which assumes registration failures arrive
-				// wrapped.
+				// The inner exception is rethrown when present; otherwise the original exception is.
+				if ( e.InnerException == null )
+					throw;
 				throw e.InnerException;
 			}
             
@@ -462,8 +463,8 @@ namespace DRAVEVIO.DTM500.Library
 		/// </summary>
 		internal void CallSetCheckBoxState(int value)
 		{
-			CheckState = (CheckState) value;
 			intFloatingValue = value;
+			CheckState = (CheckState) value;
 			IconLogic();
 		}
 		internal delegate void LockControlsDelegate(bool value);
