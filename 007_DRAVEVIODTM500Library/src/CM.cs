@@ -237,7 +237,7 @@ namespace DRAVEVIO.DTM500.Library
 
                     if ((CMState == CMState.InitializeCM) || (CMState == CMState.WaitForStartSequence))
                     {
-                        if (value != blnEnabled)
+                        if (value != blnEnabled && objSequence != null)
                         {
                             // EnableSequence is called only when the value differs. On failure the
                             // old value is kept and EnmInitialisationFailed is reported.
@@ -252,7 +252,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 else //cycle
                 {
-                    if (value != blnEnabled)
+                    if (value != blnEnabled && objSequence != null)
                     {
                         if (objSequence.EnableSequence(value) != GeneralCodes.OK)
                             FncSequenceState(SequenceState.EnmInitialisationFailed);
@@ -347,8 +347,9 @@ namespace DRAVEVIO.DTM500.Library
                             if (objSequence.RegisterSequence(strSequenceName, filterName, blnCycle) != GeneralCodes.OK)
                             {
                                 // Dispose(true) drops the sequence and manager references and
-                                // marks the object disposed. strSequenceName keeps the new name,
-                                // so a later call with that same name returns without registering.
+                                // marks the object disposed. strSequenceName is cleared, so a
+                                // later call with that same name registers again.
+                                strSequenceName = string.Empty;
                                 Dispose(true);
                                 ret = GeneralCodes.UnExpectedError;
                                 return ret;
@@ -357,6 +358,7 @@ namespace DRAVEVIO.DTM500.Library
                         }
                         else
                         {
+                            strSequenceName = string.Empty;
                             Dispose(true);
                             ret = GeneralCodes.UnExpectedError;
                             return ret;
@@ -366,6 +368,7 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         if (objSequence.RegisterSequence(strSequenceName, filterName, blnCycle) != GeneralCodes.OK)
                         {
+                            strSequenceName = string.Empty;
                             Dispose(true);
                             ret = GeneralCodes.UnExpectedError;
                             return ret;
