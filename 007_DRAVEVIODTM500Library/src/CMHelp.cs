@@ -52,7 +52,7 @@ namespace DRAVEVIO.DTM500.Library
           {
             foreach (XmlNode node in lstNode)
             {
-              string strVal = node.Attributes["RecordName"].InnerXml;
+              string strVal = node.Attributes["RecordName"].Value;
               // Only the largest FilterNo is kept, so new rules continue after it: for 2, 7 and 4
               // the next one gets 8.
               if (intTempFilterNo < Convert.ToInt32(node.Attributes["FilterNo"].InnerXml, CultureInfo.CurrentCulture))
@@ -132,14 +132,21 @@ namespace DRAVEVIO.DTM500.Library
       }
 
       /// <summary>
-      /// Values are joined straight into the XPath, so a value holding an apostrophe breaks the
-      /// query.
+      /// Values are quoted as XPath literals before being joined into the query.
       /// </summary>
       private XmlNodeList MatchFilterData(String p, String p_2, String enmErrorCode)
       {
-          return objXmlDoc.SelectNodes("//CMRecords[@RecordName = '" + p + "'" +
-              "and @RecordCode = '" + p_2 + "'" +
-              "and @DoActionNo = '" + enmErrorCode + "']");
+          return objXmlDoc.SelectNodes("//CMRecords[@RecordName = " + XPathLiteral(p) +
+              " and @RecordCode = " + XPathLiteral(p_2) +
+              " and @DoActionNo = " + XPathLiteral(enmErrorCode) + "]");
+      }
+
+      private static string XPathLiteral(string value)
+      {
+          if (value == null) return "''";
+          if (value.IndexOf('\'') < 0) return "'" + value + "'";
+          if (value.IndexOf('"') < 0) return "\"" + value + "\"";
+          return "concat('" + value.Replace("'", "', \"'\", '") + "')";
       }
 
       private void DeleteFilterNode(XmlNode objNode)
@@ -188,7 +195,7 @@ namespace DRAVEVIO.DTM500.Library
       private void CreateAtrribute(string key, string data, ref XmlElement objElement)
       {
         XmlAttribute attribute = objXmlDoc.CreateAttribute(key);
-        attribute.InnerXml = data;
+        attribute.Value = data;
         objElement.Attributes.Append(attribute);
       }
 
@@ -249,11 +256,11 @@ namespace DRAVEVIO.DTM500.Library
           CMFilterItem item;
           if (filterCollection == null) return false;
           XmlNodeList lstNode =
-            objXmlDoc.SelectNodes("//CMRecords[@RecordName = '" + recordName + "']");
+            objXmlDoc.SelectNodes("//CMRecords[@RecordName = " + XPathLiteral(recordName) + "]");
           foreach (XmlNode node in lstNode)
           {
             item = new CMFilterItem();
-            item.ResponseCode = node.Attributes["RecordCode"].InnerXml;
+            item.ResponseCode = node.Attributes["RecordCode"].Value;
             item.ErrorCode = Convert.ToInt32(node.Attributes["DoActionNo"].InnerXml, CultureInfo.CurrentCulture);
             item.ErrorActionCode = Convert.ToInt32(node.Attributes["ErrorCodeNo"].InnerXml, CultureInfo.CurrentCulture);
             filterCollection.Add(item);
@@ -279,7 +286,7 @@ namespace DRAVEVIO.DTM500.Library
             objXmlDoc.SelectSingleNode("//CMRecords[@FilterNo = '" + filterNr + "']");
           if (node != null)
           {
-            objFilterItem.ResponseCode = node.Attributes["RecordCode"].InnerXml;
+            objFilterItem.ResponseCode = node.Attributes["RecordCode"].Value;
             objFilterItem.ErrorCode = Convert.ToInt32(node.Attributes["DoActionNo"].InnerXml, CultureInfo.CurrentCulture);
             objFilterItem.ErrorActionCode = Convert.ToInt32(node.Attributes["ErrorCodeNo"].InnerXml, CultureInfo.CurrentCulture);
           }
