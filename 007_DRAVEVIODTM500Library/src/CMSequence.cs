@@ -294,7 +294,7 @@ namespace DRAVEVIO.DTM500.Library
 				// On any failure everything registered so far is undone through
 				// UnRegisterSequence, and MemoryAllocationError is returned. blnSequenceActive is
 				// set only on full success.
-				if (enmTemp != GeneralCodes.OK)
+				if (enmTemp != GeneralCodes.OK || intViewHdl == 0 || intConnectHdl == 0 || (!blnCycle && (intStateHdl == 0 || intControlHdl == 0 || intProgressHdl == 0)))
 				{
 					UnRegisterSequence();
 
@@ -380,12 +380,12 @@ namespace DRAVEVIO.DTM500.Library
 					// state.
 					if (EnableState)
 					{
-						enmRetVal = DoSequenceAction(DoActionSequence.DoActionStartCycle);
+						enmTemp = DoSequenceAction(DoActionSequence.DoActionStartCycle);
 						objCM.CMState = CMState.WaitForCyclicCom;
 					}
 					else
 					{
-						enmRetVal = DoSequenceAction(DoActionSequence.DoActionStopCycle);
+						enmTemp = DoSequenceAction(DoActionSequence.DoActionStopCycle);
 						objCM.CMState = CMState.InitializeCM;
 					}
 				}
@@ -466,9 +466,12 @@ namespace DRAVEVIO.DTM500.Library
 					else if (objRecord.RecordName == RecordName)
 					{
 						enmRetVal = objRecord.DeleteFilterFromRecord(ref ResponseCode, ref ErrorCode, ref DoAction, ref SaveFilter);
+						if (enmRetVal != GeneralCodes.OK)
+							return enmRetVal;
 					}
 				}
-				// Once the loop completes, OK is returned whatever a named record reported.
+				// A failure reported by a named record is returned at once; otherwise OK is
+				// returned once the loop completes.
 				// Without a record table, MemoryAllocationError is returned.
 				enmRetVal = GeneralCodes.OK;
 			}
@@ -688,6 +691,7 @@ namespace DRAVEVIO.DTM500.Library
                                 enmRetVal = DoSequenceAction(DoActionSequence.DoActionStartCycle);
                             }
                             break;
+                        case Sequence.T_Cyclic_Stop_4Dynamic:
                         case Sequence.T_Cyclic_Stop_4Write:
                         case Sequence.T_Cyclic_Stop_4Read:
                         case Sequence.T_Cyclic_Stop_4Adjust:
