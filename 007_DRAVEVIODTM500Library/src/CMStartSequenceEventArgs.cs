@@ -8,8 +8,7 @@ namespace DRAVEVIO.DTM500.Library
     public class CMStartSequenceEventArgs : EventArgs
     {
         /// <summary>
-        /// The action can only be set, never read back through this class, after the constructor
-        /// stores it.
+        /// The action stored by the constructor, readable and settable through DoAction.
         /// </summary>
         private SequenceAction enumDoAction;
 
@@ -26,6 +25,10 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public SequenceAction DoAction
         {
+            get
+            {
+                return this.enumDoAction;
+            }
             set
             {
                 this.enumDoAction = value;
