@@ -154,16 +154,19 @@ namespace DRAVEVIO.DTM500.Library
             else
                 strXpathToReqNode = null;
 
-            // At the last step the node found by SelectSingleNode is returned only when its
-            // InnerText equals strReqNodeValue exactly, by ordinal comparison.
+            // At the last step the first selected node whose InnerText equals strReqNodeValue
+            // exactly, by ordinal comparison, is returned.
             if (strXpathToReqNode == null)
             {
-                XmlNode temp = GetSpecificNode(parentNode, strCurrNode);
-
-                if (temp != null && string.CompareOrdinal(temp.InnerText, strReqNodeValue) == 0)
-                    return temp;
-                else
+                if (!parentNode.HasChildNodes)
                     return null;
+
+                foreach (XmlNode temp in parentNode.SelectNodes(strCurrNode))
+                {
+                    if (temp != null && string.CompareOrdinal(temp.InnerText, strReqNodeValue) == 0)
+                        return temp;
+                }
+                return null;
             }
 
             XmlNode[] childNodes = GetChildNodes(parentNode.ChildNodes, strCurrNode);
