@@ -21,9 +21,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             objCollection = new Dictionary<string,string>();
 
-            // Only the children of the document's first node are read, so the root element must
-            // come before any XML declaration or comment.
-            foreach (XmlNode objNode in objDataReader.ChildNodes[0].ChildNodes)
+            // Only the children of the document's root element are read.
+            foreach (XmlNode objNode in objDataReader.DocumentElement.ChildNodes)
             {
                 if (objNode.NodeType == XmlNodeType.Element)
                 {
