@@ -152,7 +152,8 @@ namespace DRAVEVIO.DTM500.Library
 
         private void SetCaption(string strValue)
         {
-            objControl.Caption = strValue;
+            if (objControl != null)
+                objControl.Caption = strValue;
         }
 
         /// <summary>
@@ -534,8 +535,10 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception exp)
             {
                 objDebugger.DTGTraceMessage(Name, Severity.CRITICAL, exp.Message + "\t" + exp.StackTrace);
-                // Rethrows only the inner exception, not the caught one.
-                throw exp.InnerException;
+                // Rethrows the inner exception when there is one, else the caught one.
+                if (exp.InnerException != null)
+                    throw exp.InnerException;
+                throw;
             }
         }
 
@@ -634,12 +637,13 @@ namespace DRAVEVIO.DTM500.Library
         }
         
         /// <summary>
-        /// Disabled while the configuration is locked; objClass must still exist when the queued
-        /// call runs.
+        /// Disabled while the configuration is locked; a queued call that runs after UnRegister
+        /// does nothing.
         /// </summary>
         private void Enable()
         {
-            Enabled = !objClass.blnFDTLock;
+            if (objClass != null)
+                Enabled = !objClass.blnFDTLock;
         }
 
         #endregion
