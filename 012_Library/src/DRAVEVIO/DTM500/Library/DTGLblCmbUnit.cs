@@ -142,7 +142,7 @@ namespace DRAVEVIO.DTM500.Library
 			this.Leave += new System.EventHandler(this.DTGLblCmbUnit_Leave);
 			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DTGLblCmbUnit_KeyUp);
 			this.Click += new System.EventHandler(this.DTGLblCmbUnit_Click);
-			TextChanged += new System.EventHandler(DTGLblCmbUnit_TextChanged);
+			base.TextChanged += new System.EventHandler(DTGLblCmbUnit_TextChanged);
 			this.SelectedIndexChanged += new System.EventHandler(this.DTGLblCmbUnit_SelectedIndexChanged);
 			this.VisibleUnitChanged += new System.EventHandler(this.DTGLblCmbUnit_VisibleUnitChanged);
 			this.VisibleLabelChanged += new System.EventHandler(this.DTGLblCmbUnit_VisibleLabelChanged);
