@@ -154,7 +154,7 @@ namespace DRAVEVIO.DTM500.Library
                             objControl.intOriginalCombo = tempValue;
                         }
                     }
-                    FillCombo(blnFirstLoad);
+                    FillComboOnUiThread(blnFirstLoad);
                 }
             }
             else if (iAppletItemHandle == intPrivDataSourceHdl)
@@ -182,7 +182,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
 
 
-                    FillCombo(blnFirstLoad);
+                    FillComboOnUiThread(blnFirstLoad);
                 }
 
             }
@@ -211,7 +211,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (blnShadow == false)
                 {
                     if (intMylItemComboHandle != -1)
-                        FillCombo(true);
+                        FillComboOnUiThread(true);
 
                 }
             }
@@ -877,6 +877,14 @@ namespace DRAVEVIO.DTM500.Library
             else
                 blnOEMAllowed = false;
         }
+
+        private void FillComboOnUiThread(bool refill)
+        {
+            if (objControl.InvokeRequired)
+                objControl.BeginInvoke(new MethodInvoker(() => FillCombo(refill)));
+            else
+                FillCombo(refill);
+        }
         #endregion
 
         #region internal function
@@ -975,7 +983,7 @@ namespace DRAVEVIO.DTM500.Library
                         // [1,1,0].
                         if (blnSortedinSVD == true)
                         {
-                            if ((blnShadow == false) && (Refill == true))
+                            if (blnShadow == false)
                             {
                                 int[] sortedkeys = new int[iArrLength];
                                 htDataSet.Keys.CopyTo(sortedkeys, 0);
@@ -1034,7 +1042,7 @@ namespace DRAVEVIO.DTM500.Library
                         if (objControl.Items.Count > 0)
                         {
                             if (blnFirstLoad == true)
-                                objControl.intOriginalCombo = iItem;
+                                objControl.intOriginalCombo = iArrValues;
                             objControl.ListIndex_ = Convert.ToInt32(iItem);
                         }
                         objControl.ItemData_(iDefaultValue);
