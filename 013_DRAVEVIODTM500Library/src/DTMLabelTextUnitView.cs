@@ -747,6 +747,7 @@ namespace DRAVEVIO.DTM500.Library
                                 {
                                     string sTemp = string.Empty;
                                     enmResult = myAppletRef.fncGetAsString((int)this.intMylItemDispHandle, ref sTemp, false);
+                                    sTemp = sTemp.Trim().Trim(new char[1] { '\0' });
                                     if (this.blnApplyingDisplayValChanges)
                                     {
                                         if (this.enmFormatText != FormatId.TextualDateLogic)
@@ -758,11 +759,11 @@ namespace DRAVEVIO.DTM500.Library
                                     {
                                         if (!blnUserchangingValues)
                                         {
-                                            this.strOriginalShadowText = strValue;
+                                            this.strOriginalShadowText = sTemp;
                                             if (this.enmFormatText != FormatId.TextualDateLogic)
-                                                strOriginalText = DTGHelper.ConvertToCultureSpecificNumericValue_Internal(this.objCurrentCultureInfo, strValue, myControl.SetPrecision);
+                                                strOriginalText = DTGHelper.ConvertToCultureSpecificNumericValue_Internal(this.objCurrentCultureInfo, sTemp, myControl.SetPrecision);
                                             else
-                                                strOriginalText = strValue;
+                                                strOriginalText = sTemp;
                                         }
                                     }
                                 }
