@@ -129,9 +129,10 @@ namespace DRAVEVIO.DTM500.Library
             if (sections == null || sections.Length == 0)
                 return;
 
-            // A list without a comma returns here, so Sections is also left unset in that case.
+            // A list without a comma holds a single section, which is stored as the only entry.
             if (sections.IndexOf(',') == -1)
             {
+                menu.Sections = new string[] { sections };
                 return;
             }
 
