@@ -293,9 +293,9 @@ namespace DRAVEVIO.DTM500.Library
                     // marks "no index available".
                     if (intIndex != -5)
                     {
-                        // j is the part index of the next key, but it is compared with the pair
-                        // count and not with the array length.
-                        if (j < count)
+                        // j is the part index of the next key and is checked against the array
+                        // length.
+                        if (j < str.Length)
                         {
                             // When the same key appears twice in a row, the first slot gets the
                             // enum index and the second gets the text, and the loop skips the
@@ -437,18 +437,19 @@ namespace DRAVEVIO.DTM500.Library
                     default:
                         PrintHelper.ReplaceText(ref objName, "&amp;", "&");
                         // The first attempt uses the current shadow flag; on failure the item is
-                        // registered again without shadow, and blnValue is set to true for later
-                        // reads.
+                        // registered again without shadow, and is read and unregistered the same
+                        // way.
+                        bool blnShadow = blnValue;
                         rc = objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, blnValue, intObjItemViewHandle, ref lRetHandle, 0, 0);
                         if (rc != GeneralCodes.OK)
                         {
-                            blnValue = true;
+                            blnShadow = false;
                             rc = objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, false, intObjItemViewHandle, ref lRetHandle, 0, 0);
 
                         }
                         if (rc == GeneralCodes.OK)
                         {
-                            rc = objPrViewAppletItemManager.fncGetAsString(lRetHandle, ref strValue, blnValue);
+                            rc = objPrViewAppletItemManager.fncGetAsString(lRetHandle, ref strValue, blnShadow);
                             if (strValue == null)
                                 return string.Empty;
                             // Text after the first NUL is cut off; a NUL at position 0 is kept,
@@ -469,7 +470,7 @@ namespace DRAVEVIO.DTM500.Library
                             }
                             // Every successful registration is paired with an unregistration, so
                             // each placeholder read leaves no registered item behind.
-                            rc = (GeneralCodes)objPrViewAppletItemManager.fncUnRegisterViewAtAppletItem(intObjItemViewHandle, lRetHandle, blnValue);
+                            rc = (GeneralCodes)objPrViewAppletItemManager.fncUnRegisterViewAtAppletItem(intObjItemViewHandle, lRetHandle, blnShadow);
                         }
                         else
                             strValue = tempobjName;
@@ -615,14 +616,14 @@ namespace DRAVEVIO.DTM500.Library
                 // that time, including the data set and database name.
                 if (objSelectPages == null)
                 {
-                    // The XML placeholders are filled before SelectPages is created and are not
-                    // filled again on later calls.
-                    string strInput = SearchAndReplace('\0', true, null);
                     objSelectPages = new SelectPages(xmlFileName, xslFileName, false, intObjItemViewHandle, intDataSet, sDatabaseName, blnValue);
                     objSelectPages.AppManager = objPrViewAppletItemManager;
                     objSelectPages.SetDTGDlg = objDlg;
-                    objSelectPages.SXmlDocument = strInput;
                 }
+                // The XML placeholders are filled on every call, whichever method created
+                // SelectPages.
+                string strInput = SearchAndReplace('\0', true, null);
+                objSelectPages.SXmlDocument = strInput;
                 return objSelectPages.TranformXml(node);
             }
             catch (NullReferenceException n1)
