@@ -306,14 +306,18 @@ namespace DRAVEVIO.DTM500.Library
                 objPrintView.SetViewRef(this);
 
 
-                // If validation fails the object stays assigned, so the next Show displays it
-                // without validating again.
+                // If validation fails the object is released, so the next Show builds and
+                // validates it again.
                 if (objPrintView.ValidateXslFile(true))
                 {
                     objPrintView.Show();
                 }
                 else
+                {
                         objDLg.DTGErrorMsg("DTMPrintView", SeverityLevel.DLG_ERROR, "Unable to Validate the XML");
+                        objPrintView.Dispose();
+                        objPrintView = null;
+                }
             }
             else
                 objPrintView.Show();
