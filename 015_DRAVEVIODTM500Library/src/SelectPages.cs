@@ -194,7 +194,9 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (System.Exception ex)
             {
-                throw ex.InnerException;
+                if (ex.InnerException != null)
+                    throw ex.InnerException;
+                throw;
             }
 
         }
@@ -206,6 +208,7 @@ namespace DRAVEVIO.DTM500.Library
                 arrList = new ArrayList();
                 // Only the direct children of the single root node are collected; the root's own
                 // check state is ignored.
+                if (treeView1.Nodes.Count > 0)
                 foreach (TreeNode tn1 in treeView1.Nodes[0].Nodes)
                 {
                     if (tn1.Checked)
