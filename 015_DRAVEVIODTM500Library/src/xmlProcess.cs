@@ -523,12 +523,12 @@ namespace DRAVEVIO.DTM500.Library
                     // any depth pull their templates in as well.
                     if (nod.ChildNodes.Count > 0)
                         CheckForInternalNodes(ref reader, nod);
-                    if (nod.LocalName == "apply-templates")
+                    if (nod.LocalName == "apply-templates" && nod.Attributes["select"] != null)
                     {
                         XmlNode myTemplates =
                             objXmlDoc.SelectSingleNode(
                             "//a:template[@match ='" +
-                            nod.Attributes[0].Value.Trim(' ', '/') + "']",
+                            nod.Attributes["select"].Value.Trim(' ', '/') + "']",
                             objXmlNamespaceManager);
                         if (myTemplates != null)
                             reader += myTemplates.OuterXml;
@@ -796,11 +796,11 @@ namespace DRAVEVIO.DTM500.Library
                             if (generalError == GeneralCodes.noErr)
                                 generalError = objDDManager.GetObjectDataTypeInfo
                                     (Objname, out pAddString, out DI, out dim, out pForm, out pInitString);
-                            if (pForm == FormatId.edfEnum)
+                            if (generalError == GeneralCodes.noErr && pForm == FormatId.edfEnum
+                                && int.TryParse(retStr, NumberStyles.Integer, CultureInfo.CurrentCulture, out Index))
                             {
-                                // For enumeration objects, retStr must hold integer text here. The
+                                // For enumeration objects whose retStr holds integer text, the
                                 // parsed number is also written back to the caller through Index.
-                                Index = int.Parse(retStr,CultureInfo.CurrentCulture);
                                 // The enumeration text is wrapped in '$' so that SearchAndReplace,
                                 // which runs after this pass, swaps it for the matching resource
                                 // string.
