@@ -2774,11 +2774,11 @@ namespace DRAVEVIO.DTM500.Library
                 switch (item.DataType)
                 {
                     case DataTypeId.BCD:
-                        // Convert.ToInt16 limits BCD and INTEGER writes to -32768 through 32767. A
-                        // value of 40000 or the text "40000" throws OverflowException. That
+                        // Convert.ToInt32 limits BCD and INTEGER writes to the int range. A value
+                        // outside that range throws OverflowException. That
                         // exception is not one of the two caught below, so it reaches the caller.
                         // Text is parsed with the current culture, so "12" is written as 12.
-                        intValue = Convert.ToInt16(value, CultureInfo.CurrentCulture);
+                        intValue = Convert.ToInt32(value, CultureInfo.CurrentCulture);
                         iCode = this.appletItemManager.fncPutBCDValue(item.ItemHandle, intValue);
                         break;
                     case DataTypeId.BOOLEAN:
@@ -2800,7 +2800,7 @@ namespace DRAVEVIO.DTM500.Library
                         iCode = this.appletItemManager.fncPutHartDateValue(item.ItemHandle, ref bytArrValue);
                         break;
                     case DataTypeId.INTEGER:
-                        intValue = Convert.ToInt16(value, CultureInfo.CurrentCulture);
+                        intValue = Convert.ToInt32(value, CultureInfo.CurrentCulture);
                         iCode = this.appletItemManager.fncPutIntValue(item.ItemHandle, intValue);
                         break;
                     case DataTypeId.OCTETS:
