@@ -270,8 +270,11 @@ namespace DRAVEVIO.DTM500.Library
 
             if (svItems != null)
             {
-                // Only the progress item is unregistered here; the state and control items stay
+                // The state and progress items are unregistered here; the control item stays
                 // registered with svItems.
+                register = svItems.GetItemByName("&&Sequence_State&&" + sequenceIdentifier);
+                if (register != null)
+                    svItems.UnRegister(register);
                 register = svItems.GetItemByName("&&Sequence_Progress&&" + sequenceIdentifier);
                 if (register != null)
                     svItems.UnRegister(register);
