@@ -15,6 +15,11 @@ namespace DRAVEVIO.DTM500.Library
             responsibilitieses = null;
 
         /// <summary>
+        /// Response string the cached responsibilities were built from
+        /// </summary>
+        private static string cachedResponseString = null;
+
+        /// <summary>
         /// This constant is used in serialization and De-serialization of responsibilities
         /// </summary>
         private const char ITEM_SEPARATOR = ',';
@@ -38,11 +43,11 @@ namespace DRAVEVIO.DTM500.Library
         public static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> GetResponsibilitiesFromString(string responseString)
         {
             // Retrun the cache if it exists
-            if (responsibilitieses != null) return responsibilitieses;
+            if (responsibilitieses != null && string.Equals(responseString, cachedResponseString)) return responsibilitieses;
 
-            // The first call fixes the cache for the process: later calls return it and ignore
-            // their responseString, even a different one.
+            // The cache is rebuilt whenever the responseString differs from the one it was built from.
             responsibilitieses = new Dictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>();
+            cachedResponseString = responseString;
 
             // no data from device, return default responsibilities
             if (string.IsNullOrEmpty(responseString)) return responsibilitieses;
@@ -56,8 +61,8 @@ namespace DRAVEVIO.DTM500.Library
             foreach (string datum in data)
             {
                 // One bad item empties the whole map, so the result is either fully parsed or
-                // empty, never partial. Because the cleared map stays cached, later calls also get
-                // the empty map.
+                // empty, never partial. Because the cleared map stays cached, later calls with the
+                // same string also get the empty map.
                 try
                 {
                     // convert to OnlineParameterizeRequestEnum and ResponsibleForUploadDownloadEnum
@@ -148,8 +153,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>true on supported, else false</returns>
         public static bool IsUploadDownloadSupportedByDriver(OnlineParameterizeRequest onlineParameterizeRequest, IExposed exposed)
         {
-            // Uses the process-wide cache, so the device string is read only the first time any
-            // caller asks.
+            // Uses the process-wide cache, which is rebuilt only when the device string changes.
             IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> supported = GetResponsibilitiesFromString(exposed.UploadDownloadResponsibilities());
             OnlineParameterizeResponsibilities responsibility = null;
 
