@@ -127,6 +127,8 @@ namespace DRAVEVIO.DTM500.Library
 				objDebugger.DTGDebugMessage(Name, Severity.Info, "Return value in the register method is " + (enmHRESULT).ToString());
 			} catch (Exception exc) {
 				objDebugger.DTGTraceMessage(Name, Severity.Warning, exc.Message + " : " + exc.StackTrace);
+				if (exc.InnerException == null)
+					throw;
 				throw exc.InnerException;
 			}
 			return enmHRESULT;

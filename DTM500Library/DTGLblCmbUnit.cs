@@ -929,6 +929,8 @@ namespace DRAVEVIO.DTM500.Library
 			catch(Exception Ex)
 			{
 				objDebugger.DTGTraceMessage(Name,Severity.Error,Ex.Message);
+				if (Ex.InnerException == null)
+					throw;
 				throw Ex.InnerException;
 			}
 		}

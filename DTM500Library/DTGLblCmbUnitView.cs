@@ -640,6 +640,8 @@ namespace DRAVEVIO.DTM500.Library
             {
                 objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.ERROR, exp.Message);
 
+                if (exp.InnerException == null)
+                    throw;
                 throw exp.InnerException;
             }
         }
@@ -834,6 +836,8 @@ namespace DRAVEVIO.DTM500.Library
                             catch (Exception exp)
                             {
                                 objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.ERROR, exp.Message);
+                                if (exp.InnerException == null)
+                                    throw;
                                 throw exp.InnerException;
                             }
                         }
