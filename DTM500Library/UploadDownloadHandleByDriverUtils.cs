@@ -12,7 +12,7 @@ namespace DRAVEVIO.DTM500.Library
         /// Static cache to hold responsibilities
         /// </summary>
         private static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>
-            responsibilitieses = null;
+            cachedResponsibilities = null;
 
         /// <summary>
         /// Response string the cached responsibilities were built from
@@ -43,14 +43,14 @@ namespace DRAVEVIO.DTM500.Library
         public static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> GetResponsibilitiesFromString(string responseString)
         {
             // Retrun the cache if it exists
-            if (responsibilitieses != null && string.Equals(responseString, cachedResponseString)) return responsibilitieses;
+            if (cachedResponsibilities != null && string.Equals(responseString, cachedResponseString)) return cachedResponsibilities;
 
             // The cache is rebuilt whenever the responseString differs from the one it was built from.
-            responsibilitieses = new Dictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>();
+            cachedResponsibilities = new Dictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>();
             cachedResponseString = responseString;
 
             // no data from device, return default responsibilities
-            if (string.IsNullOrEmpty(responseString)) return responsibilitieses;
+            if (string.IsNullOrEmpty(responseString)) return cachedResponsibilities;
 
             // Format is 
             // "RequestedTestFactorCurve=DeviceCanHandle,RequestedCTMatchingCoef=PluginCanHandle".split(','))
@@ -77,19 +77,19 @@ namespace DRAVEVIO.DTM500.Library
                         (ResponsibleForUploadDownload)Enum.Parse(typeof(ResponsibleForUploadDownload), coded[1]);
 
                     // A repeated request name makes Add throw, which also clears the whole map.
-                    responsibilitieses.Add(onlineParameterizeRequest, responsibilities);
+                    cachedResponsibilities.Add(onlineParameterizeRequest, responsibilities);
                 }
                 catch (Exception)
                 {
                     // clear the respnsobontities and return with default values (all driver)
-                    responsibilitieses.Clear();
-                    return responsibilitieses;
+                    cachedResponsibilities.Clear();
+                    return cachedResponsibilities;
                 }
             }
 
             // The returned dictionary is the shared cache itself, so callers that modify it change
             // what every later call sees.
-            return responsibilitieses;
+            return cachedResponsibilities;
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace DTM.Tests
         /// </summary>
         private static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> Parse(string text)
         {
-            typeof(UploadDownloadHandleByDriverUtils).GetField("responsibilitieses", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(UploadDownloadHandleByDriverUtils).GetField("cachedResponsibilities", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             return UploadDownloadHandleByDriverUtils.GetResponsibilitiesFromString(text);
         }
 
