@@ -56,7 +56,7 @@ namespace CALREREL.Src.Parameterize
 			
             dt.Rows.Add("", "Date", DTMHelper.GetPCAObjectValue("deviceInstallDate", false));
             dt.Rows.Add("", "Final assembly number", DTMHelper.GetUIntObjectValue("finalAssyNumber", false));
-            dt.Rows.Add("", "Message", DTMHelper.GetStringObjectValue("manufacturer", false));
+            dt.Rows.Add("", "Message", DTMHelper.GetPCAObjectValue("message", false));
             dt.Rows.Add("", "Description", DTMHelper.GetPCAObjectValue("descriptor", false));
             dt.Rows.Add("", "Long Tag", DTMHelper.GetStringObjectValue("Hart_longTag", false));
             dt.Rows.Add("", "Manufacturer Name", DTMHelper.GetStringObjectValue("manufacturer", false));
@@ -386,8 +386,8 @@ namespace CALREREL.Src.Parameterize
 			// Every mode except 8 gets this row, including codes that matched no block.
 			if (displayIndex != 8)
             {
-                enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_MASS_UNITCODE");
-                dt.Rows.Add("", "Temperature Offset Correction", DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("totQmUnit.TOTDISPUNITS_code", false))));                
+                enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
+                dt.Rows.Add("", "Temperature Offset Correction", DTMHelper.GetFloatObjectValue("temperatureOffsetCorrect_Obj.UOM_PF_value_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));                
             }
 
 			// Medium-specific rows follow. Each test checks a single mode code, so modes sharing a
@@ -612,8 +612,8 @@ namespace CALREREL.Src.Parameterize
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_PROPAN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_4", false) + " %");
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_WATER"), DTMHelper.GetFloatObjectValue("flowMoleFractions_5", false) + " %");
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_HDG_SULFIDE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_6", false) + " %");
-					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_CARBON_MONOXIDE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7", false) + " %");
-					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_8", false) + " %");
+					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7", false) + " %");
+					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_CARBON_MONOXIDE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_8", false) + " %");
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_OXYGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_9", false) + " %");
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_ISOBUTANE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_10", false) + " %");
 					dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_N_BUTANE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_11", false) + " %");
@@ -663,110 +663,101 @@ namespace CALREREL.Src.Parameterize
                     // or removing a point shifts every row after it.
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P1"), DTMHelper.GetFloatObjectValue("flowPressGasTable_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P2"), DTMHelper.GetFloatObjectValue("flowPressGasTable_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P3"), DTMHelper.GetFloatObjectValue("flowPressGasTable_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P4"), DTMHelper.GetFloatObjectValue("flowPressGasTable_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P5"), DTMHelper.GetFloatObjectValue("flowPressGasTable_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P6"), DTMHelper.GetFloatObjectValue("flowPressGasTable_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P7"), DTMHelper.GetFloatObjectValue("flowPressGasTable_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P8"), DTMHelper.GetFloatObjectValue("flowPressGasTable_7", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_6", false));
 					
 					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
                     dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_P9"), DTMHelper.GetFloatObjectValue("flowPressGasTable_8", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("dvPressureObj.unit", false))));
 					
-					enumString = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_0", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_1", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_2", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_3", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_4", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_5", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
-                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_6", false) + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref enumString, DTMHelper.GetUIntObjectValue("temperature_Obj.unit", false))));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_0", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_1", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_2", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_3", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_4", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_5", false));
+                    dt.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_6", false));
 				}
 			}
 #endregion

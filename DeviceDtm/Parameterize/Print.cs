@@ -265,7 +265,7 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", "Write Protection", DTMHelper.GetUIntObjectValue("swWriteProtection"));
             table.Rows.Add("", "Date", DTMHelper.GetStringObjectValue("deviceInstallDate"));
             table.Rows.Add("", "Final assembly number", DTMHelper.GetStringObjectValue("finalAssyNumber"));
-            table.Rows.Add("", "Message", DTMHelper.GetStringObjectValue("manufacturer"));
+            table.Rows.Add("", "Message", DTMHelper.GetStringObjectValue("message"));
             table.Rows.Add("", "Description", DTMHelper.GetStringObjectValue("descriptor"));
             table.Rows.Add("", "Long Tag", DTMHelper.GetStringObjectValue("Hart_longTag"));
             table.Rows.Add("", "Manufacturer Name", DTMHelper.GetStringObjectValue("manufacturer"));
@@ -413,7 +413,7 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", "SNR", DTMHelper.GetUIntObjectValue("SNR"));
 
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_PRESSURE_UNITCODE");
-            table.Rows.Add("", "Pressure", DTMHelper.GetFloatObjectValue("SNR") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("dvPressureObj.unit"))));
+            table.Rows.Add("", "Pressure", DTMHelper.GetFloatObjectValue("dvPressureObj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("dvPressureObj.unit"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
             table.Rows.Add("", "Pipe Temperature", DTMHelper.GetFloatObjectValue("temperature_Obj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
@@ -474,8 +474,8 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", "Damping Qv", DTMHelper.GetFloatObjectValue("QvPartialDampingTime") + " s");
             table.Rows.Add("", "Damping Qn", DTMHelper.GetFloatObjectValue("QnPartialDampingTime") + " s");
             table.Rows.Add("", "Flow Cut Off Level", DTMHelper.GetFloatObjectValue("QvLowCutOff") + " %");
-            e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_MASS_UNITCODE");
-            table.Rows.Add("", "Temperature Offset Correction", DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("totQmUnit.TOTDISPUNITS_code"))));
+            e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
+            table.Rows.Add("", "Temperature Offset Correction", DTMHelper.GetFloatObjectValue("temperatureOffsetCorrect_Obj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_LIQUIDCORRECTION");
             table.Rows.Add("", "Liquid Temp Correction", DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref e, DTMHelper.GetUIntObjectValue("liquidCorrection"))));
             e = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_LIQUIDCORRECTION");
@@ -612,8 +612,8 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_PROPAN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_4"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_WATER"), DTMHelper.GetFloatObjectValue("flowMoleFractions_5"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_HDG_SULFIDE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_6"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CARBON_MONOXIDE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_8"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CARBON_MONOXIDE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_8"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_OXYGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_9"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_ISOBUTANE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_10"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_N_BUTANE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_11"));
@@ -640,79 +640,79 @@ namespace CALREREL.Src.Parameterize
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowTempGasTable_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P1"), DTMHelper.GetFloatObjectValue("flowPressGasTable_0"));
 
-            // All factor rows use the DTM_T1 caption. The item name suffix _p_t is the only thing
-            // that tells them apart in the data.
+            // Each factor row is captioned with its temperature point: flowComprFactGasTable_p_t
+            // under T(t+1).
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_0_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P2"), DTMHelper.GetFloatObjectValue("flowPressGasTable_1"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_1_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P3"), DTMHelper.GetFloatObjectValue("flowPressGasTable_2"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_2_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P4"), DTMHelper.GetFloatObjectValue("flowPressGasTable_3"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_3_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P5"), DTMHelper.GetFloatObjectValue("flowPressGasTable_4"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_4_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P6"), DTMHelper.GetFloatObjectValue("flowPressGasTable_5"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_5_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P7"), DTMHelper.GetFloatObjectValue("flowPressGasTable_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_6_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P8"), DTMHelper.GetFloatObjectValue("flowPressGasTable_7"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_7_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_P9"), DTMHelper.GetFloatObjectValue("flowPressGasTable_8"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_0"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_1"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_2"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_3"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_4"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_5"));
-            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T1"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_6"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T2"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_1"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T3"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_2"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T4"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_3"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T5"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_4"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T6"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_5"));
+            table.Rows.Add("", _objAlwaysView.LoadResString("DTM_T7"), DTMHelper.GetFloatObjectValue("flowComprFactGasTable_8_6"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CAL_VALUE"), DTMHelper.GetFloatObjectValue("flowCalorificVal"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_CARBON_DIOXIDEE"), DTMHelper.GetFloatObjectValue("flowMoleFractions_2"));
             table.Rows.Add("", _objAlwaysView.LoadResString("DTM_HYDROGEN"), DTMHelper.GetFloatObjectValue("flowMoleFractions_7"));
@@ -774,12 +774,14 @@ namespace CALREREL.Src.Parameterize
         /// <summary>
         /// Draws one page of the grid: a gray header row and then the data rows. All boxes are
         /// drawn 100 units in from the left and top, using COMBO_WIDTH as the offset. Rows[0] and
-        /// Rows[1] are read for heights, so the grid must hold at least two rows, meaning Load has
-        /// run, before a preview is opened.
+        /// Rows[1] are read for heights; before Load has run the grid holds no rows and the page
+        /// stays blank.
         /// </summary>
         private void PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             int x = 0, y = 0;
+            if (dataGridView1.Rows.Count == 0)
+                return;
             // The format is applied to every cell. Left alignment with vertical centering matches
             // the on-screen look, and trimming with an ellipsis cuts text that is too long for a
             // cell instead of wrapping it into the next row.

@@ -58,7 +58,7 @@ namespace DTM.Tests
             int[] progress;
             lock (_started.Frame.Progress)
                 progress = _started.Frame.Progress.Where(value => value > 0).Distinct().ToArray();
-            Assert.Equal(Enumerable.Range(1, 28).Select(record => 100 * record / 28).ToArray(), progress);
+            Assert.Equal(Enumerable.Range(1, 29).Select(record => 100 * record / 29).ToArray(), progress);
         }
     }
 

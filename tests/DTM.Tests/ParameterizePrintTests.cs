@@ -30,9 +30,9 @@ namespace DTM.Tests
         }
 
         /// <summary>The screen, after a load from the device has ended.</summary>
-        private static ParameterizeOpened OpenLoadedFromDevice()
+        private static ParameterizeOpened OpenLoadedFromDevice(Action<ScreenOpened> prepareDevice = null)
         {
-            ParameterizeOpened opened = new ParameterizeOpened();
+            ParameterizeOpened opened = new ParameterizeOpened(prepareDevice);
             ScreenOpened.Answer(opened.Screen, DialogResult.No);
             Assert.True(((IDtm)opened.Dtm).InvokeFunctionRequest(Guid.NewGuid().ToString(), "LoadFromDevice"));
             string tag = string.Empty;
@@ -79,6 +79,27 @@ namespace DTM.Tests
                 Assert.Equal(new[] { "Off", "X.XXX", "DD-MM-YYYY", "1 line", "Volume flow", "Volume flow" },
                     new[] { "Autoscroll", "Flowrate Format", "Date/Time Format", "Display Mode", "1st Line", "Bargraph" }.Select(name => Value(rows, name)));
                 Assert.Equal("Pt100", Value(rows, "Internal RTD Type"));
+            }
+        }
+
+        /// <summary>
+        /// A device measuring gas standard volume with the gas composition (AGA): the device's
+        /// message, the temperature offset, hydrogen and carbon monoxide as the gas page binds
+        /// them, and each compressibility factor, a number, under its temperature point.
+        /// </summary>
+        [Fact]
+        public void Load_GasDevice_ListsMessageOffsetCompositionAndFactorsUnderTheirTemperatures()
+        {
+            using (ParameterizeOpened opened = OpenLoadedFromDevice(device => device.Transact(131, new[] { 5, 1, 0, 0, 0, 0, 0, 0 })))
+            {
+                string[][] rows = LoadGrid(opened);
+
+                Assert.Equal("FLOW LINE 3 INLET", Value(rows, "Message").Trim());
+                Assert.Equal("0 °C", Value(rows, "Temperature Offset Correction"));
+                Assert.Equal(new[] { "0.5 %", "0 %" }, new[] { "Hydrogen", "Carbon monoxide" }.Select(name => Value(rows, name)));
+                string[][] factors = rows.SkipWhile(row => row[1] != "Pressure 1").Skip(1).Take(7).ToArray();
+                Assert.Equal(Enumerable.Range(1, 7).Select(point => "Temperature " + point), factors.Select(row => row[1]));
+                Assert.All(factors, row => Assert.Equal("1", row[2]));
             }
         }
 

@@ -360,8 +360,8 @@ namespace MELVIVIO.Src.Parameterize
             // Mode 8 is the only mode that leaves out the following row.
             if (DTMHelper.GetUIntObjectValue("operatingMode") != 8)
             {
-                valueLabel = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_MASS_UNITCODE");
-                table.Rows.Add("", "Temperature Offset Correction", DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref valueLabel, (long)DTMHelper.GetUIntObjectValue("totQmUnit.TOTDISPUNITS_code"))));
+                valueLabel = DTMHelper.objSvItems.FncEnumFromDdm2String("ENUM_TEMP_UNITCODE");
+                table.Rows.Add("", "Temperature Offset Correction", DTMHelper.GetFloatObjectValue("temperatureOffsetCorrect_Obj.UOM_PF_value_0") + " " + DTMHelper.ObjAlwaysView.LoadResString(DTGHelper.FncStringValFromEnmString(ref valueLabel, (long)DTMHelper.GetUIntObjectValue("temperature_Obj.unit"))));
             }
             // Mode 1: reference temperature, preset temperature and the volume expansion
             // coefficient. All temperatures use the single temperature_Obj unit.
