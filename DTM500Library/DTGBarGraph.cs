@@ -1955,8 +1955,9 @@ namespace DRAVEVIO.DTM500.Library
                 double percentageMax = ((dblMaxValue - dblActualMinValue) / (dblActualMaxValue - dblActualMinValue)) * PERCENT;
 
                 // pbxMain.Height / 35 is integer division. For example, a height of 89 gives 2,
-                // which makes a 5 pt font. The size therefore changes in steps, not smoothly.
-                Font valueFont = new Font(this.Font.FontFamily, (float)(2.5f *(pbxMain.Height/35))); 
+                // which makes a 5 pt font. The size therefore changes in steps, not smoothly; a
+                // height under 35 takes the first step.
+                Font valueFont = new Font(this.Font.FontFamily, (float)(2.5f * Math.Max(1, pbxMain.Height/35))); 
                 string input = FormatDisplayValue(percentageMin,15)+ " %";
                 SizeF measureSize = currentGraphics.MeasureString(input, valueFont);
                 float percentageValStart = lineX - measureSize.Width / HALF_VALUE + 2;
@@ -2225,7 +2226,7 @@ namespace DRAVEVIO.DTM500.Library
                 float halfscaleDivision = scaleDivision / HALF_VALUE;
                 float divisionValue = (float)((dblMaxValue - dblMinValue) / SCALE_DIVISION);
                 
-                Font scaleFont = new Font(this.Font.FontFamily, (float)(2.5f * (pbxMain.Height / 35)));
+                Font scaleFont = new Font(this.Font.FontFamily, (float)(2.5f * Math.Max(1, pbxMain.Height / 35)));
                 var measureSize = new SizeF();
 
                 brush.Color = Color.Black; 
@@ -2316,7 +2317,7 @@ namespace DRAVEVIO.DTM500.Library
             try
             {
                 brush.Color = Color.FromArgb(51, 51, 51);
-                Font cnfFont = new Font(this.Font.FontFamily, (float)(4 * (pbxMain.Height / 40)));
+                Font cnfFont = new Font(this.Font.FontFamily, (float)(4 * Math.Max(1, pbxMain.Height / 40)));
                 string unit = string.Format(objCurrentCulInfo, "{0,0:D}", strUnit);
                 SizeF measureSize = currentGraphics.MeasureString(unit, cnfFont);
                 currentGraphics.DrawString(unit, cnfFont, brush, pbxMain.Width / HALF_VALUE - measureSize.Width / HALF_VALUE, rectFBorderIndicationDn.Bottom + rectBargraph.Height / 3 + 15); 
@@ -2337,7 +2338,7 @@ namespace DRAVEVIO.DTM500.Library
             try
             {
                 brush.Color = Color.FromArgb(255, 0, 0);
-                Font rangeErFont = new Font(this.Font.FontFamily, (float)(3 * (pbxMain.Height / 30)));
+                Font rangeErFont = new Font(this.Font.FontFamily, (float)(3 * Math.Max(1, pbxMain.Height / 30)));
                 string opLimits = string.Format(objCurrentCulInfo, "{0,0:D}", strMinGTMax);
                 currentGraphics.DrawString(opLimits, rangeErFont, brush, rectFBorderIndicationDn.X + 5, rectFBorderIndicationDn.Bottom + rectBargraph.Height / 3 + 15);
             }
@@ -2458,7 +2459,7 @@ namespace DRAVEVIO.DTM500.Library
                 else
                 {
                     //Draw a question mark for a value that is not a number
-                    Font valueFont = new Font(this.Font.FontFamily, (float)(4 * (pbxMain.Height / 20)));
+                    Font valueFont = new Font(this.Font.FontFamily, (float)(4 * Math.Max(1, pbxMain.Height / 20)));
                     string strValue = string.Empty;
                     strValue = string.Format(objCurrentCulInfo, "{0,0:D}", "?");
                     SizeF measureSize = currentGraphics.MeasureString(strValue, valueFont);
@@ -2526,8 +2527,9 @@ namespace DRAVEVIO.DTM500.Library
             if (objClass != null)
             {
                 // An existing registration is released first, so there is never more than one
-                // ClsDTGBarGraph instance per control.
-                UnRegister();
+                // ClsDTGBarGraph instance per control. The child controls were just registered
+                // again and stay registered.
+                objClass.UnRegisterControlItem();
             }
 
             objClass = new ClsDTGBarGraph(); // Create an instance for the control part
@@ -2556,8 +2558,7 @@ namespace DRAVEVIO.DTM500.Library
             
             if (!string.IsNullOrEmpty(strObjectNameStatus))
             {
-                // UnRegister also releases the status child when one is bound, including when it
-                // is called from Register before re-registering.
+                // UnRegister also releases the status child when one is bound.
                 objCycleValue = dtgStatus1;
                 objCycleValue.UnRegister();
             }

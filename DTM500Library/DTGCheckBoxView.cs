@@ -803,15 +803,12 @@ namespace DRAVEVIO.DTM500.Library
                             retValue = myAppletRef.GetUIntValue(intMyConnectHandle, ref value);
                             if (retValue == GeneralCodes.OK)
                             {
-                                // The connected state is switched on only when the connect value
-                                // is 2.
-                                if (value == 2)
-                                {
-                                    if (myControl.InvokeRequired == true)
-                                        myControl.BeginInvoke(new AsynchDelegate(myControl.SwitchConnectState), new object[] { true });
-                                    else
-                                        myControl.SwitchConnectState(true);
-                                }
+                                // The connected state is switched on when the connect value is 2
+                                // and off for any other value.
+                                if (myControl.InvokeRequired == true)
+                                    myControl.BeginInvoke(new AsynchDelegate(myControl.SwitchConnectState), new object[] { value == 2 });
+                                else
+                                    myControl.SwitchConnectState(value == 2);
                             }
                             else
                             {
@@ -1003,10 +1000,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             int intValue;
             GeneralCodes retValue;
-            // Only device objects are registered with a shadow copy when the cycle time is 0. For
-            // every other item the non-shadow value is read, whatever the caller asks for.
+            // Only device objects are registered with both copies when the cycle time is 0. For
+            // every other item the copy it is registered with is read, whatever the caller asks for.
             if (blnDeviceObject == false)
-                bShadow = false;
+                bShadow = blnShadow;
             intValue = 0;
             retValue = GeneralCodes.OK;
             if (enmDataTypeCheck == DataTypeId.VT_UI1)

@@ -212,7 +212,8 @@ namespace DRAVEVIO.DTM500.Library
 				 try {
 					 strText = value;
                      // strOldValue only follows values set from code. Text typed by the user never
-                     // becomes the revert target until a write succeeds.
+                     // becomes the revert target until a write succeeds; while it is typed, until
+                     // the field is left, values set from code do not either.
                      if (!blnChangeOnKeyPress)
                          strOldValue = strText;
 					 Text = strText;
@@ -917,6 +918,8 @@ namespace DRAVEVIO.DTM500.Library
                         strOldValue = strText;
                     }
                 }
+                // The typed entry ends here, so values set from code follow strOldValue again.
+                blnChangeOnKeyPress = false;
             }
 
             // The parent is told the data state even when nothing was written, so leaving an
@@ -1151,8 +1154,8 @@ namespace DRAVEVIO.DTM500.Library
                         if (!(e.KeyChar == '-' || e.KeyChar == '+' || e.KeyChar == 'e' || e.KeyChar == 'E')) // not Plus, Minus, or Engineering
                         {
                             // For ENUM8 and UINT8, LengthText is passed as the bit limit for the
-                            // signed range check in IsNumericFormat.
-                            if (!(IsNumericFormat(newText, (short)myClass.LengthText, false) == true))
+                            // unsigned range check in IsNumericFormat.
+                            if (!(IsNumericFormat(newText, (short)myClass.LengthText, true) == true))
                             {
                                 SwitchErrorText(true);
                                 return;
@@ -1268,8 +1271,10 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
+                // A text that fails to convert, such as "0b1.0", is not in the format.
                 this.objDebugger.DTGTraceMessage(Name, Severity.Warning, e.StackTrace);
-                throw e.InnerException;
+                if (e.InnerException != null)
+                    throw e.InnerException;
             }
 
             return boolFlag;

@@ -276,10 +276,9 @@ namespace DRAVEVIO.DTM500.Library
                         eResult = objAppManager.GetUIntValue(intMyConnectHandle, ref intDataSource);
                         if (eResult == GeneralCodes.OK)
                         {
-                            // A connect value of 2 enables the connected state. Other OK values
-                            // leave the state unchanged. A failed read switches it off.
-                            if (intDataSource == 2)
-                                objControl.SwitchConnectStatusCombo(true);
+                            // A connect value of 2 enables the connected state, any other value
+                            // and a failed read switch it off.
+                            objControl.SwitchConnectStatusCombo(intDataSource == 2);
                         }
                         else
                             objControl.SwitchConnectStatusCombo(false);

@@ -124,6 +124,51 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void Combo_CyclicLeavesItsConnectedStateOnDisconnect()
+        {
+            DTGLblCmbUnit combo = new DTGLblCmbUnit();
+            combo.ObjectNameCombo = "mode";
+            combo.ObjectNameUnit = "";
+            combo.CycleTimeCombo = 1000;
+            screen.Controls.Add(combo);
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)combo).Register(server.Manager, screen));
+
+            server.SetUInt("&&private&&Connect", (int)ConnectionState.Connected);
+            Assert.Equal(ComboParameterIcon.NoUpdate, combo.SetIcon);
+            server.SetUInt("&&private&&Connect", (int)ConnectionState.Disconnected);
+            Assert.Equal(ComboParameterIcon.CyclicUpdate, combo.SetIcon);
+        }
+
+        [Fact]
+        public void CheckBox_CyclicLeavesItsConnectedStateOnDisconnect()
+        {
+            DTGCheckBox check = new DTGCheckBox();
+            check.ObjectNameCheck = "lowFlowCutOff";
+            check.CycleTimeCheck = 1000;
+            screen.Controls.Add(check);
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)check).Register(server.Manager, screen));
+
+            server.SetUInt("&&private&&Connect", (int)ConnectionState.Connected);
+            Assert.NotEqual(ChkParameterIcon.NONE, check.SetIcon);
+            server.SetUInt("&&private&&Connect", (int)ConnectionState.Disconnected);
+            Assert.Equal(ChkParameterIcon.NONE, check.SetIcon);
+        }
+
+        [Fact]
+        public void CheckBox_RegisteredForTheDeviceValueShowsIt()
+        {
+            DTGCheckBox check = new DTGCheckBox();
+            check.ObjectNameCheck = "alarmEnable";
+            check.CycleTimeCheck = -1;
+            screen.Controls.Add(check);
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)check).Register(server.Manager, screen));
+            Assert.False(check.Checked);
+
+            Assert.Equal(GeneralCodes.OK, server.Server.PutUIntValue(server.Handle("alarmEnable"), 1, true));
+            Assert.True(check.Checked);
+        }
+
+        [Fact]
         public void CheckBox_FdtLockDisablesAndUnlockEnables()
         {
             DTGCheckBox check = RegisterCheckBox("lowFlowCutOff");

@@ -102,6 +102,32 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void BarGraph_RegisteredAgain_ItsStatusStillFollowsTheObject()
+        {
+            DTGBarGraph bar = NewBarGraph();
+            bar.ObjectNameStatus = "mode";
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)bar).Register(server.Manager, screen));
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)bar).Register(server.Manager, screen));
+
+            server.SetUInt("mode", 2);
+            Assert.Equal(2, ControlsInput.Find<DTGStatus>(bar).StatusValue);
+        }
+
+        [Fact]
+        public void BarGraph_PaintsWhenSmall()
+        {
+            DTGBarGraph bar = NewBarGraph();
+            bar.Height = 60;
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)bar).Register(server.Manager, screen));
+            Control main = ControlsInput.AllControls(bar).First(control => control.Name == "pbxMain");
+            Assert.InRange(main.Height, 1, 34);
+
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(main.Width, main.Height))
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
+                ControlsInput.Raise(main, "OnPaint", new PaintEventArgs(graphics, main.ClientRectangle));
+        }
+
+        [Fact]
         public void CtrlItemHandler_CombinesStates_CommitAndDiscardReachEveryChild()
         {
             DTGCtrlItemHandler handler = new DTGCtrlItemHandler();

@@ -54,6 +54,8 @@ namespace DTM.Tests
   <OBJECT Name=""mode"" Type=""ENUMERATED"" Length=""1"" Format=""TextualEnumLogic"" FormatData=""enmMode"" Flags=""READ_WRITE,OPERATOR,SERVICE"" Default=""1"" />
   <OBJECT Name=""lowFlowCutOff"" Type=""BOOLEAN"" Length=""1"" Flags=""READ_WRITE,HART_Controlled,OPERATOR"" Default=""0"" Device=""false"" />
   <OBJECT Name=""alarmBit"" Type=""UNSIGNED"" Length=""1"" Flags=""READ_WRITE,HART_Controlled,OPERATOR"" Default=""0"" Device=""false"" />
+  <OBJECT Name=""alarmEnable"" Type=""BOOLEAN"" Length=""1"" Flags=""READ_WRITE,OPERATOR"" Default=""0"" />
+  <OBJECT Name=""pulseWidth"" Type=""UNSIGNED"" Length=""1"" Flags=""READ_WRITE,FlagINHIBIT_OVERWRITE"" Min=""0"" Max=""255"" Default=""10"" />
   <OBJECT Name=""flow"" Type=""FLOAT"" Length=""4"" Format=""NumericalLogic"" Flags=""READ_ONLY"" Unit=""m3/h"" Default=""50"" />
   <OBJECT Name=""flowLo"" Type=""FLOAT"" Length=""4"" Flags=""READ_ONLY"" Default=""10"" />
   <OBJECT Name=""flowHi"" Type=""FLOAT"" Length=""4"" Flags=""READ_ONLY"" Default=""150"" />

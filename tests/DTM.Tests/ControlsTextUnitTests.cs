@@ -91,6 +91,35 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void UnsignedByteTakesValuesUpTo255_NegativeAndUnconvertibleEntriesAreInvalid()
+        {
+            DTGLabelTextUnit unit = Register("pulseWidth");
+
+            ControlsInput.Type(unit, "200");
+            Assert.NotEqual(ParameterIcon.Invalid, unit.SetIcon);
+            ControlsInput.Type(unit, "-5");
+            Assert.Equal(ParameterIcon.Invalid, unit.SetIcon);
+            // A binary entry with a decimal separator does not convert.
+            ControlsInput.Type(unit, "0b1.");
+            Assert.Equal(ParameterIcon.Invalid, unit.SetIcon);
+        }
+
+        [Fact]
+        public void FailedWriteRevertsToTheValueLastSetFromTheDevice()
+        {
+            DTGLabelTextUnit unit = Register("flowMax");
+            ControlsInput.TypeAndLeave(unit, "20.5");
+
+            Assert.Equal(GeneralCodes.OK, server.Server.fncPutFloatValue(server.Handle("flowMax"), 30f));
+            Assert.Equal("30.00", unit.DigitalText);
+            // Above the object's maximum of 1000: the write fails.
+            ControlsInput.TypeAndLeave(unit, "5000");
+
+            Assert.Equal("30.00", unit.DigitalText);
+            Assert.Equal("30", server.Value("flowMax"));
+        }
+
+        [Fact]
         public void UserLevelAndFdtLockDisableEditing()
         {
             server.SetUInt("&&private&&UserLevel", (int)SV4USER.USER_LEVEL_BEGINNER);
