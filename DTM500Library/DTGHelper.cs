@@ -102,9 +102,9 @@ namespace DRAVEVIO.DTM500.Library
         // Each int is truncated to its low byte first.
         byte[] intBytes = IntArrToByteArr(value);
         // The telegram is most-significant byte first and BitConverter expects the machine's
-        // little-endian order, so the bytes are reversed. For example 40 09 21 FB 54 44 2D 18
-        // reads back as about 3.14159.
-        Array.Reverse(intBytes);
+        // little-endian order, so the first 8 bytes are reversed. For example 40 09 21 FB 54 44
+        // 2D 18 reads back as about 3.14159.
+        Array.Reverse(intBytes, 0, 8);
         return (BitConverter.ToDouble(intBytes, 0)).ToString();
       }
 
@@ -356,9 +356,8 @@ namespace DRAVEVIO.DTM500.Library
       uint iTmpVal = 0;
       iOutputValue = 0;
 
-      // The range test uses the decimal limit 99999999 on the BCD input. Packed values above it,
-      // such as 0x99999999, return BCD_RANGE.
-      if ((iInputValue < 0) || (iInputValue > 99999999))
+      // The range test uses the largest packed value of 8 digits, 0x99999999.
+      if ((iInputValue < 0) || (iInputValue > 0x99999999))
       {
         return GeneralCodes.BCD_RANGE;
       }
@@ -2042,9 +2041,8 @@ namespace DRAVEVIO.DTM500.Library
       int lVal = 0;
       bool bFounded = false;
 
-      // Walks the enumeration positions until the value is found or -1 comes back. An enumeration
-      // that never yields -1 or the value makes FncEnumValFromPos index past its key array and
-      // throw.
+      // Walks the enumeration positions until the value is found or -1 comes back, which
+      // FncEnumValFromPos gives past the last position and on a lookup error.
       while (!bFounded)
       {
         lVal = FncEnumValFromPos(sEnm, ddm, k);
@@ -2088,13 +2086,13 @@ namespace DRAVEVIO.DTM500.Library
         int[] arrVals = new int[objDictionary.Keys.Count];
         objDictionary.Keys.CopyTo(arrVals, 0);
         // Positions follow the key order of the Dictionary as enumerated. An iPos out of range
-        // throws IndexOutOfRangeException.
-        return arrVals[iPos];
+        // gives -1.
+        return iPos < arrVals.Length ? arrVals[iPos] : -1;
       }
       else
       {
-        // On a lookup error this returns 0, not -1, so FncEnumPosFromVal does not stop on it.
-        return 0;
+        // On a lookup error this returns -1, where FncEnumPosFromVal stops.
+        return -1;
       }
     }
 

@@ -197,6 +197,10 @@ namespace DTM.Tests
             Assert.Equal("enmUnitTemperature", name);
             Assert.Equal("IDS_UNIT_KELVIN", values[35]);
             Assert.Equal(1, view.Items.FncEnumPosFromVal(ref name, 33));
+            // A value the enumeration lacks, and an enumeration that does not exist, have no position.
+            Assert.Equal(-1, view.Items.FncEnumPosFromVal(ref name, 34));
+            string unknown = "enmNone";
+            Assert.Equal(-1, view.Items.FncEnumPosFromVal(ref unknown, 0));
         }
 
         [Fact]

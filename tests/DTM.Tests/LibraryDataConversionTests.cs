@@ -75,9 +75,20 @@ namespace DTM.Tests
             Assert.Equal(GeneralCodes.NoError, DTGHelper.ConvertDoubleToBcd(98765432, out bcd));
             Assert.Equal(unchecked((int)0x98765432), bcd);
             Assert.Equal(GeneralCodes.BCD_RANGE, DTGHelper.ConvertDoubleToBcd(100000000, out bcd));
+            // Eight packed digits read back whole.
+            uint plain;
+            Assert.Equal(GeneralCodes.NoError, DTGHelper.ConvertUIntToBcd(0x98765432, out plain));
+            Assert.Equal(98765432u, plain);
 
             double value;
             Assert.Equal(GeneralCodes.INTGR_RANGE, DTGHelper.ConvertBcdToDouble(0x12A4, out value));
+        }
+
+        [Fact]
+        public void DoubleReadsTheFirstEightBytesOfALongerTelegram()
+        {
+            int[] telegram = { 0x40, 0x09, 0x21, 0xFB, 0x54, 0x44, 0x2D, 0x18, 0x7F };
+            Assert.Equal(3.14159, double.Parse(DTGHelper.ByteToDouble(ref telegram)), 5);
         }
 
         [Fact]
