@@ -34,23 +34,25 @@ namespace DTM.Tests
             server.Server.fncPutOctetsValue(server.Handle("&&ObjectLimit&&mode"), ref shown);
         }
 
-        private DTGLblCmbUnit RegisterCombo()
+        private DTGLblCmbUnit RegisterCombo(int cycleTime = 0)
         {
             DTGLblCmbUnit combo = new DTGLblCmbUnit();
             combo.Name = "cboMode";
             combo.ObjectNameCombo = "mode";
             combo.ObjectNameUnit = "";
+            combo.CycleTimeCombo = cycleTime;
             combo.DropDownStyle = ComboBoxStyle.DropDownList;
             screen.Controls.Add(combo);
             Assert.Equal(GeneralCodes.OK, ((IRegUnregister)combo).Register(server.Manager, screen));
             return combo;
         }
 
-        private DTGCheckBox RegisterCheckBox(string objectName)
+        private DTGCheckBox RegisterCheckBox(string objectName, int cycleTime = 0)
         {
             DTGCheckBox check = new DTGCheckBox();
             check.Name = "chk" + objectName;
             check.ObjectNameCheck = objectName;
+            check.CycleTimeCheck = cycleTime;
             check.RegisterStatus = true;
             check.ToolTipText = "TIP_CUTOFF";
             screen.Controls.Add(check);
@@ -126,12 +128,7 @@ namespace DTM.Tests
         [Fact]
         public void Combo_CyclicLeavesItsConnectedStateOnDisconnect()
         {
-            DTGLblCmbUnit combo = new DTGLblCmbUnit();
-            combo.ObjectNameCombo = "mode";
-            combo.ObjectNameUnit = "";
-            combo.CycleTimeCombo = 1000;
-            screen.Controls.Add(combo);
-            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)combo).Register(server.Manager, screen));
+            DTGLblCmbUnit combo = RegisterCombo(1000);
 
             server.SetUInt("&&private&&Connect", (int)ConnectionState.Connected);
             Assert.Equal(ComboParameterIcon.NoUpdate, combo.SetIcon);
@@ -142,11 +139,7 @@ namespace DTM.Tests
         [Fact]
         public void CheckBox_CyclicLeavesItsConnectedStateOnDisconnect()
         {
-            DTGCheckBox check = new DTGCheckBox();
-            check.ObjectNameCheck = "lowFlowCutOff";
-            check.CycleTimeCheck = 1000;
-            screen.Controls.Add(check);
-            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)check).Register(server.Manager, screen));
+            DTGCheckBox check = RegisterCheckBox("lowFlowCutOff", 1000);
 
             server.SetUInt("&&private&&Connect", (int)ConnectionState.Connected);
             Assert.NotEqual(ChkParameterIcon.NONE, check.SetIcon);
@@ -157,11 +150,7 @@ namespace DTM.Tests
         [Fact]
         public void CheckBox_RegisteredForTheDeviceValueShowsIt()
         {
-            DTGCheckBox check = new DTGCheckBox();
-            check.ObjectNameCheck = "alarmEnable";
-            check.CycleTimeCheck = -1;
-            screen.Controls.Add(check);
-            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)check).Register(server.Manager, screen));
+            DTGCheckBox check = RegisterCheckBox("alarmEnable", -1);
             Assert.False(check.Checked);
 
             Assert.Equal(GeneralCodes.OK, server.Server.PutUIntValue(server.Handle("alarmEnable"), 1, true));
