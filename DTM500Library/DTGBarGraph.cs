@@ -2367,16 +2367,17 @@ namespace DRAVEVIO.DTM500.Library
                 PointF secondPoint = new PointF();
                 pen.StartCap = LineCap.Flat;
                 pen.EndCap = LineCap.ArrowAnchor;
-                // Draw the line to signify the beyond range value.
+                // Draw the line to signify the beyond range value. It points to its end of the bar
+                // and stops 20 px inside it, starting at least 40 px in.
                 if (dblValue < dblMinValue)
                 {
-                    firstPoint = new PointF(rectBargraph.X + ((rectBargraph.Width / 4) - 50), lineMidPoint);
+                    firstPoint = new PointF(rectBargraph.X + Math.Max((rectBargraph.Width / 4) - 50, 40), lineMidPoint);
                     secondPoint = new PointF(rectBargraph.X + 20, lineMidPoint);
                 }
                 else if (dblValue > dblMaxValue)
                 {
-                    firstPoint = new PointF(rectBargraph.Width - (rectBargraph.Width / 4) + 70, lineMidPoint);
-                    secondPoint = new PointF(rectBargraph.Width, lineMidPoint);
+                    firstPoint = new PointF(rectBargraph.Right - Math.Max((rectBargraph.Width / 4) - 50, 40), lineMidPoint);
+                    secondPoint = new PointF(rectBargraph.Right - 20, lineMidPoint);
                 }
                 currentGraphics.DrawLine(pen, firstPoint, secondPoint);
             }

@@ -2676,8 +2676,8 @@ namespace QUADAZO.Src
         private void DynamicLimitCalculationWhenQvMaxDnChanges()
         {
             double qmMaxDnValue = GetFloatObjectValue("QvMaxDN", false);
-            // QvMaxDN is held in unit code 19. It is converted from 19 into the current QvObj unit
-            // and then passed through CalculateValueForLimits for that same code.
+            // QvMaxDN is held in the QvObj unit, which converts it along. It is brought from that
+            // unit into the base (code 19) and then back by CalculateValueForLimits for that code.
             int qmMaxUnitCode = GetUIntObjectValue("QvObj.unit", false);
             float qvMaxDnValue = GetFloatObjectValue("QvMaxDN", false);
             // bring the qvmaxdn to the qv uom

@@ -128,6 +128,36 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void BarGraph_OutOfRangeArrowEndsInsideTheEndItPointsTo()
+        {
+            DTGBarGraph bar = NewBarGraph();
+            bar.Width = 300;
+            Assert.Equal(GeneralCodes.OK, ((IRegUnregister)bar).Register(server.Manager, screen));
+            server.SetUInt("&&private&&Connect", (int)ConnectionState.Connected);
+            Control main = ControlsInput.AllControls(bar).First(control => control.Name == "pbxMain");
+            int right = main.Width - 30;
+
+            bar.Value = "250";
+            AssertArrowSpan(main, right - 40, right - 20);
+            bar.Value = "-50";
+            AssertArrowSpan(main, 30 + 20, 30 + 40);
+        }
+
+        /// <summary>The black columns across the middle row of the bar run from first to last, to a pixel.</summary>
+        private static void AssertArrowSpan(Control main, int first, int last)
+        {
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(main.Width, main.Height))
+            {
+                using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
+                    ControlsInput.Raise(main, "OnPaint", new PaintEventArgs(graphics, main.ClientRectangle));
+                int row = 10 + (int)(main.Height * 0.5) / 2;
+                int[] black = Enumerable.Range(0, image.Width).Where(x => image.GetPixel(x, row).A == 255 && image.GetPixel(x, row).R < 20).ToArray();
+                Assert.InRange(black.First(), first - 1, first + 1);
+                Assert.InRange(black.Last() + 1, last - 1, last + 1);
+            }
+        }
+
+        [Fact]
         public void CtrlItemHandler_CombinesStates_CommitAndDiscardReachEveryChild()
         {
             DTGCtrlItemHandler handler = new DTGCtrlItemHandler();
